@@ -1,0 +1,90 @@
+namespace Welririx.DataDistribution.Delta.Customizations
+{
+    using System.Collections.Generic;
+    using System.Xml;
+
+    /// <summary>
+    /// Delta rules for access control files. Access groups and items are matched by id, and all
+    /// other elements by name.
+    /// </summary>
+    public class AccessControlCustomizations : DeltaCustomizationsBase
+    {
+        /// <summary>
+        /// The instance
+        /// </summary>
+        public static readonly IDeltaCustomizations Instance = new AccessControlCustomizations();
+
+        /// <summary>
+        /// Gets the attributes to copy to change delta list.
+        /// </summary>
+        /// <param name="elementName">Name of the element.</param>
+        public override IList<string> GetAttributesCopiedFromOriginalToChangeDelta(string elementName)
+        {
+            return null;
+        }
+
+        /// <summary>
+        /// Gets the compared attributes.
+        /// </summary>
+        /// <param name="elementName">Name of the element.</param>
+        /// <param name="exclude">if set to <c>true</c> exclude.</param>
+        public override IList<string> GetComparedAttributes(string elementName, out bool exclude)
+        {
+            exclude = true;
+            return null;
+        }
+
+        /// <summary>
+        /// Generates the identity key.
+        /// </summary>
+        /// <param name="element">The element.</param>
+        public override string GenerateIdentityKey(XmlElement element)
+        {
+            string identityKey;
+
+            switch (element.Name)
+            {
+                case "accessGroup":
+                case "accessItem":
+                    // Here the id is the identity, so changing an id is treated as removing one
+                    // element and adding another.
+                    identityKey = element.GetAttribute("id") ?? "";
+                    break;
+
+                default:
+                    identityKey = element.GetAttribute("name") ?? "";
+                    break;
+            }
+
+            return identityKey;
+
+        }
+
+        /// <summary>
+        /// Generates the identity key.
+        /// </summary>
+        /// <param name="text">The element.</param>
+        public override string GenerateIdentityKey(XmlCDataSection text)
+        {
+            return "";
+        }
+
+        /// <summary>
+        /// Includes the in compare.
+        /// </summary>
+        /// <param name="element">The element.</param>
+        public override bool IncludeInCompare(XmlElement element)
+        {
+            return true;
+        }
+
+        /// <summary>
+        /// Forces the include children in delta.
+        /// </summary>
+        /// <param name="elementName">Name of the element.</param>
+        public override bool ForceIncludeChildrenInDelta(string elementName)
+        {
+            return false;
+        }
+    }
+}

@@ -1,0 +1,92 @@
+namespace Welririx.DataDistribution.Delta.Customizations
+{
+	using System.Collections;
+	using System.Collections.Generic;
+	using System.Xml;
+
+	/// <summary>
+	/// Delta rules for default import data files. Elements are matched by name.
+	/// </summary>
+	public class DefaultImportDataCustomizations : DeltaCustomizationsBase
+	{
+		/// <summary>
+		/// The instance
+		/// </summary>
+		public static readonly IDeltaCustomizations Instance = new DefaultImportDataCustomizations();
+
+		/// <summary>
+		/// Gets the attributes to copy to change delta list.
+		/// </summary>
+		/// <param name="elementName">Name of the element.</param>
+		public override IList<string> GetAttributesCopiedFromOriginalToChangeDelta(string elementName)
+		{
+			return null;
+		}
+
+		/// <summary>
+		/// Gets the compared attributes.
+		/// </summary>
+		/// <param name="elementName">Name of the element.</param>
+		/// <param name="exclude">if set to <c>true</c> exclude.</param>
+		public override IList<string> GetComparedAttributes(string elementName, out bool exclude)
+		{
+			switch (elementName)
+			{
+				case "defaultData":
+					exclude = true;
+					// Install method and sort priority never count as changes to defaultData.
+					return new string[] { "installMethod", "sortPriority" };
+
+				default:
+					exclude = true;
+					return null;
+			}
+		}
+
+		/// <summary>
+		/// Generates the identity key.
+		/// </summary>
+		/// <param name="element">The element.</param>
+		public override string GenerateIdentityKey(XmlElement element)
+		{
+
+			switch (element.Name)
+			{
+				default:
+					// An element without a name gets the key "", so all such elements share a
+					// single identity.
+					string identityKey2 = element.GetAttribute("name") ?? "";
+					return identityKey2;
+			}
+
+		}
+
+		/// <summary>
+		/// Generates the identity key.
+		/// </summary>
+		/// <param name="text">The element.</param>
+		public override string GenerateIdentityKey(XmlCDataSection text)
+		{
+			return "";
+		}
+
+		/// <summary>
+		/// Includes the in compare.
+		/// </summary>
+		/// <param name="element">The element.</param>
+		public override bool IncludeInCompare(XmlElement element)
+		{
+			return true;
+
+		}
+
+		/// <summary>
+		/// Forces the include children in delta.
+		/// </summary>
+		/// <param name="elementName">Name of the element.</param>
+		public override bool ForceIncludeChildrenInDelta(string elementName)
+		{
+			return false;
+		}
+	}
+}

@@ -1,0 +1,63 @@
+using System.Collections.Generic;
+using Welririx.DataDistribution.Database;
+using Welririx.DataDistribution.SQLGeneration.Overrides;
+using Welririx.Deployment.Database;
+
+namespace Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTableComamnds
+{
+    #region Using Directives
+    #endregion
+
+    /// <summary>
+    /// Index tablespace mapping applies to the primary key's backing index.
+    /// </summary>
+    [Tablespace(TablespaceMappingTypes.Index)]
+    public class AddPrimaryKey : SQLAlterTableColumnsContainerBase, IRequiredTablespaceMapping,
+                                 ISQLHasCustomCreateStatements
+    {
+        public AddPrimaryKey(ColumnCollection columns) : base(columns)
+        {
+            CustomCreateStatements = new Dictionary<Platforms, string>();
+        }
+
+        public AddPrimaryKey()
+        {
+            CustomCreateStatements = new Dictionary<Platforms, string>();
+        }
+
+        public string Name { get; set; }
+
+        #region IRequiredTablespaceMapping Members
+
+        public TablespaceMapping OracleTablespaceMapping { get; set; }
+
+        #endregion
+
+        #region ISQLHasCustomCreateStatements Members
+
+        public string Id
+        {
+            // Id has the form "owner.table.name". Parent must be set first.
+            get { return string.Format("{0}.{1}.{2}", Parent.Owner, Parent.Table, Name); }
+        }
+
+        public OverrideTypes OverrideType
+        {
+            get { return OverrideTypes.CreatePrimaryKey; }
+        }
+
+        public Dictionary<Platforms, string> CustomCreateStatements { get; set; }
+
+        #endregion
+
+        public override bool ResetParentSQL
+        {
+            get { return true; }
+        }
+
+        public override string ToString()
+        {
+            return string.Format("Primary Key {0}", Name);
+        }
+    }
+}
