@@ -138,7 +138,7 @@ namespace Welririx.MetaData.Repository
       set
       {
         // The locale is validated before the file is touched.
-        if (Welririx.Deployment.LocaleUtility.ParseLocale(value) == WelririxLocales.BadLocale)
+        if (Welririx.Deployment.LocaleUtility.ParseLocale(value) == WelririxLocales.Unknown)
         {
           throw new ArgumentException("The locale '" + value + "' is not a supported locale", "value");
         }
@@ -185,17 +185,17 @@ namespace Welririx.MetaData.Repository
     {
       SetProperty("DatabaseName", attributes["databaseName"], false);
       SetProperty("DefaultValue", attributes["defaultValue"], false);
-      SetProperty("Length", Welririx.Deployment.Common.GetInteger(attributes["length"]), false);      
-      SetProperty("IsRequired", Welririx.Deployment.Common.GetBoolean(attributes["isRequired"]), false);
+      SetProperty("Length", Common.GetInteger(attributes["length"]), false);      
+      SetProperty("IsRequired", Common.GetBoolean(attributes["isRequired"]), false);
       // The type is parsed without case; an unknown value throws ArgumentException.
       ColumnTypes columnType = (ColumnTypes)Enum.Parse(typeof(ColumnTypes), attributes["type"], true);
       SetProperty("Type", columnType, false); 
-      SetProperty("DataScale", Welririx.Deployment.Common.GetInteger(attributes["dataScale"]), false);
-      SetProperty("DataPrecision", Welririx.Deployment.Common.GetInteger(attributes["dataPrecision"]), false);
-      SetProperty("ShowSearchOrder", Welririx.Deployment.Common.GetInteger(attributes["showSearchOrder"]), false);
-      SetProperty("UseSearchOrder", Welririx.Deployment.Common.GetInteger(attributes["useSearchOrder"]), false);
+      SetProperty("DataScale", Common.GetInteger(attributes["dataScale"]), false);
+      SetProperty("DataPrecision", Common.GetInteger(attributes["dataPrecision"]), false);
+      SetProperty("ShowSearchOrder", Common.GetInteger(attributes["showSearchOrder"]), false);
+      SetProperty("UseSearchOrder", Common.GetInteger(attributes["useSearchOrder"]), false);
       SetProperty("Locale", attributes["locale"], false);
-      SetProperty("IsReleased", Welririx.Deployment.Common.GetBoolean(attributes["isReleased"]), false);
+      SetProperty("IsReleased", Common.GetBoolean(attributes["isReleased"]), false);
     }
 
     internal Column(MetaDataRepository metaData)

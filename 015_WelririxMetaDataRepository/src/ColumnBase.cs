@@ -43,7 +43,7 @@ namespace Welririx.MetaData.Repository
     {
       // The attribute keys are required; a missing key throws KeyNotFoundException.
       SetProperty("name", attributes["name"], false);
-      SetProperty("IsNullable", Welririx.Deployment.Common.GetBoolean(attributes["isNullable"]), false);
+      SetProperty("IsNullable", Common.GetBoolean(attributes["isNullable"]), false);
     }
 
     internal ColumnBase(MetaDataRepository metaData) : base(metaData)

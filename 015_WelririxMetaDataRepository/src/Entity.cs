@@ -450,14 +450,14 @@ namespace Welririx.MetaData.Repository
 
       if (IsController)
       {
-        result = Welririx.Deployment.Common.Xml.GetRootElement(PhysicalPath, ElementName, IdName, idValue);
+        result = Common.Xml.GetRootElement(PhysicalPath, ElementName, IdName, idValue);
         // The id attribute is written again so that a root element that already exists matches the
         // current IdValue.
         result.SetAttribute(IdName, IdValue);
       }
       else
       {
-        result = Welririx.Deployment.Common.Xml.GetChildElement(current, GetRetrievalXPath(), ElementName, IdName, idValue);
+        result = Common.Xml.GetChildElement(current, GetRetrievalXPath(), ElementName, IdName, idValue);
       }
       return result;
     }

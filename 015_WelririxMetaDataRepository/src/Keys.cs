@@ -70,8 +70,8 @@ namespace Welririx.MetaData.Repository
         {
             // Values are set with the last argument false, so loading from XML sets them without
             // the change that a normal set makes.
-            SetProperty("IdentitySeed", Welririx.Deployment.Common.Common.GetInteger(values.GetAttribute("identitySeed", "")), false);
-            SetProperty("IdentityStep", Welririx.Deployment.Common.Common.GetInteger(values.GetAttribute("identityStep", "")), false);
+            SetProperty("IdentitySeed", Common.GetInteger(values.GetAttribute("identitySeed", "")), false);
+            SetProperty("IdentityStep", Common.GetInteger(values.GetAttribute("identityStep", "")), false);
         }
 
         #endregion Constructors 

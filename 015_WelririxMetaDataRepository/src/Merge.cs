@@ -1,6 +1,5 @@
 namespace Welririx.MetaData.Repository
 {
-    using Welririx.Deployment.Common;
     using System;
     using System.Collections.Generic;
     using System.IO;
@@ -77,7 +76,7 @@ namespace Welririx.MetaData.Repository
 
             try
             {
-                this._mdWriter = Xml.GetXmlWriter(mdFile);
+                this._mdWriter = Welririx.Deployment.Common.Xml.GetXmlWriter(mdFile);
 
                 // start
                 this.BeginMainDocument();
@@ -127,7 +126,7 @@ namespace Welririx.MetaData.Repository
         /// </summary>
         private void WriteSystemLicenses()
         {
-            string path = Path.Combine(this._sourceFolder, "systemLicenses.slmd");
+            string path = Path.Combine(this._sourceFolder, "SystemLicenses.slmd");
 
             // Only systemLicense elements are copied from the file; everything else in it is
             // skipped.
@@ -350,7 +349,7 @@ namespace Welririx.MetaData.Repository
 
             try
             {
-                writer = Xml.GetXmlWriter(file);
+                writer = Welririx.Deployment.Common.Xml.GetXmlWriter(file);
                 writer.WriteStartDocument();
                 writer.WriteStartElement("defaults");
 
@@ -397,7 +396,7 @@ namespace Welririx.MetaData.Repository
                 // folder throws before any writer exists.
                 string[] files = Directory.GetFiles(folder, "*.sqlmd", SearchOption.AllDirectories);
 
-                writer = Xml.GetXmlWriter(file);
+                writer = Welririx.Deployment.Common.Xml.GetXmlWriter(file);
                 writer.WriteStartDocument();
                 writer.WriteStartElement("dataDistribution");
 

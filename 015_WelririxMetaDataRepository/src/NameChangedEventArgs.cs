@@ -1,6 +1,5 @@
 namespace Welririx.MetaData.Repository
 {
-    using Welririx.Deployment.Common;
     using System;
 
     /// <summary>

@@ -1,6 +1,5 @@
 namespace Welririx.MetaData.Repository
 {
-    using Welririx.Deployment.Common;
     using System;
     using System.Collections.Generic;
     using System.IO;
@@ -204,7 +203,7 @@ namespace Welririx.MetaData.Repository
                 if (!File.Exists(path))
                 {
                     // Gives Name\Name.pfmd under the base path, e.g. Billing\Billing.pfmd.
-                    path = Path.Combine(path, this.Name + "\\" + this.Name + "." + this.FileExtension);
+                    path = Path.Combine(path, this.Name, this.Name + "." + this.FileExtension);
                 }
 
                 return path;
@@ -414,7 +413,7 @@ namespace Welririx.MetaData.Repository
 
                     if (File.Exists(psPath))
                     {
-                        Dictionary<string, string> attributes = Welririx.Deployment.Common.Common.Xml.GetElementAttributes(psPath, "productFamily");
+                        Dictionary<string, string> attributes = Common.Xml.GetElementAttributes(psPath, "productFamily");
 
                         // A file with no productFamily attributes is skipped.
                         if (attributes.Count > 0)

@@ -1,6 +1,5 @@
 namespace Welririx.MetaData.Repository
 {
-    using Welririx.Deployment.Common;
     using System;
     using System.Xml;
     using System.Xml.XPath;
@@ -194,8 +193,8 @@ namespace Welririx.MetaData.Repository
                        this.MetaData,
                        node.GetAttribute("name", ""),
                        node.GetAttribute("description", ""),
-                       Welririx.Deployment.Common.Common.ParseDateTime(node.GetAttribute("effectiveDateTime", "")),
-                       Welririx.Deployment.Common.Common.ParseDateTime(node.GetAttribute("expiredDateTime", ""))
+                       Common.ParseDateTime(node.GetAttribute("effectiveDateTime", "")),
+                       Common.ParseDateTime(node.GetAttribute("expiredDateTime", ""))
                        ));
                 }
             }

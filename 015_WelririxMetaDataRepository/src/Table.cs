@@ -5,7 +5,6 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 using System.Xml.XPath;
-using Welririx.Deployment.Common;
 using System.Runtime.CompilerServices;
 
 namespace Welririx.MetaData.Repository

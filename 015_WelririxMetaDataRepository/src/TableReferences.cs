@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO;
 using System.Xml;
-using Infor.IO;
 
 namespace Welririx.MetaData.Repository
 {
@@ -27,8 +26,8 @@ namespace Welririx.MetaData.Repository
             // Cleared first so that a reload never keeps duplicate or stale links.
             _references.Clear();
 
-            var fLiles = Infor.IO.FastDirectoryEnumerator.EnumerateFiles(Path.Combine(_path, "ProductFamilies"), "*.tblmd", SearchOption.AllDirectories);
-            foreach (FileData file in fLiles)
+            var fLiles = Directory.EnumerateFiles(Path.Combine(_path, "ProductFamilies"), "*.tblmd", SearchOption.AllDirectories);
+            foreach (string file in fLiles)
             {
                 XmlReader reader = null;
                 string local = "";
@@ -36,7 +35,7 @@ namespace Welririx.MetaData.Repository
                 string constraint = "";
                 try
                 {
-                    reader = new XmlTextReader(file.Path) { XmlResolver = null };
+                    reader = new XmlTextReader(file) { XmlResolver = null };
                     while (reader.Read())
                     {
                         // Start tags set the fields; the end tag of foreignKeyConstraint stores

@@ -98,7 +98,7 @@ namespace Welririx.Deployment.Logging.UI.LoggingObjects
                     case Levels.Error:
                         loggingObject.ErrorLogEntries.Add(logEntry);
                         break;
-                    case Levels.Warning:
+                    case Levels.Warn:
                         loggingObject.WarningLogEntries.Add(logEntry);
                         break;
                     case Levels.Info:
@@ -172,7 +172,7 @@ namespace Welririx.Deployment.Logging.UI.LoggingObjects
                                 case Levels.Error:
                                     innerLoggingObject.ErrorLogEntries.Add(logEntry);
                                     break;
-                                case Levels.Warning:
+                                case Levels.Warn:
                                     innerLoggingObject.WarningLogEntries.Add(logEntry);
                                     break;
                                 case Levels.Info:
