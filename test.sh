@@ -8,7 +8,6 @@ if ! command -v mono >/dev/null 2>&1; then
     export DEBIAN_FRONTEND=noninteractive
     apt-get update -qq && apt-get install -y -qq mono-complete >/dev/null || { echo "could not install mono"; exit 1; }
 fi
-export MONO_IOMAP=all
 
 dotnet build Welririx.sln -c Release -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 
