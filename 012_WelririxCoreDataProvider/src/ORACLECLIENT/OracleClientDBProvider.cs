@@ -8,7 +8,6 @@ using System.Text;
 using Welririx.Core.Data.Provider.Dialect;
 using Welririx.Core.Data.Provider.ORACLECLIENT.SqlBuilders;
 using Welririx.Core.Data.StmtHandler.SqlBuilder;
-using Welririx.Core.Exceptions;
 
 namespace Welririx.Core.Data.Provider.ORACLECLIENT
 {

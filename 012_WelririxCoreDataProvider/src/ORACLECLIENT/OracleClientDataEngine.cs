@@ -4,7 +4,6 @@ using System.Data;
 using System.Data.OracleClient;
 using System.Linq;
 using Welririx.Core.Data.Engine;
-using Welririx.Core.Exceptions;
 
 namespace Welririx.Core.Data.Provider.ORACLECLIENT
 {

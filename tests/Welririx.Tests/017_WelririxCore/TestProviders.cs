@@ -1,0 +1,64 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using Welririx.Core;
+using Welririx.Core.Data;
+
+namespace Welririx.Tests.Core
+{
+	// Writes a settings file with one SQL Server and one OracleClient provider into a temp folder and
+	// hands out providers through ServerApplication.GetProvider. No server is reached: the tests only
+	// use jobs that build SQL, bind parameters or map errors.
+	public static class TestProviders
+	{
+		public const string SqlServer = "MSSQL";
+		public const string Oracle = "ORA";
+
+		private static readonly object s_lock = new object();
+		private static bool s_initialized;
+
+		public static void Initialize()
+		{
+			lock (s_lock)
+			{
+				if (s_initialized) return;
+				string folder = Path.Combine(Path.GetTempPath(), "welririx-app-" + Guid.NewGuid().ToString("N"));
+				Directory.CreateDirectory(folder);
+				File.WriteAllText(Path.Combine(folder, ServerApplication.SettingsFileName),
+@"<settings>
+  <databaseProviders>
+    <provider name=""MSSQL"" type=""SQLServer7DataProvider"" connectionString=""Data Source=127.0.0.1,1;Initial Catalog=WELRIRIX;User ID=u;Password=p;Connect Timeout=1"" commandTimeout=""45"" />
+    <provider name=""ORA"" type=""OracleClient"" connectionString=""Data Source=ORCL;User ID=u;Password=p"" />
+  </databaseProviders>
+</settings>");
+				Result result = ServerApplication.Initialize(folder);
+				if (result.HasFailed) throw new ResultException(result);
+				s_initialized = true;
+			}
+		}
+
+		public static T Get<T>(string name) where T : CDBProvider
+		{
+			Initialize();
+			CDBProvider provider;
+			Result result = ServerApplication.GetProvider(name, out provider);
+			if (result.HasFailed) throw new ResultException(result);
+			return (T)provider;
+		}
+
+		public static string Normalize(string sql)
+		{
+			return Regex.Replace(sql, @"\s+", " ").Trim();
+		}
+
+		// Database exceptions have no public constructors: build one through its non-public members.
+		public static T NewInstance<T>(params object[] args)
+		{
+			ConstructorInfo ctor = typeof(T).GetConstructors(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+				.First(c => c.GetParameters().Length == args.Length && c.GetParameters().Select((p, i) => args[i] == null || p.ParameterType.IsInstanceOfType(args[i])).All(ok => ok));
+			return (T)ctor.Invoke(args);
+		}
+	}
+}
