@@ -1,0 +1,92 @@
+using System;
+using System.Data;
+using System.Data.OracleClient;
+using Welririx.Core;
+using Welririx.Core.Data;
+using Welririx.Core.Data.Provider.ORACLECLIENT;
+using Welririx.Tests.Core;
+using Xunit;
+
+namespace Welririx.Tests.DataProvider
+{
+	// OracleClient provider (012) as ServerApplication.GetProvider hands it out; its connection is
+	// never opened (no native Oracle client here).
+	public class OracleProviderTests
+	{
+		private static OracleClientDBProvider Provider()
+		{
+			return TestProviders.Get<OracleClientDBProvider>(TestProviders.Oracle);
+		}
+
+		[Fact]
+		public void PagedSelectUsesRownum()
+		{
+			var parameters = new DBParameterCollection();
+			string sql = Provider().GenerateStatement(null, "SELECT T.ID", "FROM T", null, "T.ID > @id", null,
+				"ORDER BY t.name", null, null, false, 0, 10, true, ref parameters);
+
+			Assert.Equal("SELECT * FROM ( SELECT c__PagingQuery .*, ROWNUM c__RowNumber FROM ( SELECT T.ID FROM T WHERE T.ID > @id ORDER BY T.NAME ) c__PagingQuery WHERE ROWNUM < @p__Total ) WHERE c__RowNumber >= @p__Start",
+				TestProviders.Normalize(sql));
+			// A start of 0 is the first row.
+			Assert.Equal(11, parameters["@p__Total"].Value);
+			Assert.Equal(1, parameters["@p__Start"].Value);
+		}
+
+		[Fact]
+		public void InsertBuilderTakesTheKeyFromTheZeqSequenceAndReturnsIt()
+		{
+			var provider = Provider();
+			var insert = provider.BuilderFactory.CreateInsertBuilder("HR", "ORDERS");
+			insert.IdentityColumn = "ID";
+			insert.BindIdentity = true;
+			insert.TableInfo.Add("NAME", "n1");
+			var statement = insert.Build();
+
+			Assert.Equal("INSERT INTO HR.ORDERS ( \"ID\", \"NAME\" ) VALUES ( HR.ZEQ_ORDERS.NEXTVAL, :NAME ) RETURNING \"ID\" INTO :ID", statement.Statement);
+			DBParameter key = statement.Parameters[insert.IdentityParameterName];
+			Assert.Equal(ParameterDirection.Output, key.Direction);
+			Assert.Equal(DbType.Int32, key.DbType);
+
+			var update = provider.BuilderFactory.CreateUpdateBuilder("HR", "ORDERS");
+			update.TableInfo.Add("NAME", "n2");
+			update.Where.Add("ID", 7);
+			Assert.Equal("UPDATE HR.ORDERS SET \"NAME\" = :NAME WHERE \"ID\" = :w_ID", update.Build().Statement);
+		}
+
+		[Fact]
+		public void DialectRendersFunctionsAndCatalogSql()
+		{
+			var dialect = Provider().Dialect;
+			Assert.Equal("ADDDTTM+5", dialect.RenderDateAddFunction("ADDDTTM", 5, DateType.Days));
+			Assert.Equal("add_months(ADDDTTM, (2)*12)", dialect.RenderDateAddFunction("ADDDTTM", 2, DateType.Years));
+			Assert.Equal("extract(month from ADDDTTM)", dialect.RenderDatePartFunction("ADDDTTM", DateType.Months));
+			Assert.Equal("sysdate", dialect.Functions["currentdate"].Render(dialect, new string[0]));
+			Assert.Equal("nvl(A, 0)", dialect.RenderNullExpression("A", 0));
+			Assert.Equal("upper(NAME) = upper(:n)", dialect.RenderUpperExpression("NAME", ComparisonOperator.Equal, ":n", false));
+			Assert.Equal("upper(NAME) = ABC", dialect.RenderUpperExpression("NAME", ComparisonOperator.Equal, "abc", false));
+			Assert.Equal("upper(NAME) NOT IN (A,upper(@b))", dialect.RenderUpperExpression("NAME", ArrayComparisonOperator.NotIn, new object[] { " a", "@b" }));
+			Assert.Equal("SELECT COUNT(*) FROM all_views WHERE upper(owner) = upper('HR') AND upper(view_name) = upper('V''1')", dialect.GetViewExistsSql("HR", "V'1"));
+		}
+
+		[Theory]
+		[InlineData(1, 6011L)]
+		[InlineData(2292, 6012L)]
+		[InlineData(942, -1L)]
+		public void DatabaseErrorsMapToResultCodes(int code, long resultCode)
+		{
+			var engine = Provider().CreateDataEngine();
+			var exception = TestProviders.NewInstance<OracleException>(code, "ORA-" + code.ToString("00000") + ": error");
+			Result result = engine.ConvertDatabaseExceptionToResult("DELETE FROM T", exception);
+			Assert.True(result.HasFailed);
+			Assert.Equal(resultCode, result.Code);
+		}
+
+		[Fact]
+		public void ProvidersGiveTheirMinimumDates()
+		{
+			Assert.Equal(new DateTime(1, 1, 1), Provider().GetMinDateTime());
+			Assert.Equal(new DateTime(1753, 1, 1), TestProviders.Get<Welririx.Core.Data.Provider.SqlServer7.SqlServer7DataProvider>(TestProviders.SqlServer).GetMinDateTime());
+			Assert.Equal(250, TestProviders.Get<Welririx.Core.Data.Provider.SqlServer7.SqlServer7DataProvider>(TestProviders.SqlServer).GetForiegnKeyLimit());
+		}
+	}
+}
