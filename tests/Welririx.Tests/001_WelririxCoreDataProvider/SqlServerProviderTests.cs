@@ -124,6 +124,21 @@ namespace Welririx.Tests.DataProvider
 			Assert.Equal(45, command.CommandTimeout);
 		}
 
+		[Fact]
+		public void UnreachableServerGivesAFailedResultAndAnUnknownVersion()
+		{
+			var provider = TestProviders.Get<SqlServer7DataProvider>(TestProviders.SqlServer);
+			object value;
+			Result result = provider.ExecuteAScalarCall("SELECT 1", out value);
+			Assert.True(result.HasFailed);
+			Assert.Contains("SELECT 1", result.Description);
+			Assert.Equal(ConnectionState.Closed, provider.Connection.State);
+
+			// The version query fails too: an unknown version is taken to page with ROW_NUMBER.
+			Assert.Equal(ServerVersion.Unknown, provider.ServerVersion);
+			Assert.True(provider.IsPagingSupported);
+		}
+
 		[Theory]
 		[InlineData(2601, 6011L)]
 		[InlineData(2627, 6011L)]
