@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Builds every project of Welririx.sln and runs all tests under Mono.
+# Builds every project of Welririx.sln and runs all tests under Mono, with the SQL Server stand-in and its
+# PostgreSQL started for them (stubs/SqlServer/run.sh) and stopped at the end.
 # On a clean machine it installs what is missing first. Last line: "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")"
@@ -11,6 +12,10 @@ fi
 export MONO_IOMAP=all
 
 dotnet build Welririx.sln -c Release -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
+
+. stubs/SqlServer/run.sh
+trap sqlserver_stop EXIT
+sqlserver_start || { echo "0 passed, 1 failed"; exit 1; }
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net4*/xunit.console.exe | tail -1)
 results=tests/results.xml

@@ -1,0 +1,60 @@
+# Part of the SQL Server stand-in (Program.cs): starts and stops the database side. Sourced by test.sh and
+# start.sh from the repository root:
+#   sqlserver_start   installs PostgreSQL when missing, starts a private cluster on 127.0.0.1 (under .build/,
+#                     as the postgres user when root), applies setup.sql, starts the stand-in and exports
+#                     WELRIRIX_SQLSERVER_PORT (the stand-in's port) and WELRIRIX_SQLSERVER (a connection string)
+#   sqlserver_stop    stops what sqlserver_start started
+PG_PORT=54330
+WELRIRIX_SQLSERVER_PORT=14330
+SQLSERVER_STANDIN_PID=
+
+_pg_run() {
+    if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi
+}
+
+sqlserver_start() {
+    local root data bin dll
+    root=$(pwd)
+    data="$root/.build/pg"
+    if ! ls /usr/lib/postgresql/*/bin/initdb >/dev/null 2>&1; then
+        export DEBIAN_FRONTEND=noninteractive
+        apt-get update -qq && apt-get install -y -qq postgresql >/dev/null || { echo "could not install postgresql"; return 1; }
+    fi
+    bin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
+
+    mkdir -p "$data"
+    [ "$(id -u)" = 0 ] && chown postgres: "$data" && chmod 700 "$data"
+    if [ ! -f "$data/PG_VERSION" ]; then
+        _pg_run "$bin/initdb" -D "$data" -U postgres -A trust -E UTF8 --locale=C.UTF-8 --no-sync >"$root/.build/pg-init.log" 2>&1 \
+            || { echo "initdb failed (.build/pg-init.log)"; return 1; }
+    fi
+    # a cluster left running by an interrupted run is taken as it is
+    _pg_run "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1 || _pg_run "$bin/pg_ctl" -D "$data" -w -l "$data/server.log" \
+        -o "-c listen_addresses=127.0.0.1 -p $PG_PORT -k $data" start >/dev/null \
+        || { echo "PostgreSQL did not start (.build/pg/server.log)"; return 1; }
+
+    local psql=("$bin/psql" -h 127.0.0.1 -p "$PG_PORT" -U postgres -v ON_ERROR_STOP=1 -qAt)
+    [ "$("${psql[@]}" -c "SELECT 1 FROM pg_database WHERE datname = 'welririx'")" = 1 ] || "${psql[@]}" -c "CREATE DATABASE welririx" || return 1
+    PGOPTIONS="-c client_min_messages=warning" "${psql[@]}" -d welririx -f stubs/SqlServer/setup.sql || { echo "setup.sql failed"; return 1; }
+
+    dll=stubs/SqlServer/bin/Release/net10.0/SqlServerStandIn.dll
+    [ -f "$dll" ] || dotnet build stubs/SqlServer/SqlServerStandIn.csproj -c Release -nologo -v:q -clp:ErrorsOnly || return 1
+    dotnet "$dll" "$WELRIRIX_SQLSERVER_PORT" \
+        "Host=127.0.0.1;Port=$PG_PORT;Username=postgres;Database=welririx;Search Path=dbo,public" >"$root/.build/sqlserver.log" 2>&1 &
+    SQLSERVER_STANDIN_PID=$!
+    for _ in $(seq 100); do
+        (exec 3<>"/dev/tcp/127.0.0.1/$WELRIRIX_SQLSERVER_PORT") 2>/dev/null && break
+        sleep 0.1
+    done
+    export WELRIRIX_SQLSERVER_PORT
+    export WELRIRIX_SQLSERVER="Data Source=127.0.0.1,$WELRIRIX_SQLSERVER_PORT;Initial Catalog=Welririx;User ID=sa;Password=standin"
+}
+
+sqlserver_stop() {
+    [ -n "$SQLSERVER_STANDIN_PID" ] && kill "$SQLSERVER_STANDIN_PID" 2>/dev/null && wait "$SQLSERVER_STANDIN_PID" 2>/dev/null
+    SQLSERVER_STANDIN_PID=
+    local bin
+    bin=$(ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1)
+    [ -f .build/pg/postmaster.pid ] && _pg_run "$bin/pg_ctl" -D "$(pwd)/.build/pg" -m fast -w stop >/dev/null
+    return 0
+}
