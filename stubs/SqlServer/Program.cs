@@ -92,6 +92,7 @@ namespace Welririx.Stubs.SqlServer
 							break;
 						case Rpc: OnRpc(message, w); break;
 						case TransactionManager: OnTransaction(message, w); break;
+						// Mono's client sends it after the answer it cancels has come, so there is nothing left to stop
 						case Attention: w.Done(0xFD, DoneAttention, 0, 0); break;
 						default: w.Error(4002, 20, string.Format("TDS message type {0} is not known to the stand-in.", type)); w.Done(0xFD, DoneError, 0, 0); break;
 					}
@@ -377,12 +378,16 @@ namespace Welririx.Stubs.SqlServer
 			}
 		}
 
-		/// <summary>COLMETADATA (with TABNAME and COLINFO in browse mode, for CommandBehavior.KeyInfo), ROWs, DONE.</summary>
-		private void WriteRows(NpgsqlDataReader reader, TdsWriter w, int doneToken)
+		/// <summary>
+		/// COLMETADATA (with TABNAME and COLINFO in browse mode, for CommandBehavior.KeyInfo), ROWs, DONE. The result is
+		/// built apart first, so that a failure on the way leaves only the ERROR token in the response.
+		/// </summary>
+		private void WriteRows(NpgsqlDataReader reader, TdsWriter response, int doneToken)
 		{
 			int count = reader.FieldCount;
 			TdsType[] types = new TdsType[count];
 			var schema = _browse ? reader.GetColumnSchema() : null;
+			TdsWriter w = new TdsWriter();
 
 			w.Byte(0x81); w.UShort(count);
 			for (int i = 0; i < count; i++)
@@ -405,7 +410,8 @@ namespace Welririx.Stubs.SqlServer
 				for (int i = 0; i < count; i++) { types[i].WriteValue(w, reader.GetValue(i)); }
 				rows++;
 			}
-			w.Done(doneToken, _noCount ? 0 : DoneCount, SelectCommand, rows);
+			response.Bytes(w.Finish());
+			response.Done(doneToken, _noCount ? 0 : DoneCount, SelectCommand, rows);
 		}
 
 		/// <summary>TABNAME (schema.table of each base table) and COLINFO (table, key, expression, base name per column).</summary>
