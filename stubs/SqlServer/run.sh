@@ -1,12 +1,13 @@
 # Part of the SQL Server stand-in (Program.cs): starts and stops the database side. Sourced by test.sh and
 # start.sh from the repository root:
-#   sqlserver_start   installs PostgreSQL when missing, starts a private cluster on 127.0.0.1 (under .build/,
-#                     as the postgres user when root), applies setup.sql, starts the stand-in and exports
+#   sqlserver_start   installs PostgreSQL when missing, starts a private cluster on 127.0.0.1 port 54330
+#                     (in .build/pg, as the postgres user when root), applies setup.sql, starts the stand-in and exports
 #                     WELRIRIX_SQLSERVER_PORT (the stand-in's port) and WELRIRIX_SQLSERVER (a connection string)
 #   sqlserver_stop    stops what sqlserver_start started
 PG_PORT=54330
 WELRIRIX_SQLSERVER_PORT=14330
 SQLSERVER_STANDIN_PID=
+SQLSERVER_PG_DATA=
 
 _pg_run() {
     if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi
@@ -15,7 +16,11 @@ _pg_run() {
 sqlserver_start() {
     local root data bin dll
     root=$(pwd)
+    mkdir -p "$root/.build"
     data="$root/.build/pg"
+    # the postgres user must reach the cluster's folder; a checkout under a closed home folder gets one in /tmp
+    if [ "$(id -u)" = 0 ] && ! runuser -u postgres -- test -x "$root/.build"; then data=/tmp/welririx-pg; fi
+    SQLSERVER_PG_DATA=$data
     if ! ls /usr/lib/postgresql/*/bin/initdb >/dev/null 2>&1; then
         export DEBIAN_FRONTEND=noninteractive
         apt-get update -qq && apt-get install -y -qq postgresql >/dev/null || { echo "could not install postgresql"; return 1; }
@@ -44,6 +49,7 @@ sqlserver_start() {
     SQLSERVER_STANDIN_PID=$!
     for _ in $(seq 100); do
         (exec 3<>"/dev/tcp/127.0.0.1/$WELRIRIX_SQLSERVER_PORT") 2>/dev/null && break
+        kill -0 "$SQLSERVER_STANDIN_PID" 2>/dev/null || { echo "the stand-in did not start (.build/sqlserver.log)"; return 1; }
         sleep 0.1
     done
     export WELRIRIX_SQLSERVER_PORT
@@ -55,6 +61,6 @@ sqlserver_stop() {
     SQLSERVER_STANDIN_PID=
     local bin
     bin=$(ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1)
-    [ -f .build/pg/postmaster.pid ] && _pg_run "$bin/pg_ctl" -D "$(pwd)/.build/pg" -m fast -w stop >/dev/null
+    [ -f "$SQLSERVER_PG_DATA/postmaster.pid" ] && _pg_run "$bin/pg_ctl" -D "$SQLSERVER_PG_DATA" -m fast -w stop >/dev/null
     return 0
 }
