@@ -127,7 +127,7 @@ namespace Welririx.Tests.SqlServerStandIn
         public void InstallMethodFollowsTheMetadataTable()
         {
             const string drop = "IF OBJECT_ID(N'METADATA.DBTABLE') IS NOT NULL DROP TABLE METADATA.DBTABLE";
-            DataProvider provider = new DataProvider(Welririx.Deployment.Database.Platforms.SqlServer, "standin", ConnectionString);
+            Welririx.Deployment.DataProvider provider = new Welririx.Deployment.DataProvider(Welririx.Deployment.Database.Platforms.SqlServer, "standin", ConnectionString);
             Open(drop).Dispose();
             Assert.Equal(InstallMethod.Install, Common.GetInstallMethod(provider));
 
@@ -147,7 +147,7 @@ namespace Welririx.Tests.SqlServerStandIn
                 "IF OBJECT_ID(N'CORE_ACCESSCONTROL.ZACCUSR') IS NOT NULL DROP TABLE CORE_ACCESSCONTROL.ZACCUSR;" +
                 "CREATE TABLE CORE_ACCESSCONTROL.ZACCUSR (USRNAME nvarchar(30) NOT NULL PRIMARY KEY, AUTHCODE nvarchar(100) NULL);" +
                 "INSERT INTO CORE_ACCESSCONTROL.ZACCUSR (USRNAME, AUTHCODE) VALUES ('ALICE', '2729')").Dispose();
-            DataProvider provider = new DataProvider(Welririx.Deployment.Database.Platforms.SqlServer, "standin", ConnectionString);
+            Welririx.Deployment.DataProvider provider = new Welririx.Deployment.DataProvider(Welririx.Deployment.Database.Platforms.SqlServer, "standin", ConnectionString);
             Assert.Equal(matches, Data.AccessUser.ComparePassword(provider, user, password));
         }
     }
