@@ -38,7 +38,8 @@ namespace Welririx.DataDistribution
             Decimal,
             Currency,
             Short,
-            Unknown
+            Unknown,
+            Boolean
         }
 
         public enum States

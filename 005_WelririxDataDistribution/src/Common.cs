@@ -115,7 +115,7 @@ namespace Welririx.DataDistribution
                 bool isHITS = false;
                 switch (dataProvider.Platform)
                 {
-                    case Database.Platforms.SQLServer:
+                    case Welririx.Deployment.Database.Platforms.SqlServer:
 
                         IDbCommand command = GetCommand(dataProvider, "");
                         command.Connection.Open();
@@ -132,7 +132,7 @@ namespace Welririx.DataDistribution
 
                         break;
 
-                    case Database.Platforms.Oracle:
+                    case Welririx.Deployment.Database.Platforms.Oracle:
                         isHITS = false;
                         break;
                 }
@@ -174,11 +174,11 @@ namespace Welririx.DataDistribution
 
                 switch (dataProvider.Platform)
                 {
-                    case Database.Platforms.SQLServer:
+                    case Welririx.Deployment.Database.Platforms.SqlServer:
                         dbCommand = new SqlCommand(commandText, new SqlConnection(dataProvider.ConnectionString));
                         break;
 
-                    case Database.Platforms.Oracle:
+                    case Welririx.Deployment.Database.Platforms.Oracle:
                         dbCommand = new OracleCommand(commandText, new OracleConnection(dataProvider.ConnectionString));
                         break;
                 }
@@ -290,13 +290,13 @@ namespace Welririx.DataDistribution
             {
                 switch (dataProvider.Platform)
                 {
-                    case Database.Platforms.SQLServer:
+                    case Welririx.Deployment.Database.Platforms.SqlServer:
                         SqlDataAdapter tableAdapter = new SqlDataAdapter(commandText, dataProvider.ConnectionString);
 
                         tableAdapter.Fill(table);
                         break;
 
-                    case Database.Platforms.Oracle:
+                    case Welririx.Deployment.Database.Platforms.Oracle:
                         OracleDataAdapter oracleTableAdapter = new OracleDataAdapter(commandText, dataProvider.ConnectionString);
                         oracleTableAdapter.Fill(table);
                         break;
@@ -313,7 +313,7 @@ namespace Welririx.DataDistribution
                                                IDictionary<string, object> parameters)
             {
                 string paramPrefix = "@";
-                if (dataProvider.Platform == Database.Platforms.Oracle)
+                if (dataProvider.Platform == Welririx.Deployment.Database.Platforms.Oracle)
                 {
                     command.CommandText = command.CommandText.Replace("@", ":");
                     paramPrefix = ":";
@@ -360,7 +360,7 @@ namespace Welririx.DataDistribution
             /// <param name="commandText">The query to execute</param>
             public static void ExecuteNonQuery(DataProvider dataProvider, string commandText)
             {
-                if (dataProvider.Platform == Database.Platforms.Oracle)
+                if (dataProvider.Platform == Welririx.Deployment.Database.Platforms.Oracle)
                 {
                     commandText = commandText.Replace("\r\n", "");
                 }
@@ -521,7 +521,7 @@ namespace Welririx.DataDistribution
             internal static IDataParameter GetParameter(DataProvider dataProvider, IDbCommand command, Column column)
             {
                 IDataParameter parameter = command.CreateParameter();
-                string parameterPrefix = dataProvider.Platform == Database.Platforms.SQLServer ? "@" : ":";
+                string parameterPrefix = dataProvider.Platform == Welririx.Deployment.Database.Platforms.SqlServer ? "@" : ":";
                 parameter.Direction = ParameterDirection.Input;
                 parameter.ParameterName = parameterPrefix + column.Name;
                 parameter.SourceColumn = column.Name;
@@ -556,11 +556,11 @@ namespace Welririx.DataDistribution
                 IDbCommand dbCommand = null;
                 switch (dataProvider.Platform)
                 {
-                    case Database.Platforms.SQLServer:
+                    case Welririx.Deployment.Database.Platforms.SqlServer:
                         dbCommand = GetCommand(dataProvider, @"SELECT ServerProperty('productversion')");
                         break;
 
-                    case Database.Platforms.Oracle:
+                    case Welririx.Deployment.Database.Platforms.Oracle:
                         dbCommand = GetCommand(dataProvider, @"SELECT version FROM v$instance");
                         break;
                 }
@@ -583,11 +583,11 @@ namespace Welririx.DataDistribution
                 bool returnValue = false;
                 switch (provider.Platform)
                 {
-                    case Database.Platforms.Oracle:
+                    case Welririx.Deployment.Database.Platforms.Oracle:
                         returnValue = (majorDatabaseVersion >= 10);
                         minimumDisplayVersion = "Oracle 10g";
                         break;
-                    case Database.Platforms.SQLServer:
+                    case Welririx.Deployment.Database.Platforms.SqlServer:
                         returnValue = (majorDatabaseVersion >= 9);
                         minimumDisplayVersion = "SQL Server 2005";
                         break;

@@ -89,7 +89,7 @@ namespace Welririx.DataDistribution
         {
             // TemporaryFolderName is virtual and is read here during construction, so an override
             // runs before the derived constructor body.
-            Initialize(Path.Combine(Path.GetTempPath(), TemporaryFolderName));
+            Initialize(System.IO.Path.Combine(System.IO.Path.GetTempPath(), TemporaryFolderName));
         }
 
         /// <summary>
@@ -175,7 +175,7 @@ namespace Welririx.DataDistribution
 
         private void DetermineInstallMethod()
         {
-            _installMethod = Common.GetInstallMethod(DataProvider);
+            _installMethod = Welririx.Deployment.Common.GetInstallMethod(DataProvider);
         }
 
         /// <summary>
@@ -183,7 +183,7 @@ namespace Welririx.DataDistribution
         /// </summary>
         protected string GetFile(string name)
         {
-            return Path.Combine(WorkingFolder, name);
+            return System.IO.Path.Combine(WorkingFolder, name);
         }
     }
 }

@@ -11,7 +11,7 @@ using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
 using System.Reflection;
 using System.Data.OracleClient;
 using Welririx.Deployment;
-using Welririx.Deployment.Common;
+using static Welririx.Deployment.Common;
 using Welririx.Deployment.Logging;
 using Welririx.DataDistribution.Normalization;
 using Welririx.DataDistribution.Export;
@@ -22,7 +22,6 @@ using Welririx.DataDistribution.Delta;
 using Welririx.DataDistribution.SQLExecution;
 using Welririx.DataDistribution.Import;
 using System.Data;
-using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.Expressions;
 using System.IO;
 using Welririx.DataDistribution.Import.AccessControl;
 using Welririx.DataDistribution.Exceptions;
@@ -71,7 +70,7 @@ namespace Welririx.DataDistribution
             set
             {
                 // Built in RT Installer: If value is null and this is a built in RT installer, we want to pre-populate existing mappings from destination metadata
-                if (value == null && InstallMethod == Welririx.Deployment.InstallMethod.CreateAndUpdate && DataProvider.Platform == Welririx.Deployment.Database.Platforms.Oracle)
+                if (value == null && InstallMethod == Welririx.Deployment.InstallMethod.Upgrade && DataProvider.Platform == Welririx.Deployment.Database.Platforms.Oracle)
                 {
                     _oracleTablespaceMappings = new TablespaceMappingCollection();
 
@@ -81,11 +80,11 @@ namespace Welririx.DataDistribution
                     {
                         // The table may be missing on a database that was never mapped. In that
                         // case an empty collection is kept, not null.
-                        bool tableExist = Welririx.Deployment.Common.Data.ExecuteIntegerScalar(DataProvider, "SELECT COUNT(*) AS EXIST FROM ALL_TABLES WHERE OWNER = 'METADATA' and TABLE_NAME = 'TABLESPACES'") > 0;
+                        bool tableExist = Welririx.DataDistribution.Common.Data.ExecuteIntegerScalar(DataProvider, "SELECT COUNT(*) AS EXIST FROM ALL_TABLES WHERE OWNER = 'METADATA' and TABLE_NAME = 'TABLESPACES'") > 0;
 
                         if (tableExist)
                         {
-                            cmd = Welririx.Deployment.Common.Data.GetCommand(DataProvider, "SELECT TYPE, USERNAME, TABLESPACE FROM METADATA.TABLESPACES") as OracleCommand;
+                            cmd = Welririx.DataDistribution.Common.Data.GetCommand(DataProvider, "SELECT TYPE, USERNAME, TABLESPACE FROM METADATA.TABLESPACES") as OracleCommand;
                             cmd.Connection.Open();
                             reader = cmd.ExecuteReader();
 
@@ -107,7 +106,7 @@ namespace Welririx.DataDistribution
                     {
                         // Runs even when the read fails partway, so the command and reader opened
                         // above are always released.
-                        Welririx.Deployment.Common.Data.CleanUp(cmd, reader);
+                        Welririx.DataDistribution.Common.Data.CleanUp(cmd, reader);
                     }
                 }
                 else
@@ -342,8 +341,8 @@ namespace Welririx.DataDistribution
 
             Logger.BeginProcess("Deployment Initialization");
 
-            string licenseFolder = Path.Combine(metaDataFolder, "Licenses");
-            string metaDataAndAccessControlFolder = Path.Combine(metaDataFolder, "MetaData");
+            string licenseFolder = System.IO.Path.Combine(metaDataFolder, "Licenses");
+            string metaDataAndAccessControlFolder = System.IO.Path.Combine(metaDataFolder, "MetaData");
             
             //
             //Copy meta data folders and files.
@@ -367,7 +366,7 @@ namespace Welririx.DataDistribution
                 else
                 {
                     //We have a file so strip the name out and copy it:
-                    agencyFile = GetNewFile(Path.GetDirectoryName(agency), Path.GetFileName(agency), "updated_AgencyLicense.xml");
+                    agencyFile = GetNewFile(System.IO.Path.GetDirectoryName(agency), System.IO.Path.GetFileName(agency), "updated_AgencyLicense.xml");
                 }
             }
             else
@@ -399,7 +398,7 @@ namespace Welririx.DataDistribution
             // _welririxLocale.
             DefineLocale(agencyFile);
 
-            Logger.Log(Levels.Informational, "Copied source files for processing.");
+            Logger.Log(Levels.Info, "Copied source files for processing.");
         }
 
         private void DefineLocale(string agencyFile)
@@ -455,7 +454,7 @@ namespace Welririx.DataDistribution
             );
 
             // CreateAndUpdate cleans the existing database before anything is exported from it.
-            if (InstallMethod == InstallMethod.CreateAndUpdate)
+            if (InstallMethod == InstallMethod.Upgrade)
             {
                 base.AddProcess(
                     "p1_database_cleanup", 
@@ -577,7 +576,7 @@ namespace Welririx.DataDistribution
                 "cleanandexport_completion", 
                 context =>
                                  {
-                                     Logger.Log(Levels.Informational, "Setup completed.");
+                                     Logger.Log(Levels.Info, "Setup completed.");
                                      OnStatus("Deployment initialized.");
                                  }
             );
@@ -593,7 +592,7 @@ namespace Welririx.DataDistribution
                 }
             );
 
-            if (InstallMethod == InstallMethod.CreateAndUpdate)
+            if (InstallMethod == InstallMethod.Upgrade)
             {
                 base.AddProcess(
                     "cleanandexport_ac_clean_db", 
@@ -621,7 +620,7 @@ namespace Welririx.DataDistribution
                                  {
                                      OnStatus("Initializing Deployment, exporting target access control...");
                                      ExportDestinationAccessControl();
-                                     Logger.Log(Levels.Informational, "Setup completed.");
+                                     Logger.Log(Levels.Info, "Setup completed.");
                                  }
             );
         }
@@ -664,14 +663,14 @@ namespace Welririx.DataDistribution
                 if (!_nullRecordGenerationScriptExceutionErrored)
                 {
                     // 4. Add RESULTCODE = 0 entry to CORE.UPDATEMODLOG table
-                    Welririx.Deployment.Common.Data.ExecuteNonQuery(DataProvider, GetNullRecordGenerationInsertSQL());
+                    Welririx.DataDistribution.Common.Data.ExecuteNonQuery(DataProvider, GetNullRecordGenerationInsertSQL());
                 }
 
-                Logger.Log(Levels.Informational, "Null Record Generation completed successfully.");
+                Logger.Log(Levels.Info, "Null Record Generation completed successfully.");
             }
             else
             {
-                Logger.Log(Levels.Informational, "Null Record Generation was not required.");
+                Logger.Log(Levels.Info, "Null Record Generation was not required.");
             }
         }
 
@@ -701,23 +700,23 @@ namespace Welririx.DataDistribution
             bool result = false;
 
             // This script is required only for updates, NOT initial deployment
-            if (InstallMethod == InstallMethod.CreateAndUpdate)
+            if (InstallMethod == InstallMethod.Upgrade)
             {
                 int record = 0;
                 if (DataProvider.Platform == Welririx.Deployment.Database.Platforms.SqlServer)
                 {
-                    record = Welririx.Deployment.Common.Data.ExecuteIntegerScalar(DataProvider, @"SELECT COUNT(*) AS TOTAL FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_SCHEMA='CORE' AND TABLE_NAME='UPDATEMODLOG'");
+                    record = Welririx.DataDistribution.Common.Data.ExecuteIntegerScalar(DataProvider, @"SELECT COUNT(*) AS TOTAL FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_SCHEMA='CORE' AND TABLE_NAME='UPDATEMODLOG'");
                 }
                 else
                 {
-                    record = Welririx.Deployment.Common.Data.ExecuteIntegerScalar(DataProvider, @"SELECT COUNT(*) AS TOTAL FROM ALL_TABLES WHERE OWNER='CORE' AND TABLE_NAME='UPDATEMODLOG'");
+                    record = Welririx.DataDistribution.Common.Data.ExecuteIntegerScalar(DataProvider, @"SELECT COUNT(*) AS TOTAL FROM ALL_TABLES WHERE OWNER='CORE' AND TABLE_NAME='UPDATEMODLOG'");
                 }
 
                 if (record > 0)
                 {
                     // Required means no row exists with MODULENAME 'Null Record Generation' and
                     // RESULTCODE '0'. Rows with any other result code do not count as done.
-                    result = Welririx.Deployment.Common.Data.ExecuteIntegerScalar(DataProvider, @"SELECT COUNT(*) AS TOTAL FROM CORE.UPDATEMODLOG WHERE MODULENAME='Null Record Generation' AND RESULTCODE='0'") == 0;
+                    result = Welririx.DataDistribution.Common.Data.ExecuteIntegerScalar(DataProvider, @"SELECT COUNT(*) AS TOTAL FROM CORE.UPDATEMODLOG WHERE MODULENAME='Null Record Generation' AND RESULTCODE='0'") == 0;
                 }
             }
 
@@ -773,15 +772,15 @@ namespace Welririx.DataDistribution
             SqlScriptExectution execution = new SqlScriptExectution(DataProvider);
             execution.KeepConnectionOpen = true;
             execution.Progress += new EventHandler<ProgressEventArgs>(nullRecordExecuteSQLFile_ProgressEvent);
-            execution.DatabaseExceptionEvent += new Welririx.Deployment.Common.Data.DatabaseExceptionEventHandler(executeSQLFile_DatabaseExceptionEvent);
+            execution.DatabaseExceptionEvent += new Welririx.DataDistribution.Common.Data.DatabaseExceptionEventHandler(executeSQLFile_DatabaseExceptionEvent);
             execution.Execute(scriptFile);
         }
 
-        private void executeSQLFile_DatabaseExceptionEvent(Welririx.Deployment.Common.Data.DatabaseExceptionEventArgs args)
+        private void executeSQLFile_DatabaseExceptionEvent(Welririx.DataDistribution.Common.Data.DatabaseExceptionEventArgs args)
         {
             // Only Critical errors flag the run as failed. Errors at lower levels still let the
             // success row be written.
-            if (args.Level == Levels.Critical)
+            if (args.Level == Levels.Error)
             {
                 _nullRecordGenerationScriptExceutionErrored = true;
             }
@@ -808,9 +807,9 @@ namespace Welririx.DataDistribution
             // On a Create install, NullRecordGeneration never runs, because
             // IsNullGenerationRequired returns true only for CreateAndUpdate. This row marks the
             // step as done so later updates skip it.
-            if (InstallMethod == InstallMethod.Create)
+            if (InstallMethod == InstallMethod.Install)
             {
-                Welririx.Deployment.Common.Data.ExecuteNonQuery(DataProvider, GetNullRecordGenerationInsertSQL());
+                Welririx.DataDistribution.Common.Data.ExecuteNonQuery(DataProvider, GetNullRecordGenerationInsertSQL());
             }
         }
 
@@ -865,7 +864,7 @@ namespace Welririx.DataDistribution
                 "delta_gen_completion", 
                 context =>
                                  {
-                                     Logger.Log(Levels.Informational, "Delta Generation completed.");
+                                     Logger.Log(Levels.Info, "Delta Generation completed.");
                                      OnStatus(new StatusEventArgs("Delta Generation completed."));
                                  }
             );
@@ -901,7 +900,7 @@ namespace Welririx.DataDistribution
                                      OnStatus(new StatusEventArgs("Executing database scripts..."));
                                      ExecuteSQLFile();
                                      OnStatus(new StatusEventArgs("Database Generation completed."));
-                                     Logger.Log(Levels.Informational, "Database Generation completed.");
+                                     Logger.Log(Levels.Info, "Database Generation completed.");
                                  }
             );
         }
@@ -1017,7 +1016,7 @@ namespace Welririx.DataDistribution
 
                         // The write is an upsert keyed on USERNAME and TYPE, so re-running updates
                         // existing rows instead of adding duplicates.
-                        bool recordExists = Welririx.Deployment.Common.Data.ExecuteIntegerScalar(DataProvider, getSQL) > 0;
+                        bool recordExists = Welririx.DataDistribution.Common.Data.ExecuteIntegerScalar(DataProvider, getSQL) > 0;
 
                         if (recordExists)
                         {
@@ -1032,10 +1031,10 @@ namespace Welririx.DataDistribution
 
                         sql = string.Format(sql, EscapeSqlLiteral(mapping.AssignedTablespace), username, type);
 
-                        Welririx.Deployment.Common.Data.ExecuteNonQuery(DataProvider, sql);
+                        Welririx.DataDistribution.Common.Data.ExecuteNonQuery(DataProvider, sql);
                     }
 
-                    Logger.Log(Levels.Informational, "Tablespaces generated successfully.");
+                    Logger.Log(Levels.Info, "Tablespaces generated successfully.");
 
                     OnStatus("Populate Tablespaces Table Completed.");
                 }
@@ -1060,14 +1059,14 @@ namespace Welririx.DataDistribution
         private void CreateTablespacesTable()
         {
             // Create table in metadata, if one already does not exist (for update scenario)
-            bool tableExist = Welririx.Deployment.Common.Data.ExecuteIntegerScalar(DataProvider, "SELECT COUNT(*) AS EXIST FROM ALL_TABLES WHERE TABLE_NAME = 'TABLESPACES' AND OWNER = 'METADATA'") > 0;
+            bool tableExist = Welririx.DataDistribution.Common.Data.ExecuteIntegerScalar(DataProvider, "SELECT COUNT(*) AS EXIST FROM ALL_TABLES WHERE TABLE_NAME = 'TABLESPACES' AND OWNER = 'METADATA'") > 0;
 
             if (!tableExist)
             {
                 // Every column is NVARCHAR2(30), so a longer mapping value fails on insert.
                 string sql = "CREATE TABLE METADATA.TABLESPACES (TYPE NVARCHAR2(30), USERNAME NVARCHAR2(30), TABLESPACE NVARCHAR2(30))";
 
-                Welririx.Deployment.Common.Data.ExecuteNonQuery(DataProvider, sql);
+                Welririx.DataDistribution.Common.Data.ExecuteNonQuery(DataProvider, sql);
             }
         }
 
@@ -1090,7 +1089,7 @@ namespace Welririx.DataDistribution
                 AssignPersmissions();
 
                 OnStatus("Creating & verifying default user completed.");
-                Logger.Log(Levels.Informational, "Creating & verifying default user completed.");
+                Logger.Log(Levels.Info, "Creating & verifying default user completed.");
             }
             catch (Exception ex)
             {
@@ -1126,14 +1125,14 @@ namespace Welririx.DataDistribution
             //
             BadDataRemoval normalizationProcess1 = new BadDataRemoval(metaDataPath, WelririxLocale);
             normalizationProcess1.Convert(metaDataPathSrc);
-            Logger.Log(Levels.Informational, "Removed duplicate Constraints, missing child Column References, bad child column references");
+            Logger.Log(Levels.Info, "Removed duplicate Constraints, missing child Column References, bad child column references");
 
             //
             //Localization
             //
             DescriptionTextLocalizer localization = new DescriptionTextLocalizer(metaDataPath_localized, _isoLocale);
             localization.Process(metaDataPath);
-            Logger.Log(Levels.Informational, "Localized description text in metaData.");
+            Logger.Log(Levels.Info, "Localized description text in metaData.");
 
             //
             //Licensing
@@ -1165,7 +1164,7 @@ namespace Welririx.DataDistribution
             normalizationProcess1 = new BadDataRemoval(metaDataPathFinal, WelririxLocale);
             normalizationProcess1.Convert(metaDataPath_columnLocaleCleanUp);
 
-            Logger.Log(Levels.Informational, "MetaData filtered by license.");
+            Logger.Log(Levels.Info, "MetaData filtered by license.");
         }
 
         /// <summary>
@@ -1190,7 +1189,7 @@ namespace Welririx.DataDistribution
             LicenseExclusionCleanup exclusionCleanup = new LicenseExclusionCleanup(sourceAccessControl_Final, WelririxLocale);
             exclusionCleanup.Convert(licenseFilteredFinalAccessControl);
 
-            Logger.Log(Levels.Informational, "Localized Access Control.");
+            Logger.Log(Levels.Info, "Localized Access Control.");
         }
 
         private void CleanUpScriptFile()
@@ -1233,13 +1232,13 @@ namespace Welririx.DataDistribution
             WelririxMetadataToSchema metadataToSchema = new WelririxMetadataToSchema(schemaPath, WelririxLocale, DataProvider.Platform);
             metadataToSchema.Convert(metaDataPath);
 
-            Logger.Log(Levels.Informational, "Generated database schema from metadata.");
+            Logger.Log(Levels.Info, "Generated database schema from metadata.");
         }
 
         private void UpdateDestinationMetadataPaths()
         {
             // Only for clean installs
-            if (InstallMethod == InstallMethod.CreateAndUpdate)
+            if (InstallMethod == InstallMethod.Upgrade)
             {
                 CreateSourcePaths();
                 ExportDestinationPaths();
@@ -1294,7 +1293,7 @@ namespace Welririx.DataDistribution
             // A Create install has nothing to export, so an empty document with the expected root
             // is written in its place. That way the delta and import steps still find their input
             // file.
-            if (InstallMethod == InstallMethod.Create)
+            if (InstallMethod == InstallMethod.Install)
             {
                 GenerateEmptyInstallFile(destinationMetaDataFinalPath, "welririxDataDistribution", "welririxMetadata");
                 return;
@@ -1315,7 +1314,7 @@ namespace Welririx.DataDistribution
             //Example: original_Before_CleanUp_Schema.xml
             string destinationSchemaPath = GetFile("original_" + state + "Schema.xml");
 
-            if (InstallMethod == InstallMethod.Create)
+            if (InstallMethod == InstallMethod.Install)
             {
                 GenerateEmptyInstallFile(destinationSchemaPath, "welririxDataDistribution", "databaseSchema");
                 return;
@@ -1329,7 +1328,7 @@ namespace Welririx.DataDistribution
         {
             string destinationAccessControlPath = GetFile("original_AccessControl.xml");
 
-            if (InstallMethod == InstallMethod.Create)
+            if (InstallMethod == InstallMethod.Install)
             {
                 GenerateEmptyInstallFile(destinationAccessControlPath, "welririxDataDistribution", "welririxMetadata");
                 return;
@@ -1344,7 +1343,7 @@ namespace Welririx.DataDistribution
         {
             string destinationDefaultPath = GetFile("original_DefaultImportData.xml");
 
-            if (InstallMethod == InstallMethod.Create)
+            if (InstallMethod == InstallMethod.Install)
             {
                 // An empty second-level name makes GenerateEmptyInstallFile write only the root
                 // element "defaults".
@@ -1356,7 +1355,7 @@ namespace Welririx.DataDistribution
             // CleanupSourceDefaultData must already have produced this file.
             string normalizedDestinationDefaultPath = GetFile("updated_DefaultImportData_Final.xml");
 
-            DefaultDataProcessor export = new DefaultDataProcessor(DataProvider, destinationDefaultPath);
+            Export.DefaultData.DefaultDataProcessor export = new Export.DefaultData.DefaultDataProcessor(DataProvider, destinationDefaultPath);
             export.Export(normalizedDestinationDefaultPath);
         }
 
@@ -1385,13 +1384,13 @@ namespace Welririx.DataDistribution
         private void DatabaseCleanup(string state)
         {
             // Only for clean installs
-            if (InstallMethod == InstallMethod.CreateAndUpdate)
+            if (InstallMethod == InstallMethod.Upgrade)
             {
                 string sourceMetaDataPath = GetFile("updated_MetaData_final.xml");
                 string destinationMetaDataPath = GetFile("original_" + state + "MetaData_final.xml");
                 string destinationSchemaPath = GetFile("original_" + state + "Schema.xml");
 
-                Schema schema = new Schema(DataProvider);
+                CleanUp.Schema schema = new CleanUp.Schema(DataProvider);
                 schema.Clean(destinationSchemaPath);
 
                 Metadata metadata = new Metadata(DataProvider);
@@ -1510,7 +1509,7 @@ namespace Welririx.DataDistribution
                 import.Import();
 
                 OnStatus(new StatusEventArgs("MetaData imported."));
-                Logger.Log(Levels.Informational, "MetaData imported.");
+                Logger.Log(Levels.Info, "MetaData imported.");
             }
             catch (Exception ex)
             {
@@ -1530,7 +1529,7 @@ namespace Welririx.DataDistribution
                 AccessControlProcessor import = new AccessControlProcessor(DataProvider, accessControlDelta);
                 import.Process();
 
-                Logger.Log(Levels.Informational, "Access Control imported.");
+                Logger.Log(Levels.Info, "Access Control imported.");
                 OnStatus(new StatusEventArgs("Access Control imported."));
             }
             catch (Exception ex)
@@ -1551,7 +1550,7 @@ namespace Welririx.DataDistribution
                 AgencyProcessor import = new AgencyProcessor(DataProvider);
                 import.Import(agencyLicenses);
 
-                Logger.Log(Levels.Informational, "Agency License imported.");
+                Logger.Log(Levels.Info, "Agency License imported.");
                 OnStatus("Agency License imported.");
             }
             catch (Exception ex)
@@ -1570,10 +1569,10 @@ namespace Welririx.DataDistribution
                 string defaultData = GetFile("delta_DefaultImportData.xml");
                 string defaultFullData = GetFile("updated_DefaultImportData_Final.xml");
 
-                DefaultDataProcessor import = new DefaultDataProcessor(DataProvider);
+                Import.DefaultData.DefaultDataProcessor import = new Import.DefaultData.DefaultDataProcessor(DataProvider);
                 import.Import(defaultData, defaultFullData);
 
-                Logger.Log(Levels.Informational, "Default data imported.");
+                Logger.Log(Levels.Info, "Default data imported.");
                 OnStatus(new StatusEventArgs("Default data imported."));
             }
             catch (Exception ex)
@@ -1592,7 +1591,7 @@ namespace Welririx.DataDistribution
             // LIKE with no wildcard acts as a case-insensitive equality test, because UPPER is
             // applied first.
             string sql = "SELECT COUNT(*) AS Count FROM CORE_ACCESSCONTROL.ZACCUSR WHERE UPPER(USRNAME) LIKE 'WELRIRIX8'";
-            bool exist = Welririx.Deployment.Common.Data.ExecuteBooleanScalar(DataProvider, sql, 1);
+            bool exist = Welririx.DataDistribution.Common.Data.ExecuteBooleanScalar(DataProvider, sql, 1);
 
             if (!exist)
             {
@@ -1601,11 +1600,11 @@ namespace Welririx.DataDistribution
                     case Welririx.Deployment.Database.Platforms.SqlServer:
                         // On SQL Server the key is left to the database. Oracle takes it from a
                         // sequence and uses a single-space EMPID, not an empty one.
-                        Welririx.Deployment.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.ZACCUSR (EMPID,USRNAME, ROLEADMIN) VALUES ('', 'WELRIRIX8', 'Y')");
+                        Welririx.DataDistribution.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.ZACCUSR (EMPID,USRNAME, ROLEADMIN) VALUES ('', 'WELRIRIX8', 'Y')");
                         break;
 
                     case Welririx.Deployment.Database.Platforms.Oracle:
-                        Welririx.Deployment.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.ZACCUSR (USRKEY,EMPID,USRNAME, ROLEADMIN) VALUES (CORE_ACCESSCONTROL.ZEQ_ZACCUSR.NEXTVAL, ' ', 'WELRIRIX8', 'Y')");
+                        Welririx.DataDistribution.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.ZACCUSR (USRKEY,EMPID,USRNAME, ROLEADMIN) VALUES (CORE_ACCESSCONTROL.ZEQ_ZACCUSR.NEXTVAL, ' ', 'WELRIRIX8', 'Y')");
                         break;
                 }
             }
@@ -1614,18 +1613,18 @@ namespace Welririx.DataDistribution
         private void CreateAdminRole()
         {
             string sql = "SELECT COUNT(*) AS Count FROM CORE_ACCESSCONTROL.ACCESSROLES WHERE UPPER(ROLENAME) like 'ADMIN'";
-            bool exist = Welririx.Deployment.Common.Data.ExecuteBooleanScalar(DataProvider, sql, 1);
+            bool exist = Welririx.DataDistribution.Common.Data.ExecuteBooleanScalar(DataProvider, sql, 1);
 
             if (!exist)
             {
                 switch (DataProvider.Platform)
                 {
                     case Welririx.Deployment.Database.Platforms.SqlServer:
-                        Welririx.Deployment.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.ACCESSROLES (ROLENAME, ROLEDESC) VALUES ('Admin', 'Admin')");
+                        Welririx.DataDistribution.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.ACCESSROLES (ROLENAME, ROLEDESC) VALUES ('Admin', 'Admin')");
                         break;
 
                     case Welririx.Deployment.Database.Platforms.Oracle:
-                        Welririx.Deployment.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.ACCESSROLES (ROLEKEY, ROLENAME, ROLEDESC) VALUES (CORE_ACCESSCONTROL.ZEQ_ACCESSROLES.NEXTVAL, 'Admin', 'Admin')");
+                        Welririx.DataDistribution.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.ACCESSROLES (ROLEKEY, ROLENAME, ROLEDESC) VALUES (CORE_ACCESSCONTROL.ZEQ_ACCESSROLES.NEXTVAL, 'Admin', 'Admin')");
                         break;
                 }
             }
@@ -1635,8 +1634,8 @@ namespace Welririx.DataDistribution
         {
             // Both keys are read after the inserts above, so the user and the Admin role already
             // exist when they are looked up.
-            int userKey = Welririx.Deployment.Common.Data.ExecuteIntegerScalar(DataProvider, "SELECT USRKEY FROM CORE_ACCESSCONTROL.ZACCUSR WHERE UPPER(USRNAME) LIKE 'WELRIRIX8'");
-            int roleKey = Welririx.Deployment.Common.Data.ExecuteIntegerScalar(DataProvider, "SELECT ROLEKEY FROM CORE_ACCESSCONTROL.ACCESSROLES WHERE UPPER(ROLENAME) LIKE 'ADMIN'");
+            int userKey = Welririx.DataDistribution.Common.Data.ExecuteIntegerScalar(DataProvider, "SELECT USRKEY FROM CORE_ACCESSCONTROL.ZACCUSR WHERE UPPER(USRNAME) LIKE 'WELRIRIX8'");
+            int roleKey = Welririx.DataDistribution.Common.Data.ExecuteIntegerScalar(DataProvider, "SELECT ROLEKEY FROM CORE_ACCESSCONTROL.ACCESSROLES WHERE UPPER(ROLENAME) LIKE 'ADMIN'");
 
             AddRootAccessRole();
             AddRootSubRole(roleKey);
@@ -1648,7 +1647,7 @@ namespace Welririx.DataDistribution
         private void AddRootAccessRole()
         {
             string sql = "SELECT COUNT(*) As Count FROM CORE_ACCESSCONTROL.ACCESSROLES WHERE ROLEKEY = 999";
-            bool exists = Welririx.Deployment.Common.Data.ExecuteBooleanScalar(DataProvider, sql, 1);
+            bool exists = Welririx.DataDistribution.Common.Data.ExecuteBooleanScalar(DataProvider, sql, 1);
 
             // Role 999 is the fixed Root parent that AddRootSubRole links Admin under.
             if (!exists)
@@ -1671,22 +1670,22 @@ namespace Welririx.DataDistribution
         private void AddRootSubRole(int roleKey)
         {
             string sql = "SELECT COUNT(*) As Count FROM CORE_ACCESSCONTROL.SUBROLES WHERE ROLEKEY = " + roleKey + " AND PARENT = 999";
-            bool exists = Welririx.Deployment.Common.Data.ExecuteBooleanScalar(DataProvider, sql, 1);
+            bool exists = Welririx.DataDistribution.Common.Data.ExecuteBooleanScalar(DataProvider, sql, 1);
 
             if (!exists)
             {
-                Welririx.Deployment.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.SUBROLES (ROLEKEY, PARENT, ADDBY) VALUES (" + roleKey + ", 999, 'IMPORTED')");
+                Welririx.DataDistribution.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.SUBROLES (ROLEKEY, PARENT, ADDBY) VALUES (" + roleKey + ", 999, 'IMPORTED')");
             }
         }
 
         private void AddWelririx8UserToAdminRole(int roleKey, int userKey)
         {
             string sql = "SELECT COUNT(*) As Count FROM CORE_ACCESSCONTROL.ROLEUSERS WHERE ROLEKEY = " + roleKey + " AND USRKEY = " + userKey + "";
-            bool exists = Welririx.Deployment.Common.Data.ExecuteBooleanScalar(DataProvider, sql, 1);
+            bool exists = Welririx.DataDistribution.Common.Data.ExecuteBooleanScalar(DataProvider, sql, 1);
 
             if (!exists)
             {
-                Welririx.Deployment.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.ROLEUSERS (ROLEKEY, USRKEY, ADDBY) VALUES (" + roleKey + ", " + userKey + ", 'IMPORTED')");
+                Welririx.DataDistribution.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.ROLEUSERS (ROLEKEY, USRKEY, ADDBY) VALUES (" + roleKey + ", " + userKey + ", 'IMPORTED')");
             }
         }
 
@@ -1724,7 +1723,7 @@ namespace Welririx.DataDistribution
 						)
 				";
 
-                command = Welririx.Deployment.Common.Data.GetCommand(DataProvider, sql);
+                command = Welririx.DataDistribution.Common.Data.GetCommand(DataProvider, sql);
                 command.Connection.Open();
 
                 reader = command.ExecuteReader();
@@ -1743,7 +1742,7 @@ namespace Welririx.DataDistribution
             }
             finally
             {
-                Welririx.Deployment.Common.Data.CleanUp(command, reader);
+                Welririx.DataDistribution.Common.Data.CleanUp(command, reader);
             }
         }
 
@@ -1751,11 +1750,11 @@ namespace Welririx.DataDistribution
         {
             // Each right is inserted only when missing, so repeated runs add no duplicates.
             string sql = "SELECT COUNT(*) AS Count FROM CORE_ACCESSCONTROL.ROLERIGHTS WHERE ROLEKEY = " + roleKey + " AND ACCESSID = " + accessId + "";
-            bool exists = Welririx.Deployment.Common.Data.ExecuteBooleanScalar(DataProvider, sql, 1);
+            bool exists = Welririx.DataDistribution.Common.Data.ExecuteBooleanScalar(DataProvider, sql, 1);
 
             if (!exists)
             {
-                Welririx.Deployment.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.ROLERIGHTS (ROLEKEY, ACCESSID, ADDBY) VALUES (" + roleKey + ", " + accessId + ", 'IMPORTED')");
+                Welririx.DataDistribution.Common.Data.ExecuteNonQuery(DataProvider, "INSERT INTO CORE_ACCESSCONTROL.ROLERIGHTS (ROLEKEY, ACCESSID, ADDBY) VALUES (" + roleKey + ", " + accessId + ", 'IMPORTED')");
             }
         }
 
@@ -1826,7 +1825,7 @@ namespace Welririx.DataDistribution
         
         private string GetNewFile(string sourceFolderPath, string sourceFileName, string destinationFileName)
         {
-            string sourceFilePath = Path.Combine(sourceFolderPath, sourceFileName);
+            string sourceFilePath = System.IO.Path.Combine(sourceFolderPath, sourceFileName);
 
             return GetNewFile(sourceFilePath, destinationFileName);
         }
@@ -1841,9 +1840,9 @@ namespace Welririx.DataDistribution
 
             // File.Copy without overwrite throws if the target already exists, so the working
             // folder must not already hold files from an earlier run.
-            File.Copy(sourcePath, Path.Combine(WorkingFolder, destinationFileName));
+            File.Copy(sourcePath, System.IO.Path.Combine(WorkingFolder, destinationFileName));
 
-            return Path.Combine(WorkingFolder, destinationFileName);
+            return System.IO.Path.Combine(WorkingFolder, destinationFileName);
         }
 
         private void DisableSqlServerIdentity(SqlScriptExectution execution, string owner, string table, bool hasIdentity)
@@ -1877,15 +1876,15 @@ namespace Welririx.DataDistribution
             {
                 FolderExist(metaDataFolder);
                 
-                string metaDataAndAccessControlFolder = Path.Combine(metaDataFolder, "MetaData");
+                string metaDataAndAccessControlFolder = System.IO.Path.Combine(metaDataFolder, "MetaData");
                 
                 FolderExist(metaDataAndAccessControlFolder);
 
                 // SqlStatements.xml is not checked here. GetSourceDeploymentFiles still requires
                 // it and throws from GetNewFile if it is missing.
-                string metaDataFilePath = Path.Combine(metaDataAndAccessControlFolder, "MetaData.xml");
-                string accessControlFilePath = Path.Combine(metaDataAndAccessControlFolder, "AccessControl.xml");
-                string defaultDataFilePath = Path.Combine(metaDataAndAccessControlFolder, "DefaultImportData.xml");
+                string metaDataFilePath = System.IO.Path.Combine(metaDataAndAccessControlFolder, "MetaData.xml");
+                string accessControlFilePath = System.IO.Path.Combine(metaDataAndAccessControlFolder, "AccessControl.xml");
+                string defaultDataFilePath = System.IO.Path.Combine(metaDataAndAccessControlFolder, "DefaultImportData.xml");
 
                 FileExist(metaDataFilePath);
                 FileExist(accessControlFilePath);
@@ -1896,7 +1895,7 @@ namespace Welririx.DataDistribution
             {
                 if (!Directory.Exists(folder))
                 {
-                    Logger.Log(Levels.Critical, "Could not find folder: " + folder);
+                    Logger.Log(Levels.Error, "Could not find folder: " + folder);
                     throw new DirectoryNotFoundException(folder);
                 }
             }
@@ -1905,15 +1904,15 @@ namespace Welririx.DataDistribution
             {
                 if (!File.Exists(file))
                 {
-                    Logger.Log(Levels.Critical, "Could not find file: " + file);
+                    Logger.Log(Levels.Error, "Could not find file: " + file);
                     throw new FileNotFoundException(file);
                 }
             }
 
             internal static void AgencyLicenseExist(string metaDataFolder, string agencyName)
             {
-                string licenseFolder = Path.Combine(metaDataFolder, "Licenses");
-                string agencyFilePath = Path.Combine(licenseFolder, agencyName + ".lic");
+                string licenseFolder = System.IO.Path.Combine(metaDataFolder, "Licenses");
+                string agencyFilePath = System.IO.Path.Combine(licenseFolder, agencyName + ".lic");
 
                 FileExist(agencyFilePath);
             }
@@ -1926,7 +1925,7 @@ namespace Welririx.DataDistribution
 
                 if (localeAttribute.Trim() == "")
                 {
-                    Logger.Log(Levels.Critical, "The agency license file does not have a locale. Attribute: " + attributeName);
+                    Logger.Log(Levels.Error, "The agency license file does not have a locale. Attribute: " + attributeName);
 
                     throw new UpgradeException("The agency license file does not have a locale. Attribute: " + attributeName);
                 }

@@ -2,7 +2,6 @@ using System;
 
 using Welririx.Deployment;
 using Welririx.Deployment.Logging;
-using Welririx.DataDistribution.AgencyDistributions;
 using Welririx.DataDistribution.CleanUp;
 using Welririx.DataDistribution.Delta;
 using Welririx.DataDistribution.Exceptions;
@@ -72,7 +71,7 @@ namespace Welririx.DataDistribution
         protected override void AfterInitialize(DataProvider dataProvider, string rootWorkingFolder)
         {
             // Session install databases are rejected.
-            if(this.InstallMethod == InstallMethod.Session) throw new Exception("Unable to continue, this database is not a Welririx8 database.");
+            if(this.InstallMethod == InstallMethod.Install) throw new Exception("Unable to continue, this database is not a Welririx8 database.");
         }
 
         /// <summary>

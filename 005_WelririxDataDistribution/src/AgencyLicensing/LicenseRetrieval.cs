@@ -80,7 +80,7 @@ namespace Welririx.DataDistribution.AgencyLicensing
                     // The GUID makes each file name unique. The path is returned even when the
                     // agency is not found, but no file is written then, so callers must check
                     // found first.
-                    tempFile = Path.Combine(Path.GetTempPath(), "h8_" + Guid.NewGuid().ToString() + ".lic");
+                    tempFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "h8_" + Guid.NewGuid().ToString() + ".lic");
 
                     if (found)
                     {

@@ -41,7 +41,7 @@ namespace Welririx.DataDistribution.CleanUp
         protected void AddIdentityInsertStatement(string owner, string table)
         {
           
-            if (Execution.DataProvider.Platform == Deployment.Database.Platforms.SqlServer)
+            if (Execution.DataProvider.Platform == Welririx.Deployment.Database.Platforms.SqlServer)
             {
                 Execution.Execute(new string[]
                 {
@@ -55,7 +55,7 @@ namespace Welririx.DataDistribution.CleanUp
         protected void RemoveIdentityInsertStatement(string owner, string table)
         {
             
-            if (Execution.DataProvider.Platform == Deployment.Database.Platforms.SqlServer)
+            if (Execution.DataProvider.Platform == Welririx.Deployment.Database.Platforms.SqlServer)
             {
                 Execution.Execute(new string[]
                 {

@@ -85,7 +85,7 @@ namespace Welririx.DataDistribution.CleanUp
         private void UpdateDomainColumnReferenceCommonIdToNull()
         {
             string sql = "";
-            if (DataProvider.Platform == Deployment.Database.Platforms.SqlServer)
+            if (DataProvider.Platform == Welririx.Deployment.Database.Platforms.SqlServer)
             {
                 sql = "UPDATE METADATA.DBCOLUMN SET COMMONID = NULL WHERE COMMONID = '' AND DOMAINKEY > 1";
             }
@@ -361,7 +361,7 @@ namespace Welririx.DataDistribution.CleanUp
         /// </summary>
         private void EnableAllDisabledCheckConstraints()
         {
-            if (DataProvider.Platform == Deployment.Database.Platforms.Oracle)
+            if (DataProvider.Platform == Welririx.Deployment.Database.Platforms.Oracle)
             {
                 // We need to find out what are the disabled check constraints so that we can enable them.
                 // Get rid of ones for tables that don't exist in the PRODUCTFAMILY tables too - they will fail.

@@ -334,7 +334,7 @@ namespace Welririx.DataDistribution.CleanUp
 		{
 			string commandText = "";
 
-			if (DataProvider.Platform == Database.Platforms.SQLServer)
+			if (DataProvider.Platform == Welririx.Deployment.Database.Platforms.SqlServer)
 			{
 				commandText = "SELECT DISTINCT TABLE_SCHEMA AS OWNER_NAME FROM INFORMATION_SCHEMA.TABLES";
 			}

@@ -121,7 +121,7 @@ namespace Welririx.DataDistribution.CleanUp
 
 				if (type == "index")
 				{
-					if (DataProvider.Platform == Database.Platforms.SQLServer)
+					if (DataProvider.Platform == Welririx.Deployment.Database.Platforms.SqlServer)
 					{
 						statement = "DROP INDEX " + QuoteIdentifier(owner) + "." + QuoteIdentifier(tableName) + "." + QuoteIdentifier(constraintName);
 					}
@@ -151,7 +151,7 @@ namespace Welririx.DataDistribution.CleanUp
 		/// <returns>The delimited identifier</returns>
 		private string QuoteIdentifier(string name)
 		{
-			if (DataProvider.Platform == Database.Platforms.SQLServer)
+			if (DataProvider.Platform == Welririx.Deployment.Database.Platforms.SqlServer)
 			{
 				return "[" + name.Replace("]", "]]") + "]";
 			}

@@ -22,7 +22,7 @@ namespace Welririx.DataDistribution.Delta
         {
             // The sorted copy is written to a new temporary file. The caller gets its name so it
             // can delete the file.
-            fileTempName = Path.GetTempFileName();
+            fileTempName = System.IO.Path.GetTempFileName();
             XmlTextWriter writer = new XmlTextWriter(new StreamWriter(fileTempName));
             // we need to make the result xml file easy to debug, so we set it to indented
             writer.Formatting = Formatting.Indented;

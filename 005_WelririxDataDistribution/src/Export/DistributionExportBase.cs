@@ -110,7 +110,7 @@ namespace Welririx.DataDistribution.Export
             foreach (var process in processes)
             {
                 string script = process.GetScript();
-                Welririx.Deployment.Common.Data.ExecuteNonQuery(DataProvider, script);
+                Welririx.DataDistribution.Common.Data.ExecuteNonQuery(DataProvider, script);
             }
         }
     }

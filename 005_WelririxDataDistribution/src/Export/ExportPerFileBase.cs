@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Welririx.Deployment;
 using System.Xml;
 using System.IO;
-using Welririx.Deployment.Common;
+using static Welririx.Deployment.Common;
 
 namespace Welririx.DataDistribution.Export
 {
@@ -15,7 +15,7 @@ namespace Welririx.DataDistribution.Export
     {
         private string _folder = "";
         private Dictionary<string, ExportBase> _children = null;
-        protected Transfer _transfer = null;
+        protected ExportBase.Transfer _transfer = null;
         protected virtual string Extension
         {
             get
@@ -39,7 +39,7 @@ namespace Welririx.DataDistribution.Export
             get;
         }
 
-        protected abstract void WriteRecord(Transfer transfer);
+        protected abstract void WriteRecord(ExportBase.Transfer transfer);
 
         protected abstract void OnInitialize(XmlWriter writer, DataProvider dataProvider);
 
@@ -92,7 +92,7 @@ namespace Welririx.DataDistribution.Export
             {
                 kvp.Value.Writer = writer;
             }
-            _transfer = new Transfer(dataReceived, writer);
+            _transfer = new ExportBase.Transfer(dataReceived, writer);
             this.WriteRecord(_transfer);
             writer.WriteEndElement();
             // WriteEndDocument closes the root element that is still open, along with the document

@@ -55,7 +55,7 @@ namespace Welririx.DataDistribution.Export
 				{
 					switch (_dataProvider.Platform)
 					{
-						case Deployment.Database.Platforms.SqlServer:
+						case Welririx.Deployment.Database.Platforms.SqlServer:
 							IDbCommand command = Common.Data.GetCommand(DataProvider, "");
 							command.Connection.Open();
 							command.CommandText = @"SELECT COUNT(*) AS COUNT FROM INFORMATION_SCHEMA.COLUMNS 
@@ -67,7 +67,7 @@ namespace Welririx.DataDistribution.Export
 							command.Connection.Close();
 							command.Dispose();
 							break;
-						case Deployment.Database.Platforms.Oracle:
+						case Welririx.Deployment.Database.Platforms.Oracle:
 							_isHITS = false;
 							break;
 					}
@@ -92,7 +92,7 @@ namespace Welririx.DataDistribution.Export
 
 				switch (DataProvider.Platform)
 				{
-					case Deployment.Database.Platforms.SqlServer:
+					case Welririx.Deployment.Database.Platforms.SqlServer:
 						displayVersion = dbVersion.Substring(0, dbVersion.IndexOf(".")).TrimEnd('.');
 						switch (displayVersion)
 						{
@@ -107,7 +107,7 @@ namespace Welririx.DataDistribution.Export
 								break;
 						}
 						break;
-					case Deployment.Database.Platforms.Oracle:
+					case Welririx.Deployment.Database.Platforms.Oracle:
 						displayVersion = dbVersion.Substring(0, dbVersion.IndexOf(".")).TrimEnd('.');
 						switch (displayVersion)
 						{
@@ -220,7 +220,7 @@ namespace Welririx.DataDistribution.Export
 					_command.Connection.Open();
                     _command.CommandTimeout = Common.Data.CommandTimeout;
 
-					if( DataProvider.Platform == Deployment.Database.Platforms.SqlServer )
+					if( DataProvider.Platform == Welririx.Deployment.Database.Platforms.SqlServer )
 					{
 						// Runs as a separate statement on the same connection, so the dirty-read
 						// isolation level applies to the export query.

@@ -1,5 +1,4 @@
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 using Welririx.DataDistribution.Import.Mapping;
 using System.Xml.XPath;
 using System.Xml;
@@ -38,9 +37,9 @@ namespace Welririx.DataDistribution.Import
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("type", new Column("SQLTYPE", Column.Types.Varchar), new EnumerationMappingCollection("SqlDatabaseType")));
 			// TABLEKEY is not read from the XML directly; it is looked up in the Tables mapping
 			// using the path returned by GetMapPath.
-			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY", new Column("TABLEKEY", Column.Types.Integer), new ColumnMap("TABLEKEY", MappingQueries.Tables)));
+			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY", new Column("TABLEKEY", Column.Types.Integer), new ColumnMap("TABLEKEY", Queries.MappingQueries.Tables)));
 			
-			this.IdMappings.MappingQuery = MappingQueries.Columns;
+			this.IdMappings.MappingQuery = Queries.MappingQueries.Columns;
 
 			// Removing a column must first remove constraints linked to it through
 			// DBCOLUMNCONSTRAINTLINK.REFCOLUMNKEY; {0} is filled with the column key.

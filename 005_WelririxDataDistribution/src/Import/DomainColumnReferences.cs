@@ -1,5 +1,4 @@
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 using Welririx.DataDistribution.Import.Mapping;
 using System.Xml.XPath;
 using System.Xml;
@@ -24,10 +23,10 @@ namespace Welririx.DataDistribution.Import
             this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("useSearchOrder", new Column("USESEARCHORDER", Column.Types.Integer)));
 			// DOMAINKEY takes the COLUMNKEY of the domain column whose name matches this element's
 			// name attribute.
-			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("DOMAINKEY", new Column("DOMAINKEY", Column.Types.Integer), new ColumnMap("COLUMNKEY", MappingQueries.DomainColumns)));
-			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY", new Column("TABLEKEY", Column.Types.Integer), new ColumnMap("TABLEKEY", MappingQueries.Tables)));
+			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("DOMAINKEY", new Column("DOMAINKEY", Column.Types.Integer), new ColumnMap("COLUMNKEY", Queries.MappingQueries.DomainColumns)));
+			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY", new Column("TABLEKEY", Column.Types.Integer), new ColumnMap("TABLEKEY", Queries.MappingQueries.Tables)));
 			
-			this.IdMappings.MappingQuery = MappingQueries.DomainColumnReferences;
+			this.IdMappings.MappingQuery = Queries.MappingQueries.DomainColumnReferences;
 
 			// Same constraint cleanup as for ordinary columns, since both live in DBCOLUMN.
 			this.ReferencingDeleteStatements.Add("Delete From metadata.dbconstraint where constraintkey in (\r\n\t\t\t\t\tSelect con.constraintkey From metadata.dbconstraint con\r\n\t\t\t\t\t  inner join metadata.dbcolumnconstraintlink link on link.constraintkey = con.constraintkey\r\n\t\t\t\t\t  inner join metadata.dbcolumn col on col.columnkey = link.refcolumnkey\r\n\t\t\t\t\t  where col.columnkey = {0})");

@@ -1,5 +1,4 @@
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 using Welririx.DataDistribution.Import.Mapping;
 using System.Xml.XPath;
 
@@ -36,7 +35,7 @@ namespace Welririx.DataDistribution.Import
 			// columns.
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("type", new Column("SQLTYPE", Column.Types.Varchar), new EnumerationMappingCollection("SqlDatabaseType")));
 			
-			this.IdMappings.MappingQuery = MappingQueries.DomainColumns;
+			this.IdMappings.MappingQuery = Queries.MappingQueries.DomainColumns;
 		}
 
 		protected override string ItemsXQuery

@@ -4,7 +4,7 @@ namespace Welririx.DataDistribution.Import
     using Welririx.Deployment;
     using Welririx.DataDistribution.Import.Mapping;
     using Welririx.DataDistribution.Exceptions;
-    using Common = Welririx.DataDistribution.Import.Common;
+    using Common = Welririx.DataDistribution.Common;
 
     /// <summary>
     /// Imports enumeration check constraints into the same DBCHECKCONSTRAINT table as column check

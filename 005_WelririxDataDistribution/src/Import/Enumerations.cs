@@ -1,5 +1,4 @@
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 using Welririx.DataDistribution.Import.Mapping;
 using System.Xml.XPath;
 
@@ -19,7 +18,7 @@ namespace Welririx.DataDistribution.Import
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("description", new Column("ENUMCOLLDESC", Column.Types.Varchar)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("displayName", new Column("NAME", Column.Types.Varchar)));
 			
-			this.IdMappings.MappingQuery = MappingQueries.Enumerations;
+			this.IdMappings.MappingQuery = Queries.MappingQueries.Enumerations;
 
 			// Deleting an enumeration first removes check constraints that use it; {0} is the
 			// enumeration key.
@@ -79,8 +78,8 @@ namespace Welririx.DataDistribution.Import
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("value", new Column("ENUMVAL", Column.Types.Varchar)));
 			// No attribute is read; ENUMCOLLKEY comes from the enclosing enumeration's name
 			// through GetMapPath.
-			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("", new Column("ENUMCOLLKEY", Column.Types.Integer), new ColumnMap("ENUMCOLLKEY", MappingQueries.Enumerations)));
-			this.IdMappings.MappingQuery = MappingQueries.EnumerationValues;
+			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("", new Column("ENUMCOLLKEY", Column.Types.Integer), new ColumnMap("ENUMCOLLKEY", Queries.MappingQueries.Enumerations)));
+			this.IdMappings.MappingQuery = Queries.MappingQueries.EnumerationValues;
 
 		}
 

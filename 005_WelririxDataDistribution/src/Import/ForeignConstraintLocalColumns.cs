@@ -4,7 +4,7 @@ namespace Welririx.DataDistribution.Import
     using Welririx.Deployment;
     using Welririx.DataDistribution.Import.Mapping;
     using Welririx.DataDistribution.Exceptions;
-    using Common = Welririx.DataDistribution.Import.Common;
+    using Common = Welririx.DataDistribution.Common;
 
     /// <summary>
     /// Imports the local columns of foreign key constraints into DBCOLUMNCONSTRAINTLINK, keyed by

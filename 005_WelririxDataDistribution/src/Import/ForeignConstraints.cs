@@ -1,5 +1,4 @@
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 using Welririx.DataDistribution.Import.Mapping;
 using System.Xml.XPath;
 using System.Xml;
@@ -28,9 +27,9 @@ namespace Welririx.DataDistribution.Import
             // The database column is CARDINALITYUSEDBYAPP, a shorter name than the attribute.
             this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("cardinalityUsedByApplication", new Column("cardinalityUsedByApp".ToUpper(), Column.Types.Varchar)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("deleteRule", new Column("DELETERULE", Column.Types.Varchar)));
-			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY", new Column("TABLEKEY", Column.Types.Integer), new ColumnMap("TABLEKEY", MappingQueries.Tables)));
+			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY", new Column("TABLEKEY", Column.Types.Integer), new ColumnMap("TABLEKEY", Queries.MappingQueries.Tables)));
 			
-			this.IdMappings.MappingQuery = MappingQueries.ForeignConstraints;
+			this.IdMappings.MappingQuery = Queries.MappingQueries.ForeignConstraints;
 		}
 
 		protected override string ItemsXQuery

@@ -1,5 +1,4 @@
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 using Welririx.DataDistribution.Import.Mapping;
 using System.Xml.XPath;
 using System.Xml;
@@ -20,10 +19,10 @@ namespace Welririx.DataDistribution.Import
 			this.IdColumns.Add(new Column("COLUMNKEY"));
 
             this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("order", new Column("COLORDER", Column.Types.Integer)));
-			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("INDEXKEY", new Column("INDEXKEY", Column.Types.Integer), new ColumnMap("INDEXKEY", MappingQueries.Indexes)));
-			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("COLUMNKEY", new Column("COLUMNKEY", Column.Types.Integer), new ColumnMap("COLUMNKEY", MappingQueries.Columns)));
+			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("INDEXKEY", new Column("INDEXKEY", Column.Types.Integer), new ColumnMap("INDEXKEY", Queries.MappingQueries.Indexes)));
+			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("COLUMNKEY", new Column("COLUMNKEY", Column.Types.Integer), new ColumnMap("COLUMNKEY", Queries.MappingQueries.Columns)));
 			
-			this.IdMappings.MappingQuery = MappingQueries.LocalIndexColumnReferences;
+			this.IdMappings.MappingQuery = Queries.MappingQueries.LocalIndexColumnReferences;
 		}
 
 		protected override string ItemsXQuery

@@ -1,5 +1,4 @@
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 using Welririx.DataDistribution.Import.Mapping;
 using System.Xml.XPath;
 using System.Xml;
@@ -20,8 +19,8 @@ namespace Welririx.DataDistribution.Import
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("databaseName", new Column("NAME", Column.Types.Varchar)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("description", new Column("INDEXDESC", Column.Types.Varchar)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("isUnique", new Column("UNIQUEFLAG", Column.Types.Varchar)));
-			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY", new Column("TABLEKEY", Column.Types.Integer), new ColumnMap("TABLEKEY", MappingQueries.Tables)));
-			this.IdMappings.MappingQuery = MappingQueries.Indexes;
+			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY", new Column("TABLEKEY", Column.Types.Integer), new ColumnMap("TABLEKEY", Queries.MappingQueries.Tables)));
+			this.IdMappings.MappingQuery = Queries.MappingQueries.Indexes;
 
 		}
 

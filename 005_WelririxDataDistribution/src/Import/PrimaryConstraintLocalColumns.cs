@@ -1,7 +1,6 @@
 using System.Xml.XPath;
 using Welririx.DataDistribution.Import.Mapping;
 using Welririx.Deployment;
-using Welririx.DataDistribution.Queries;
 
 
 namespace Welririx.DataDistribution.Import
@@ -29,11 +28,11 @@ namespace Welririx.DataDistribution.Import
 
             // These pseudo-attributes take no value from the XML; the key comes from mapping the
             // path returned by GetMapPath through the given query.
-            AttributeToColumnMappings.Add(new AttributeToColumnMapping("CONSTRAINTKEY",    new Column("CONSTRAINTKEY", Column.Types.Integer), new ColumnMap("CONSTRAINTKEY", MappingQueries.Constraints("P"))));
-            AttributeToColumnMappings.Add(new AttributeToColumnMapping("COLUMNKEY",        new Column("COLUMNKEY",     Column.Types.Integer), new ColumnMap("COLUMNKEY",     MappingQueries.Columns)));
+            AttributeToColumnMappings.Add(new AttributeToColumnMapping("CONSTRAINTKEY",    new Column("CONSTRAINTKEY", Column.Types.Integer), new ColumnMap("CONSTRAINTKEY", Queries.MappingQueries.Constraints("P"))));
+            AttributeToColumnMappings.Add(new AttributeToColumnMapping("COLUMNKEY",        new Column("COLUMNKEY",     Column.Types.Integer), new ColumnMap("COLUMNKEY",     Queries.MappingQueries.Columns)));
             
             // "P" limits the constraint lookups to primary key constraints.
-            IdMappings.MappingQuery = MappingQueries.LocalConstraintColumns("P");
+            IdMappings.MappingQuery = Queries.MappingQueries.LocalConstraintColumns("P");
         }
 
 

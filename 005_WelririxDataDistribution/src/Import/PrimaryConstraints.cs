@@ -1,7 +1,6 @@
 using System.Xml.XPath;
 using Welririx.DataDistribution.Import.Mapping;
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 
 
 namespace Welririx.DataDistribution.Import
@@ -32,11 +31,11 @@ namespace Welririx.DataDistribution.Import
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("identitySeed",    new Column("IDENTITYSEED",  Column.Types.Integer)));
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("identityStep",    new Column("IDENTITYSTEP",  Column.Types.Integer)));
 
-            AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY",        new Column("TABLEKEY",      Column.Types.Integer), new ColumnMap("TABLEKEY", MappingQueries.Tables)));
+            AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY",        new Column("TABLEKEY",      Column.Types.Integer), new ColumnMap("TABLEKEY", Queries.MappingQueries.Tables)));
             
             // Existing rows are matched only against type "P" constraints, so unique and foreign
             // constraints are never touched by this part.
-            IdMappings.MappingQuery = MappingQueries.Constraints("P");
+            IdMappings.MappingQuery = Queries.MappingQueries.Constraints("P");
         }
 
 

@@ -3,7 +3,6 @@ using System.Text;
 using System.Xml.XPath;
 using Welririx.DataDistribution.Import.Mapping;
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 
 
 namespace Welririx.DataDistribution.Import
@@ -37,7 +36,7 @@ namespace Welririx.DataDistribution.Import
             // SYSTEMLICENSENAME has no XML attribute; its value comes from GetOverrideColumnValue.
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("",                    new Column("SYSTEMLICENSENAME", Column.Types.Varchar)));
 
-            IdMappings.MappingQuery = MappingQueries.ProductFamilies;
+            IdMappings.MappingQuery = Queries.MappingQueries.ProductFamilies;
         }
 
 

@@ -1,7 +1,6 @@
 using System.Xml.XPath;
 using Welririx.DataDistribution.Import.Mapping;
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 
 
 namespace Welririx.DataDistribution.Import
@@ -34,7 +33,7 @@ namespace Welririx.DataDistribution.Import
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("effectiveDateTime",   new Column("EFFDATE",  Column.Types.Timestamp)));
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("expiredDateTime",     new Column("EXPDATE",  Column.Types.Timestamp)));
 
-            IdMappings.MappingQuery = MappingQueries.SystemLicenses;
+            IdMappings.MappingQuery = Queries.MappingQueries.SystemLicenses;
         }
 
 

@@ -1,7 +1,6 @@
 using System.Xml.XPath;
 using Welririx.DataDistribution.Import.Mapping;
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 
 
 namespace Welririx.DataDistribution.Import
@@ -31,9 +30,9 @@ namespace Welririx.DataDistribution.Import
             // Separate statements are kept for Oracle and for other databases.
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("oracleStatement",  new Column("CHECKSTMT_ORACLE", Column.Types.Varchar)));
 
-            AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY",         new Column("TABLEKEY",      Column.Types.Integer), new ColumnMap("TABLEKEY", MappingQueries.Tables)));
+            AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY",         new Column("TABLEKEY",      Column.Types.Integer), new ColumnMap("TABLEKEY", Queries.MappingQueries.Tables)));
             
-            IdMappings.MappingQuery = MappingQueries.TableCheckConstraints;
+            IdMappings.MappingQuery = Queries.MappingQueries.TableCheckConstraints;
         }
 
 

@@ -1,7 +1,6 @@
 using System.Xml.XPath;
 using Welririx.DataDistribution.Import.Mapping;
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 
 
 namespace Welririx.DataDistribution.Import
@@ -36,9 +35,9 @@ namespace Welririx.DataDistribution.Import
 
             // PRODFAMILYKEY takes no XML attribute; it is found from the parent group's name
             // through the ProductFamilies query.
-            AttributeToColumnMappings.Add(new AttributeToColumnMapping("",                    new Column("PRODFAMILYKEY", Column.Types.Integer), new ColumnMap("PRODFAMILYKEY",     MappingQueries.ProductFamilies)));
+            AttributeToColumnMappings.Add(new AttributeToColumnMapping("",                    new Column("PRODFAMILYKEY", Column.Types.Integer), new ColumnMap("PRODFAMILYKEY",     Queries.MappingQueries.ProductFamilies)));
             
-            IdMappings.MappingQuery = MappingQueries.Tables;
+            IdMappings.MappingQuery = Queries.MappingQueries.Tables;
 
 
             // Before a table is deleted, rows that refer to it are moved to key 1 or set to null,

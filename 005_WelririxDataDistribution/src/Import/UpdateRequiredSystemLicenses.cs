@@ -142,7 +142,7 @@ namespace Welririx.DataDistribution.Import
                 // before they are inserted.
                 query = string.Format(query, EscapeSql(GetLicenses()));
 
-                Welririx.Deployment.Common.Data.ExecuteNonQuery(dataProvider, query);
+                Welririx.DataDistribution.Common.Data.ExecuteNonQuery(dataProvider, query);
             }
 
             private string GetUpdateQuery(DataProvider dataProvider, string key)
@@ -160,7 +160,7 @@ namespace Welririx.DataDistribution.Import
                     // underscore that was really part of the family name.
                     string productFamilyName = key.Substring(0, key.IndexOf(".")).TrimEnd(new char[]{'.'});
                     string tableName = key.Substring(key.IndexOf(".")).TrimStart(new char[] { '.' });
-                    string prodFamilyKey = Welririx.Deployment.Common.Data.ExecuteStringScalar(dataProvider, "Select ProdFamilyKey From MetaData.ProductFamily Where Name = '" + EscapeSql(productFamilyName.Replace("_", ".")) + "'", "");
+                    string prodFamilyKey = Welririx.DataDistribution.Common.Data.ExecuteStringScalar(dataProvider, "Select ProdFamilyKey From MetaData.ProductFamily Where Name = '" + EscapeSql(productFamilyName.Replace("_", ".")) + "'", "");
 
                     // If the family lookup returns an empty string, the WHERE clause ends with
                     // "ProdFamilyKey = " and the statement fails.

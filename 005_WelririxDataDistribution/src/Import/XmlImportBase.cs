@@ -12,7 +12,7 @@ namespace Welririx.DataDistribution.Import
     using Welririx.DataDistribution.Import.Mapping;
     using Welririx.DataDistribution.Exceptions;
     using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
-    using Common = Welririx.DataDistribution.Import.Common;
+    using Common = Welririx.DataDistribution.Common;
 
     /// <summary>
     /// Base for XML-driven table imports; subclasses declare columns, id columns and mapping

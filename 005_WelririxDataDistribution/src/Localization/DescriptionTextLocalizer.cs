@@ -1,6 +1,6 @@
 using System.Xml;
 using System.Xml.XPath;
-using Welririx.Deployment.Common;
+using static Welririx.Deployment.Common;
 using System.Globalization;
 using System.Collections.Generic;
 

@@ -2,7 +2,7 @@ using System;
 using System.Xml;
 using System.Xml.Xsl;
 using System.Xml.XPath;
-using Welririx.Deployment.Common;
+using static Welririx.Deployment.Common;
 using Welririx.Deployment;
 
 

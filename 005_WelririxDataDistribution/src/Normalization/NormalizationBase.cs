@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Xml;
 using System.Xml.XPath;
-using Welririx.Deployment.Common;
+using static Welririx.Deployment.Common;
 using Welririx.Deployment;
 using Welririx.DataDistribution.Exceptions;
 
@@ -39,19 +39,19 @@ namespace Welririx.DataDistribution.Normalization
             switch (locale)
             {
                 case "en-US":
-                    return WelririxLocales.enUS;
+                    return WelririxLocales.US;
                 case "en-AU":
-                    return WelririxLocales.enAU;
+                    return WelririxLocales.AU;
                 case "en-NZ":
-                    return WelririxLocales.enNZ;
+                    return WelririxLocales.NZ;
                 case "ja-JP":
-                    return WelririxLocales.jaJP;
+                    return WelririxLocales.JP;
                 case "en-CA":
-                    return WelririxLocales.enCA;
+                    return WelririxLocales.CA;
                 case "en-GB":
-                    return WelririxLocales.enGB;
+                    return WelririxLocales.GB;
                 case "en-ZA":
-                    return WelririxLocales.enZA;
+                    return WelririxLocales.ZA;
                 default:
                     throw new Exception("Unknown locale found: " + locale);
             }

@@ -122,7 +122,7 @@ namespace Welririx.DataDistribution.SQLExecution
                 //Could not proceed, because a column also used in a view or computed column cannot be altered in a join.
                 case 4928:
                     // Logged only as a warning; the event is raised with Warning severity.
-                    Logger.Log(Levels.Warning, ex.Message);
+                    Logger.Log(Levels.Warn, ex.Message);
                     break;
                     
                 default:
@@ -131,7 +131,7 @@ namespace Welririx.DataDistribution.SQLExecution
                     break;
             }
 
-            OnDatabaseExceptionEvent(new Common.Data.DatabaseExceptionEventArgs(severity ? Levels.Error : Levels.Warning, ex));
+            OnDatabaseExceptionEvent(new Common.Data.DatabaseExceptionEventArgs(severity ? Levels.Error : Levels.Warn, ex));
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace Welririx.DataDistribution.SQLExecution
                     break;
             }
 
-            OnDatabaseExceptionEvent(new Common.Data.DatabaseExceptionEventArgs(severity ? Levels.Error : Levels.Warning, ex));
+            OnDatabaseExceptionEvent(new Common.Data.DatabaseExceptionEventArgs(severity ? Levels.Error : Levels.Warn, ex));
         }
         #endregion
     }

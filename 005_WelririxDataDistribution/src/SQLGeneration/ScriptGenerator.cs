@@ -5,7 +5,6 @@ using Welririx.DataDistribution.Database;
 using Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific;
 using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
 using Welririx.DataDistribution.Exceptions;
-using Welririx.DataDistribution.SQLGeneration.Filters;
 using Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.SqlServer;
 using Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Oracle;
 
@@ -265,7 +264,7 @@ namespace Welririx.DataDistribution.SQLGeneration
         {
             // Tablespaces are resolved only for Oracle with a mapping collection supplied. Any
             // other case leaves the statement untouched, and no null check is made here.
-            if (this.Platform == Deployment.Database.Platforms.Oracle && this.Tablespaces != null)
+            if (this.Platform == Welririx.Deployment.Database.Platforms.Oracle && this.Tablespaces != null)
             {
                 if (sql == null)
                 {

@@ -13,9 +13,8 @@ using System.Data.SqlClient;
 using Welririx.DataDistribution.Database;
 using System.Xml;
 using Welririx.Deployment.Logging;
-using Common = Welririx.Deployment.Common;
+using Common = Welririx.DataDistribution.Common;
 using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTableComamnds;
-using Welririx.DataDistribution.SQLGeneration.SchemaModel.Delta;
 
 namespace Welririx.DataDistribution.SQLGenerators
 {
@@ -68,7 +67,7 @@ namespace Welririx.DataDistribution.SQLGenerators
             foreach (KeyValuePair<int, Column> pair in primaryKeyColumns)
             {
                 col = pair.Value;
-                if (this.DataProvider.Platform == Platforms.SQLServer)
+                if (this.DataProvider.Platform == Platforms.SqlServer)
                 {
                     builder.Append(col.Name + " = " + this.GetSqlServerColumnDefaultValue(col) + " AND ");
                 }
@@ -83,7 +82,7 @@ namespace Welririx.DataDistribution.SQLGenerators
             builder.Length -= 5;
 
             IDbCommand command = null;
-            if (this.DataProvider.Platform == Platforms.SQLServer)
+            if (this.DataProvider.Platform == Platforms.SqlServer)
             {
                 command = new SqlCommand(builder.ToString(), new SqlConnection(DataProvider.ConnectionString));
             }
@@ -497,7 +496,7 @@ namespace Welririx.DataDistribution.SQLGenerators
 
             // A column counts as a primary key column when its table has a key reference whose
             // name ends with this column's name.
-            XPathNavigator foriengKeyReference = columnNode.SelectSingleNode("../primaryKeyConstraint/localColumnReference" + Deployment.Common.Xml.EndsWidth("@name", name));
+            XPathNavigator foriengKeyReference = columnNode.SelectSingleNode("../primaryKeyConstraint/localColumnReference" + Common.Xml.EndsWidth("@name", name));
             col.IsPrimaryKeyColumn = foriengKeyReference != null;
             return col;
         }

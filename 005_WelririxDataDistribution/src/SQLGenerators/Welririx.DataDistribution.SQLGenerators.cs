@@ -15,7 +15,7 @@ using Welririx.Deployment;
 using Welririx.DataDistribution.SQLGenerators.Workflows;
 using Welririx.DataDistribution.SQLGeneration.Generation;
 using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
-using Welririx.Deployment.Common;
+using static Welririx.Deployment.Common;
 
 namespace Welririx.DataDistribution.SQLGenerators
 {
@@ -386,7 +386,7 @@ namespace Welririx.DataDistribution.SQLGenerators
 
             // Only the most recent activity states are kept, so a failure message can show the
             // context that led up to it.
-            var trackingExtension = new WorkflowTrackingExtension(TrackWorkflowForFailures);
+            var trackingExtension = new WorkflowTrackingExtension(TrackWorkflowForFailures, null);
             workflowApplication.Extensions.Add<TrackingParticipant>(() => trackingExtension);
 
             var workflowInvoker = new SynchronousWorkflowInvoker();

@@ -49,7 +49,7 @@ namespace Welririx.DataDistribution.Deployment.Tasks
                     builder.AppendFormat("Location: {0}.{1}\r\n\r\n", formula.ProductFamily, formula.BusinessObject);
                     builder.AppendFormat("Source Code: \r\n{0}\r\n", formula.Source);
 
-                    Logger.Log(Levels.Default, builder.ToString());
+                    Logger.Log(Levels.Info, builder.ToString());
 
                     // Each formula is updated on its own, so a failure partway leaves the earlier
                     // ones disabled and the rest unchanged.
@@ -63,7 +63,7 @@ namespace Welririx.DataDistribution.Deployment.Tasks
             IDbCommand cmd = null;
             try
             {
-                cmd = Welririx.Deployment.Common.Data.GetCommand(this.Information.DataProvider);
+                cmd = Welririx.DataDistribution.Common.Data.GetCommand(this.Information.DataProvider);
 
                 // Uses @-named parameters. Whether this works on Oracle depends on how Common.Data
                 // binds parameters.
@@ -77,11 +77,11 @@ namespace Welririx.DataDistribution.Deployment.Tasks
                 parameters.Add("Source", "''' Formula has been remove since the referencing business object no longer exists.\r\nReturn Result.Success");
                 parameters.Add("Key", formula.Id);
 
-                Welririx.Deployment.Common.Data.ExecuteNonQuery(this.Information.DataProvider, cmd, parameters);
+                Welririx.DataDistribution.Common.Data.ExecuteNonQuery(this.Information.DataProvider, cmd, parameters);
             }
             finally
             {
-                Welririx.Deployment.Common.Data.CleanUp(cmd);
+                Welririx.DataDistribution.Common.Data.CleanUp(cmd);
             }
         }
 
@@ -96,7 +96,7 @@ namespace Welririx.DataDistribution.Deployment.Tasks
             // INSERT ... SELECT to map correctly.
             string sqlInsert = string.Format("INSERT INTO core.EVENTHANDLERINVALID ({0}) ({1})", columns, GetInvalidFormulasQuery(query));
 
-            Welririx.Deployment.Common.Data.ExecuteNonQuery(this.Information.DataProvider, sqlInsert);
+            Welririx.DataDistribution.Common.Data.ExecuteNonQuery(this.Information.DataProvider, sqlInsert);
         }
 
         public override DeploymentEvents Event
@@ -120,7 +120,7 @@ namespace Welririx.DataDistribution.Deployment.Tasks
 
             try
             {
-                cmd = Welririx.Deployment.Common.Data.GetCommand(this.Information.DataProvider, initialQuery);
+                cmd = Welririx.DataDistribution.Common.Data.GetCommand(this.Information.DataProvider, initialQuery);
                 // The connection is opened here and is expected to be closed by CleanUp in the
                 // finally block.
                 cmd.Connection.Open();
@@ -131,7 +131,7 @@ namespace Welririx.DataDistribution.Deployment.Tasks
                 {
                     InvalidFormula formula = new InvalidFormula
                     {
-                        Id = Welririx.Deployment.Common.Data.GetInteger(reader["HANDLERKEY"]),
+                        Id = Welririx.DataDistribution.Common.Data.GetInteger(reader["HANDLERKEY"]),
                         Name = reader["HANDLERDISPNAME"].ToString(),
                         Source = reader["SOURCECODE"].ToString(),
                         BusinessObject = reader["BUSOBJNAME"].ToString(),
@@ -143,7 +143,7 @@ namespace Welririx.DataDistribution.Deployment.Tasks
             }
             finally
             {
-                Welririx.Deployment.Common.Data.CleanUp(cmd, reader);
+                Welririx.DataDistribution.Common.Data.CleanUp(cmd, reader);
             }
 
             return formulas;

@@ -1,5 +1,4 @@
 using System;
-using Welririx.Deployment.Utilities;
 
 namespace Welririx.DataDistribution.Export.DatabaseSchema
 {

@@ -1,4 +1,3 @@
-using Welririx.Deployment.Utilities;
 
 namespace Welririx.DataDistribution.Export.DatabaseSchema
 {

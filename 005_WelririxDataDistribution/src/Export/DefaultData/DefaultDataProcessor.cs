@@ -7,7 +7,7 @@ using System.Xml.XPath;
 
 using Welririx.Deployment;
 using Welririx.Deployment.Database;
-using Welririx.Deployment.Common;
+using static Welririx.Deployment.Common;
 
 using Welririx.DataDistribution.SQLExecution;
 using Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific;
@@ -46,7 +46,7 @@ namespace Welririx.DataDistribution.Export.DefaultData
 			_dataProvider = dataProvider;
 			_execution = new SqlScriptExectution (_dataProvider);
 			_outputFile = outputFile;
-			_writer = Common.Xml.GetXmlWriter (_outputFile);
+			_writer = Welririx.Deployment.Common.Xml.GetXmlWriter (_outputFile);
 		}
 
 		public void Export ()

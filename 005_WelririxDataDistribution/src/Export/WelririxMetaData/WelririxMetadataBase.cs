@@ -1,5 +1,4 @@
 using Welririx.Deployment;
-using Welririx.Deployment.Utilities;
 using Welririx.DataDistribution.Export.WelririxMetaData.DatabaseSpecific;
 
 namespace Welririx.DataDistribution.Export.WelririxMetaData

@@ -15,10 +15,10 @@ namespace Welririx.DataDistribution.Export.WelririxMetaDataPaths
 				{
 					switch (DataProvider.Platform)
 					{
-						case Deployment.Database.Platforms.SqlServer:
+						case Welririx.Deployment.Database.Platforms.SqlServer:
 							_queries = new WelririxMetaDataPaths.DatabaseSpecific.SqlServer.Queries(DatabaseDisplayVersion);
 							break;
-						case Deployment.Database.Platforms.Oracle:
+						case Welririx.Deployment.Database.Platforms.Oracle:
                             _queries = new WelririxMetaDataPaths.DatabaseSpecific.Oracle.Queries(DatabaseDisplayVersion);
 							break;
 					}

@@ -1,4 +1,5 @@
 using Welririx.Deployment;
+using Welririx.Deployment.Database;
 using System;
 using System.Collections.Generic;
 using System.Xml;

@@ -30,13 +30,13 @@ namespace Welririx.DataDistribution.Import.DefaultData
                 // Decided once per instance: any event row with EventKey above 1 means the
                 // database was already installed, so modification records apply; otherwise this is
                 // an initial install.
-                if (_installMethod == InstallMethod.None)
+                if (_installMethod == InstallMethod.Unknown)
                 {
                     string query = "Select Count(*) As Exist From Core.WelririxEvent Where EventKey > 1";
 
                     bool dbuptodate = Common.Data.ExecuteBooleanScalar(this.DataProvider, query, 0);
 
-                    _installMethod = (dbuptodate ? InstallMethod.DBModApply : InstallMethod.InitialInstall);
+                    _installMethod = (dbuptodate ? InstallMethod.Upgrade : InstallMethod.Install);
                 }
 
                 return _installMethod;
@@ -232,7 +232,7 @@ namespace Welririx.DataDistribution.Import.DefaultData
 
                 if (changeType == "delete")
                 {
-                    Logger.Log(Levels.Warning, message);
+                    Logger.Log(Levels.Warn, message);
                 }
                 else
                 {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Welririx.DataDistribution.Import.Xml;
 using System.Xml.XPath;
 using Welririx.Deployment;
 
@@ -9,7 +8,7 @@ namespace Welririx.DataDistribution.Import.Mapping
 	/// Holds value mappings for the named enumeration and a link back to the owning attribute
 	/// mapping.
 	/// </summary>
-	internal class EnumerationMappingCollection : List<EnumerationMapping>
+	internal class EnumerationMappingCollection : Dictionary<string, string>
 	{
 		private AttributeToColumnMapping _parent = null;
 		internal AttributeToColumnMapping Parent

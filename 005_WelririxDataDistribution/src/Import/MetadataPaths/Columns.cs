@@ -1,7 +1,6 @@
 using System.Xml.XPath;
 using Welririx.DataDistribution.Import.Mapping;
 using Welririx.Deployment;
-using Welririx.DataDistribution.Queries;
 
 
 namespace Welririx.DataDistribution.Import.MetadataPaths
@@ -28,7 +27,7 @@ namespace Welririx.DataDistribution.Import.MetadataPaths
             
             // Paths built by GetPath must match the form this query returns, or no existing row
             // will be found.
-            IdMappings.MappingQuery = MappingQueries.ColumnPaths;
+            IdMappings.MappingQuery = Queries.MappingQueries.ColumnPaths;
         }
 
 

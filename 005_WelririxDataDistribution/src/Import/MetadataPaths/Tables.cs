@@ -1,7 +1,6 @@
 using System.Xml.XPath;
 using Welririx.DataDistribution.Import.Mapping;
 using Welririx.Deployment;
-using Welririx.DataDistribution.Queries;
 
 
 namespace Welririx.DataDistribution.Import.MetadataPaths
@@ -26,7 +25,7 @@ namespace Welririx.DataDistribution.Import.MetadataPaths
 
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("commonId",                new Column("COMMONID", Column.Types.Varchar)));
             
-            IdMappings.MappingQuery = MappingQueries.TablePaths;
+            IdMappings.MappingQuery = Queries.MappingQueries.TablePaths;
         }
 
 

@@ -3,7 +3,6 @@ using System.Xml;
 using System.Xml.XPath;
 using Welririx.DataDistribution.Import.Mapping;
 using Welririx.Deployment;
-using Welririx.DataDistribution.Import.Queries;
 
 
 namespace Welririx.DataDistribution.Import.MetadataPaths

@@ -251,7 +251,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Overrides
                 AssertConfigPath();
                 if (IsConfigPathRelative())
                 {
-                    overridesPath = Path.Combine(BaseConfigPath, overridesPath);
+                    overridesPath = System.IO.Path.Combine(BaseConfigPath, overridesPath);
                 }
 
                 // A configured path to a file that does not exist gives null, so it is treated
@@ -273,14 +273,14 @@ namespace Welririx.DataDistribution.SQLGeneration.Overrides
         public static void AssertConfigPath()
         {
             if (string.IsNullOrWhiteSpace(BaseConfigPath) && IsConfigPathRelative())
-                throw new Exception($"Static property OverridesCache.BaseConfigPath MUST be set when the sql generation overrides path is a relative path (See {Path.GetFileName(Assembly.GetEntryAssembly().Location)}.config).");
+                throw new Exception($"Static property OverridesCache.BaseConfigPath MUST be set when the sql generation overrides path is a relative path (See {System.IO.Path.GetFileName(Assembly.GetEntryAssembly().Location)}.config).");
         }
 
         private static bool IsConfigPathRelative()
         {
             // A null setting counts as not rooted, so this returns true when the key is absent.
             var path = ConfigurationManager.AppSettings[OverridesAppSettingsKey];
-            return !Path.IsPathRooted(path);
+            return !System.IO.Path.IsPathRooted(path);
         }
         #endregion
         #region Fields

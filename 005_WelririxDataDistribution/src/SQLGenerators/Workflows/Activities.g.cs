@@ -91,9 +91,9 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows {
             }
 
             #pragma warning disable 0108
-            protected Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection columnsSql {
+            protected Welririx.DataDistribution.ColumnCollection columnsSql {
                 get {
-                    return ((Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection)(this.GetVariableValue((4 + this.locationsOffset))));
+                    return ((Welririx.DataDistribution.ColumnCollection)(this.GetVariableValue((4 + this.locationsOffset))));
                 }
                 set {
                     this.SetVariableValue((4 + this.locationsOffset), value);
@@ -111,26 +111,26 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows {
             }
             
             internal System.Linq.Expressions.Expression __Expr304GetTree() {
-                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection>> _ = ( () => this.columnsSql);
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.ColumnCollection>> _ = ( () => this.columnsSql);
                 return this.RewriteExpressionTree(_);
             }
             
             [System.Diagnostics.DebuggerHidden()]
-            public Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection __Expr304Get() {
+            public Welririx.DataDistribution.ColumnCollection __Expr304Get() {
                 return this.columnsSql;
             }
             
-            public Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection ValueType___Expr304Get() {
+            public Welririx.DataDistribution.ColumnCollection ValueType___Expr304Get() {
                 this.GetValueTypeValues();
                 return this.__Expr304Get();
             }
             
             [System.Diagnostics.DebuggerHidden()]
-            public void __Expr304Set(Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection value) {
+            public void __Expr304Set(Welririx.DataDistribution.ColumnCollection value) {
                 this.columnsSql = value;
             }
             
-            public void ValueType___Expr304Set(Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection value) {
+            public void ValueType___Expr304Set(Welririx.DataDistribution.ColumnCollection value) {
                 this.GetValueTypeValues();
                 this.__Expr304Set(value);
                 this.SetValueTypeValues();
@@ -145,7 +145,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows {
                 }
                 SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext58.expectedLocationsCount = 5;
                 if (((locationReferences[(offset + 4)].Name != "columnsSql") 
-                            || (locationReferences[(offset + 4)].Type != typeof(global::Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection)))) {
+                            || (locationReferences[(offset + 4)].Type != typeof(global::Welririx.DataDistribution.ColumnCollection)))) {
                     return false;
                 }
                 return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext57.Validate(locationReferences, false, offset);
@@ -180,9 +180,9 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows {
             }
 
             #pragma warning disable 0108
-            protected Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection columnsSql {
+            protected Welririx.DataDistribution.ColumnCollection columnsSql {
                 get {
-                    return ((Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection)(this.GetVariableValue((4 + this.locationsOffset))));
+                    return ((Welririx.DataDistribution.ColumnCollection)(this.GetVariableValue((4 + this.locationsOffset))));
                 }
             }
             #pragma warning restore 0108
@@ -212,16 +212,16 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows {
             }
             
             internal System.Linq.Expressions.Expression __Expr305GetTree() {
-                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection>> _ = ( () => this.columnsSql);
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.ColumnCollection>> _ = ( () => this.columnsSql);
                 return this.RewriteExpressionTree(_);
             }
             
             [System.Diagnostics.DebuggerHidden()]
-            public Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection __Expr305Get() {
+            public Welririx.DataDistribution.ColumnCollection __Expr305Get() {
                 return this.columnsSql;
             }
             
-            public Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection ValueType___Expr305Get() {
+            public Welririx.DataDistribution.ColumnCollection ValueType___Expr305Get() {
                 this.GetValueTypeValues();
                 return this.__Expr305Get();
             }
@@ -265,7 +265,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows {
                 }
                 SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext58_ForReadOnly.expectedLocationsCount = 5;
                 if (((locationReferences[(offset + 4)].Name != "columnsSql") 
-                            || (locationReferences[(offset + 4)].Type != typeof(global::Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow.ColumnCollection)))) {
+                            || (locationReferences[(offset + 4)].Type != typeof(global::Welririx.DataDistribution.ColumnCollection)))) {
                     return false;
                 }
                 return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext57_ForReadOnly.Validate(locationReferences, false, offset);

@@ -16,7 +16,6 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
     using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
     using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTableComamnds;
     using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
-    using Welririx.Deployment.Common;
     using Welririx.DataDistribution.Database;
     using Welririx.Deployment.Logging;
     using Welririx.DataDistribution;

@@ -11,9 +11,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows {
     using System.Windows.Markup;
     using System.Collections.Generic;
     using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
-    using Welririx.DataDistribution.SQLGenerators.Writers;
     using Welririx.DataDistribution.SQLGenerators.Workflows.Activities;
-    using Welririx.DataDistribution.Primitives;
     
     
     public partial class DropDeletedIndicesWorkflow : System.Activities.Activity, System.ComponentModel.ISupportInitialize, System.Activities.XamlIntegration.ICompiledExpressionRoot {

@@ -4,7 +4,6 @@ using System.Activities.Hosting;
 using System.Activities.Expressions;
 using System.Activities.XamlIntegration;
 using Welririx.Deployment.Logging;
-using Microsoft.VisualBasic.Activities;
 using System.Data;
 using System.Linq;
 using System.Collections.Generic;
@@ -14,6 +13,7 @@ using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
 #pragma warning disable 1591
 
 namespace Welririx.DataDistribution.SQLGenerators.Workflows {
+    using Column = Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column;
     
     
     /// <summary>

@@ -19,7 +19,6 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows {
     using Welririx.DataDistribution.Database;
     using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTableComamnds;
     using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
-    using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLStoredProcedureStatements;
     using Welririx.DataDistribution.SQLGenerators.Schemas;
     using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
 

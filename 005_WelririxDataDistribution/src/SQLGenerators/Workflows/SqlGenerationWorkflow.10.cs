@@ -1,6 +1,5 @@
 namespace Welririx.DataDistribution.SQLGenerators.Workflows
 {
-    using Welririx.DataDistribution.SQLGenerators.Generation;
     using Welririx.DataDistribution.SQLGenerators.Schemas;
     using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
     using System;

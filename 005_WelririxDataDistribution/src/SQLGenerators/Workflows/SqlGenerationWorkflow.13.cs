@@ -1,9 +1,6 @@
 namespace Welririx.DataDistribution.SQLGenerators.Workflows
 {
-    using Welririx.DataDistribution.SQLGenerators.Authoring;
-    using Welririx.DataDistribution.SQLGenerators.Settings;
     using Welririx.DataDistribution.SQLGenerators.Workflows.Activities;
-    using Welririx.DataDistribution.SQLGenerators.Workflows.Data;
     using System;
     using System.Activities;
 #pragma warning disable 1634, 1691

@@ -12,8 +12,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.ComponentModel.Design;
 using System.Collections.Generic;
-using Welririx.DataDistribution.SQLGenerators.Workflows.CodeActivities;
-using Microsoft.CSharp.Activities;
 
 namespace Welririx.DataDistribution.SQLGenerators.Workflows {
   public partial class SqlGenerationWorkflow : System.Activities.Activity, System.ComponentModel.ISupportInitialize, System.Activities.XamlIntegration.ICompiledExpressionRoot {

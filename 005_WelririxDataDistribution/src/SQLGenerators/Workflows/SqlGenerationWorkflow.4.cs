@@ -281,11 +281,11 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
             }
             
-            protected Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection columnsSql
+            protected Welririx.DataDistribution.ColumnCollection columnsSql
             {
                 get
                 {
-                    return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection)(this.GetVariableValue(4 + this.locationsOffset)));
+                    return ((Welririx.DataDistribution.ColumnCollection)(this.GetVariableValue(4 + this.locationsOffset)));
                 }
                 set
                 {
@@ -306,29 +306,29 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             
             internal System.Linq.Expressions.Expression __Expr39GetTree()
             {
-                Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection>> fakeLambda = () => this.columnsSql;
+                Expression<System.Func<Welririx.DataDistribution.ColumnCollection>> fakeLambda = () => this.columnsSql;
                 return this.RewriteExpressionTree(fakeLambda);
             }
             
             [System.Diagnostics.DebuggerHiddenAttribute()]
-            public new global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection __Expr39Get()
+            public new global::Welririx.DataDistribution.ColumnCollection __Expr39Get()
             {
                 return this.columnsSql;
             }
 
-            public new Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection ValueType___Expr39Get()
+            public new Welririx.DataDistribution.ColumnCollection ValueType___Expr39Get()
             {
                 this.GetValueTypeValues();
                 return this.__Expr39Get();
             }
 
             [System.Diagnostics.DebuggerHiddenAttribute()]
-            public new void __Expr39Set(global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection value)
+            public new void __Expr39Set(global::Welririx.DataDistribution.ColumnCollection value)
             {
                 this.columnsSql = value;
             }
 
-            public new void ValueType___Expr39Set(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection value)
+            public new void ValueType___Expr39Set(Welririx.DataDistribution.ColumnCollection value)
             {
                 this.GetValueTypeValues();
                 this.__Expr39Set(value);
@@ -350,7 +350,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 }
                 SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext13.expectedLocationsCount = 5;
                 if (((locationReferences[(offset + 4)].Name != "columnsSql") 
-                            || (locationReferences[(offset + 4)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection))))
+                            || (locationReferences[(offset + 4)].Type != typeof(Welririx.DataDistribution.ColumnCollection))))
                 {
                     return false;
                 }
@@ -389,11 +389,11 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
             }
             
-            protected Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection columnsSql
+            protected Welririx.DataDistribution.ColumnCollection columnsSql
             {
                 get
                 {
-                    return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection)(this.GetVariableValue(4 + this.locationsOffset)));
+                    return ((Welririx.DataDistribution.ColumnCollection)(this.GetVariableValue(4 + this.locationsOffset)));
                 }
             }
             
@@ -446,17 +446,17 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             
             internal System.Linq.Expressions.Expression __Expr41GetTree()
             {
-                Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection>> fakeLambda = () => this.columnsSql;
+                Expression<System.Func<Welririx.DataDistribution.ColumnCollection>> fakeLambda = () => this.columnsSql;
                 return this.RewriteExpressionTree(fakeLambda);
             }
             
             [System.Diagnostics.DebuggerHiddenAttribute()]
-            public new global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection __Expr41Get()
+            public new global::Welririx.DataDistribution.ColumnCollection __Expr41Get()
             {
                 return this.columnsSql;
             }
 
-            public new Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection ValueType___Expr41Get()
+            public new Welririx.DataDistribution.ColumnCollection ValueType___Expr41Get()
             {
                 this.GetValueTypeValues();
                 return this.__Expr41Get();
@@ -500,17 +500,17 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             
             internal System.Linq.Expressions.Expression __Expr44GetTree()
             {
-                Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection>> fakeLambda = () => this.columnsSql;
+                Expression<System.Func<Welririx.DataDistribution.ColumnCollection>> fakeLambda = () => this.columnsSql;
                 return this.RewriteExpressionTree(fakeLambda);
             }
             
             [System.Diagnostics.DebuggerHiddenAttribute()]
-            public new global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection __Expr44Get()
+            public new global::Welririx.DataDistribution.ColumnCollection __Expr44Get()
             {
                 return this.columnsSql;
             }
 
-            public new Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection ValueType___Expr44Get()
+            public new Welririx.DataDistribution.ColumnCollection ValueType___Expr44Get()
             {
                 this.GetValueTypeValues();
                 return this.__Expr44Get();
@@ -554,17 +554,17 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             
             internal System.Linq.Expressions.Expression __Expr51GetTree()
             {
-                Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection>> fakeLambda = () => this.columnsSql;
+                Expression<System.Func<Welririx.DataDistribution.ColumnCollection>> fakeLambda = () => this.columnsSql;
                 return this.RewriteExpressionTree(fakeLambda);
             }
             
             [System.Diagnostics.DebuggerHiddenAttribute()]
-            public new global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection __Expr51Get()
+            public new global::Welririx.DataDistribution.ColumnCollection __Expr51Get()
             {
                 return this.columnsSql;
             }
 
-            public new Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection ValueType___Expr51Get()
+            public new Welririx.DataDistribution.ColumnCollection ValueType___Expr51Get()
             {
                 this.GetValueTypeValues();
                 return this.__Expr51Get();
@@ -639,7 +639,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 }
                 SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.expectedLocationsCount = 5;
                 if (((locationReferences[(offset + 4)].Name != "columnsSql") 
-                            || (locationReferences[(offset + 4)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection))))
+                            || (locationReferences[(offset + 4)].Type != typeof(Welririx.DataDistribution.ColumnCollection))))
                 {
                     return false;
                 }
@@ -794,17 +794,17 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             
             internal System.Linq.Expressions.Expression __Expr48GetTree()
             {
-                Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection>> fakeLambda = () => this.columnsSql;
+                Expression<System.Func<Welririx.DataDistribution.ColumnCollection>> fakeLambda = () => this.columnsSql;
                 return this.RewriteExpressionTree(fakeLambda);
             }
             
             [System.Diagnostics.DebuggerHiddenAttribute()]
-            public new global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection __Expr48Get()
+            public new global::Welririx.DataDistribution.ColumnCollection __Expr48Get()
             {
                 return this.columnsSql;
             }
 
-            public new Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ColumnCollection ValueType___Expr48Get()
+            public new Welririx.DataDistribution.ColumnCollection ValueType___Expr48Get()
             {
                 this.GetValueTypeValues();
                 return this.__Expr48Get();

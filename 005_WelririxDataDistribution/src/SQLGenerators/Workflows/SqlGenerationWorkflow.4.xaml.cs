@@ -2,8 +2,6 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
 {
   using System;
   using System.Activities;
-  using System.Activities.Debugger;
-  using System.Activities.Debugger.Symbol;
   using System.Collections.Generic;
   using System.ComponentModel;
   using System.Linq;

@@ -12,9 +12,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
     using System.Windows.Markup;
     using System.Xaml;
     using Welririx.Deployment.Logging;
-    using Welririx.DataDistribution.SQLGenerators.Configurations;
     using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
-    using Welririx.DataDistribution.SQLGenerators.Schemas.Collections;
     
     public partial class SqlGenerationWorkflow : System.Activities.Activity, System.ComponentModel.ISupportInitialize, System.Activities.XamlIntegration.ICompiledExpressionRoot
     {

@@ -16,7 +16,6 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
     using Welririx.DataDistribution.SQLGenerators;
     using Welririx.DataDistribution.SQLGenerators.Schemas;
     using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
-    using Welririx.Deployment.Common;
     using Welririx.Deployment.Logging;
 
     public partial class SqlGenerationWorkflow : Activity, ISupportInitialize, ICompiledExpressionRoot

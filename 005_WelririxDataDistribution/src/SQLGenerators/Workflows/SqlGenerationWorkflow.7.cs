@@ -8,12 +8,9 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
     using System.Activities.Validation;
     using System.Activities.XamlIntegration;
     using System.Runtime.CompilerServices;
-    using System.Activities.Debugger;
-    using Welririx.DataDistribution.SQLGenerators.CommandExecuters;
     using Welririx.DataDistribution.SQLGenerators;    
     using System.Xml.XPath;
     using System.Security;
-    using Welririx.DataDistribution.SQLGenerators.Formatting; 
     using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
     using System.Linq.Expressions;
     using Welririx.DataDistribution.SQLGenerators.Schemas;

@@ -15,10 +15,8 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
     using System.Xml.Serialization;
     using System.Diagnostics;
     using Welririx.DataDistribution.SQLGenerators;
-    using Welririx.DataDistribution.SQLGenerators.Generators;
     using Welririx.DataDistribution.SQLGenerators.Schemas;
     using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
-    using Welririx.DataDistribution.SQLGenerators.Workflows.Common;
 
     public partial class SqlGenerationWorkflow : System.Activities.Activity, System.ComponentModel.ISupportInitialize, System.Activities.XamlIntegration.ICompiledExpressionRoot
     {

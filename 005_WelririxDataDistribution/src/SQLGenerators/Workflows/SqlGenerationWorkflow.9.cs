@@ -1,16 +1,10 @@
 namespace Welririx.DataDistribution.SQLGenerators.Workflows {
     using Welririx.DataDistribution.Database;
-    using Welririx.DataDistribution.DataStructure;
     using Welririx.DataDistribution.SQLGeneration.Generation;
     using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
-    using Welririx.DataDistribution.SQLGeneration.Workflows;
-    using Welririx.DataDistribution.SQLGeneration.WorkflowTypes;
-    using Welririx.DataDistribution.SQLGenerators.DatabaseSpecificWorkflows;
     using Welririx.DataDistribution.SQLGenerators.Schemas;
     using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
-    using Welririx.Deployment.Common;
     using Welririx.Deployment.Common.Logging;
-    using Microsoft.VisualBasic.Activities;
     using System;
     using System.Activities;
     using System.Activities.Expressions;

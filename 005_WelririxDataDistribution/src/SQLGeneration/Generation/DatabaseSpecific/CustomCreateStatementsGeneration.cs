@@ -19,11 +19,11 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific
 
         public static bool Exist(ISQLObject sql, Platforms platform)
         {
-            return Exist(GetCustomizableParent(sql), platform);
+            return ExistFor(GetCustomizableParent(sql), platform);
         }
-        public static bool Exist(ISQL parent, Platforms platform)
+        private static bool ExistFor(ISQL parent, Platforms platform)
         {
-            string[] result = Get(parent, platform) ?? new string[] {};
+            string[] result = GetFor(parent, platform) ?? new string[] {};
             // Only non-blank statements count, so an override of empty strings means none exist.
             return result.Any(ccs => !string.IsNullOrWhiteSpace(ccs));   
         }
@@ -38,15 +38,15 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific
         /// all custom create statements</returns>
         public static string[] Get(CommandBase childAlterCommand, Platforms platform)
         {
-            return Get(GetCustomizableParent(childAlterCommand.Parent), platform);
+            return GetFor(GetCustomizableParent(childAlterCommand.Parent), platform);
         }
 
         public static string[] Get(ISQLObject sql, Platforms platform)
         {
-            return Get(GetCustomizableParent(sql), platform);
+            return GetFor(GetCustomizableParent(sql), platform);
         }
 
-        public static string[] Get(ISQL parent, Platforms platform)
+        private static string[] GetFor(ISQL parent, Platforms platform)
         {
             if (parent == null) return new string[]{};
             return InternalGet(parent, platform);

@@ -197,7 +197,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Schemas.Entities
 
                 // Identity is flagged only on SQL Server, and only for the key column that is also
                 // the table's identity column.
-                if (col.IsPrimaryKeyColumn && platform == Platforms.SQLServer && table.Identity != null && table.Identity.Column != null)
+                if (col.IsPrimaryKeyColumn && platform == Platforms.SqlServer && table.Identity != null && table.Identity.Column != null)
                 {
                     if (table.Identity.Column.Name == column.Name)
                     {

@@ -46,7 +46,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows.Activities
                     throw new Exception(string.Format("DataProvider is not found as a workflow extension."));
                 }
                 
-                if (provider.Platform == Welririx.Deployment.Database.Platforms.MSSQL)
+                if (provider.Platform == Welririx.Deployment.Database.Platforms.SqlServer)
                 {
                     var generator = context.GetExtension<IScriptGenerator>();
 

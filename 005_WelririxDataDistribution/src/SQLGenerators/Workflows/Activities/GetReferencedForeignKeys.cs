@@ -19,7 +19,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows.Activities
         /// <summary>
         /// Gets or sets The column to search for foreign keys that reference it.
         /// </summary>
-        public InArgument<Column> Column { get; set; }
+        public InArgument<Schemas.Entities.Column> Column { get; set; }
         /// <summary>
         /// Gets or sets The schema information to search in.
         /// </summary>
@@ -42,7 +42,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows.Activities
         {
             List<IColumnReferenceContainer> referencedForeignKeys = new List<IColumnReferenceContainer>();
 
-            Column column = context.GetValue<Column>(this.Column);
+            Schemas.Entities.Column column = context.GetValue<Schemas.Entities.Column>(this.Column);
             ISchemaInformation schema = context.GetValue(Schema);
 
             // References are stored under an Original-source ReferencedConstraints entry keyed by

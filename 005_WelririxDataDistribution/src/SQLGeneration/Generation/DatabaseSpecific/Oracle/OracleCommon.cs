@@ -12,54 +12,54 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
         /// </summary>
         /// <param name="column">The column.</param>
         /// <returns></returns>
-        public string GetColumnDefinition(Database.Column column)
+        public string GetColumnDefinition(Column column)
         {
             // Types without a case here return an empty definition.
             string definition = "";
             switch (column.Type)
             {
-                case Database.Column.Types.Varchar:
+                case Column.Types.Varchar:
                     // Character types map to nvarchar2 so the text is stored in the national
                     // character set.
                     definition = "nvarchar2(" + column.Length.ToString() + ")";
                     break;
 
-                case Database.Column.Types.LongVarChar:
+                case Column.Types.LongVarChar:
                     definition = "nclob";
                     break;
 
-                case Database.Column.Types.LongVarCharSrch:
+                case Column.Types.LongVarCharSrch:
                     // LongVarCharSrch is kept as nvarchar2 with a length rather than nclob, unlike
                     // LongVarChar.
                     definition = "nvarchar2(" + column.Length.ToString() + ")";
                     break;
 
-                case Database.Column.Types.Integer:
+                case Column.Types.Integer:
                     definition = "number";
                     break;
 
-                case Database.Column.Types.Long:
+                case Column.Types.Long:
                     definition = "number";
                     break;
 
-                case Database.Column.Types.Short:
+                case Column.Types.Short:
                     definition = "number";
                     break;
 
-                case Database.Column.Types.Float8:
+                case Column.Types.Float8:
                     // A length of 0 or less gives a plain "float" with no precision.
                     definition = "float" + (column.Length > 0 ? "(" + column.Length + ")" : "");
                     break;
 
-                case Database.Column.Types.Currency:
+                case Column.Types.Currency:
                     definition = "number";
                     break;
 
-                case Database.Column.Types.Decimal:
+                case Column.Types.Decimal:
                     definition = "number(" + column.DataPrecision.ToString() + "," + column.DataScale.ToString() + ")";
                     break;
 
-                case Database.Column.Types.Timestamp:
+                case Column.Types.Timestamp:
                     definition = "date";
                     break;
             }
@@ -84,7 +84,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
         /// </summary>
         /// <param name="column">The column.</param>
         /// <returns></returns>
-        public string GetColumnDefaultValue(Database.Column column)
+        public string GetColumnDefaultValue(Column column)
         {
             string defaultValue = column.DefaultValue;
             // A configured default is returned as it is; type defaults are only chosen when none
@@ -93,11 +93,11 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
             {
                 switch (column.Type)
                 {
-                    case Database.Column.Types.Currency:
+                    case Column.Types.Currency:
                         defaultValue = "1";
                         break;
 
-                    case Database.Column.Types.Decimal:
+                    case Column.Types.Decimal:
                         if (column.IsNullable)
                         {
                             defaultValue = "null";
@@ -108,26 +108,26 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
                         }
                         break;
 
-                    case Database.Column.Types.Integer:
-                    case Database.Column.Types.Long:
-                    case Database.Column.Types.Float8:
-                    case Database.Column.Types.Short:
+                    case Column.Types.Integer:
+                    case Column.Types.Long:
+                    case Column.Types.Float8:
+                    case Column.Types.Short:
                         defaultValue = "1";
                         break;
 
-                    case Database.Column.Types.Varchar:
+                    case Column.Types.Varchar:
                         defaultValue = "' '";
                         break;
 
-                    case Database.Column.Types.LongVarChar:
+                    case Column.Types.LongVarChar:
                         defaultValue = "' '";
                         break;
 
-                    case Database.Column.Types.LongVarCharSrch:
+                    case Column.Types.LongVarCharSrch:
                         defaultValue = "' '";
                         break;
 
-                    case Database.Column.Types.Timestamp:
+                    case Column.Types.Timestamp:
                         if (!column.IsNullable)
                         {
                             // Inside this branch defaultValue is always empty, so the comparison
@@ -164,7 +164,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
         /// <param name="value">The value.</param>
         /// <param name="forceType">The force type.</param>
         /// <returns></returns>
-        public string GetValue(Database.Column column, string value, bool forceType)
+        public string GetValue(Column column, string value, bool forceType)
         {
             // Both an empty value and the literal "null" produce SQL null.
             if (value != "" && value != "null")
@@ -175,20 +175,20 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
                     value = EscapeSingleQuotes(value);
                     switch (column.Type)
                     {
-                        case Database.Column.Types.Decimal:
-                        case Database.Column.Types.Currency:
-                        case Database.Column.Types.Short:
+                        case Column.Types.Decimal:
+                        case Column.Types.Currency:
+                        case Column.Types.Short:
                             // Numeric types are written without quotes. Types not listed, such as
                             // Integer, Long and Float8, are also left as they are.
                             break;
 
-                        case Database.Column.Types.Varchar:
-                        case Database.Column.Types.LongVarChar:
-                        case Database.Column.Types.LongVarCharSrch:
+                        case Column.Types.Varchar:
+                        case Column.Types.LongVarChar:
+                        case Column.Types.LongVarCharSrch:
                             value = "'" + EscapeLineFeedCarriageReturn(value) + "'";
                             break;
 
-                        case Database.Column.Types.Timestamp:
+                        case Column.Types.Timestamp:
                             value = "TO_DATE('" + value + "', 'YYYY-MM-DD HH24:MI:SS')";
                             break;
                     }

@@ -26,7 +26,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
 			AlterTableGeneration = new OracleAlterTableGeneration(this);
 		}
 
-		public override string GetColumnDefinition(Schemas.Entities.Column column)
+		public override string GetColumnDefinition(Column column)
 		{
 			return this.Common.GetColumnDefinition(column);
 		}
@@ -36,12 +36,12 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
 			return this.Common.Escape(item);
 		}
 
-		public override string GetColumnDefaultValue(Schemas.Entities.Column column)
+		public override string GetColumnDefaultValue(Column column)
 		{
 			return this.Common.GetColumnDefaultValue(column);
 		}
 
-		public override string GetValue(Schemas.Entities.Column column, string value)
+		public override string GetValue(Column column, string value)
 		{
 			return this.Common.GetValue(column, value, false);
 		}
@@ -71,8 +71,8 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
 			Text.Length = 0;
 
 			Text.Append("CREATE TABLE " + Escape(createTable.Owner) + "." + Escape(createTable.Name) + " (");
-			Schemas.Entities.Column column;
-			foreach (KeyValuePair<int, Schemas.Entities.Column> columnKeyValue in createTable.LocalColumns)
+			Column column;
+			foreach (KeyValuePair<int, Column> columnKeyValue in createTable.LocalColumns)
 			{
 				column = columnKeyValue.Value;
 				Text.Append(Escape(column.Name) + " " + GetColumnDefinition(column));
@@ -170,7 +170,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
 				column = columnKeyValue.Value;
 				columns.Append(Escape(column.Name) + ", ");
 				defaultValue = GetColumnDefaultValue(column);
-				if (column.Type == Schemas.Entities.Column.Types.Timestamp && !column.IsNullable)
+				if (column.Type == Column.Types.Timestamp && !column.IsNullable)
 					defaultValue = "TO_DATE('" + DateTime.MinValue.ToString("yyyy-MM-dd HH:mm:ss") + "', 'YYYY-MM-DD HH24:MI:SS')";
 				values.Append(defaultValue + " AS " + Escape(column.Name) + ", ");
 			}
@@ -209,10 +209,10 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
 
 			Text.Length = 0;
 			Text.Append("CREATE " + (createIndex.IsUnique ? "UNIQUE " : "") + "INDEX " + Escape(createIndex.Owner) + "." + Escape(createIndex.Name) + " ON " + Escape(createIndex.Owner) + "." + Escape(createIndex.Table) + " (");
-			Schemas.Entities.Column column;
+			Column column;
 			string columnOrExpression;
 			string direction;
-			foreach (KeyValuePair<int, Schemas.Entities.Column> entry in createIndex.LocalColumns)
+			foreach (KeyValuePair<int, Column> entry in createIndex.LocalColumns)
 			{
 				column = entry.Value;
 				columnOrExpression = column.Name;
@@ -413,10 +413,10 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
 
 		public override string[] Update(Generation.SQLObjectModel.SQLUpdate update, bool useParameterBinding)
         {
-            Schemas.Entities.Column column;
+            Column column;
             Text.Length = 0;
             Text.Append("UPDATE " + Escape(update.Owner) + "." + Escape(update.Table) + " SET ");
-            foreach (KeyValuePair<int, Schemas.Entities.Column> columnKeyValue in update.LocalColumns)
+            foreach (KeyValuePair<int, Column> columnKeyValue in update.LocalColumns)
             {
                 column = columnKeyValue.Value;
                 if (useParameterBinding)
@@ -436,7 +436,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
             Text.Append(Escape("MODDTTM") + " = TO_DATE('" + sqlDate + "', 'YYYY-MM-DD HH24:MI:SS')");
 
             Text.Append(" WHERE ");
-            foreach (KeyValuePair<int, Schemas.Entities.Column> columnKeyValue in update.IdColumns)
+            foreach (KeyValuePair<int, Column> columnKeyValue in update.IdColumns)
             {
                 column = columnKeyValue.Value;
                 Text.Append(Escape(column.Name) + " = " + GetValue(column, column.Value) + " AND ");
@@ -460,10 +460,10 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
 
 		public override string[] Delete(Generation.SQLObjectModel.SQLDelete delete)
 		{
-			Schemas.Entities.Column column;
+			Column column;
 			Text.Length = 0;
 			Text.Append("DELETE FROM " + Escape(delete.Owner) + "." + Escape(delete.Table) + " WHERE ");
-			foreach (KeyValuePair<int, Schemas.Entities.Column> columnKeyValue in delete.IdColumns)
+			foreach (KeyValuePair<int, Column> columnKeyValue in delete.IdColumns)
 			{
 				column = columnKeyValue.Value;
 				Text.Append(Escape(column.Name) + " = " + GetValue(column, column.Value) + " AND ");

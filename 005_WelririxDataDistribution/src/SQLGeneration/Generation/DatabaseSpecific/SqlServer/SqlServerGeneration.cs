@@ -5,7 +5,6 @@ using System.Text;
 using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
 using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
 using Welririx.DataDistribution.SQLGeneration.Overrides;
-using Welririx.DataDistribution.SQLGeneration.Definition;
 using Welririx.Deployment.Database;
 
 namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.SqlServer
@@ -179,8 +178,8 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Sq
 	    public override string[] CreateIndex(SQLCreateIndex createIndex)
 		{
 			// If we have custom create statements, return these instead of the auto generated ones.
-			if (CustomCreateStatementsGeneration.Exist(createIndex, Platforms.Unknown))
-				return CustomCreateStatementsGeneration.Get(createIndex, Platforms.Unknown);
+			if (CustomCreateStatementsGeneration.Exist(createIndex, Platforms.SqlServer))
+				return CustomCreateStatementsGeneration.Get(createIndex, Platforms.SqlServer);
 
 			Text.Length = 0;
 			Text.Append("CREATE " + (createIndex.IsUnique ? "UNIQUE " : "") + "INDEX " + Escape(createIndex.Name) + " ON " + Escape(createIndex.Owner) + "." + Escape(createIndex.Table) + " (");
@@ -198,7 +197,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Sq
 			}
 			Text.Length -= 2;
 			Text.Append(")");
-			Text.Append(OverridesCache.GetAppenders(OverrideTypes.CreateIndex, Platforms.Unknown));
+			Text.Append(OverridesCache.GetAppenders(OverrideTypes.CreateIndex, Platforms.SqlServer));
 			Text.Append(";");
 
 			return new string[] { Text.ToString() };

@@ -1,20 +1,19 @@
 using System;
 using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
-using Common;
 using System.Xml.XPath;
 
 namespace Welririx.DataDistribution.SQLGenerators.Schemas.XPath.Loaders
 {
 	public class XPathColumnLoader : XPathChildLoaderBase<Entities.Column, Table>
 	{
-		protected override Column OnLoadEntity(XPathLoadingContext context, XPathLoadingSource<Table> source, XPathNavigator node)
+		protected override Entities.Column OnLoadEntity(XPathLoadingContext context, XPathLoadingSource<Table> source, XPathNavigator node)
 		{
 			var name = node.GetAttribute("name");
 			// Column keys are qualified by table, e.g. table "Orders" and column "Id" give
 			// "Orders.Id", so columns of different tables do not collide.
 			var keyName = string.Format("{0}.{1}", source.Parent.Id.Name, name);
 
-			var column = this.CreateAndIndex<Column>(
+			var column = this.CreateAndIndex<Entities.Column>(
 				context,
 				node,
 				n => keyName,
@@ -28,7 +27,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Schemas.XPath.Loaders
 					c.IsNullable = n.GetAttributeBoolean("isNullable");
 					c.DefaultValue = n.GetAttribute("defaultValue");
 					// The enumeration flag is read only from non-origin files.
-					if (context.From != Source.Origin)
+					if (context.From != Source.Original)
 					{
 						c.IsEnumeration = n.GetAttributeBoolean("isEnumerationColumn");
 					}
@@ -41,10 +40,10 @@ namespace Welririx.DataDistribution.SQLGenerators.Schemas.XPath.Loaders
 			return column;
 		}
 
-		private Column.Types ParseColumnType(string columnType)
+		private DataDistribution.Column.Types ParseColumnType(string columnType)
 		{
 			// An unknown or missing type name throws, stopping the load.
-			return (Column.Types)Enum.Parse(typeof(Column.Types), columnType, true);
+			return (DataDistribution.Column.Types)Enum.Parse(typeof(DataDistribution.Column.Types), columnType, true);
 		}
 
 		protected override XPathExpression SelectNodesExpression()

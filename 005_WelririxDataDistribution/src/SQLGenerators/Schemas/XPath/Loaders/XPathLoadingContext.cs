@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
-using Common;
 using System.Xml.XPath;
 using System.Xml;
 

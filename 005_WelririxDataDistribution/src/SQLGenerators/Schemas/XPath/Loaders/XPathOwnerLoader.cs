@@ -17,7 +17,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Schemas.XPath.Loaders
                 string name = node.GetAttribute("name");
                 Owner owner;
 
-                owner = CreateAndIndex(context, node, (n) => name, 
+                owner = CreateAndIndex<Owner>(context, node, (n) => name, 
                     (o, n) =>
                         {
                             o.Name = name;

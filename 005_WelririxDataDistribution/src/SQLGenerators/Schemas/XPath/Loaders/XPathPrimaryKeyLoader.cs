@@ -14,7 +14,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Schemas.XPath.Loaders
             string name = node.GetAttribute("name");
             string id = string.Format("{0}.{1}", source.Parent.Id.Name, name);
 
-            PrimaryKey primaryKey = CreateAndIndex(context, node,
+            PrimaryKey primaryKey = CreateAndIndex<PrimaryKey>(context, node,
                 n => id,
                 (pk, n) =>
                     {

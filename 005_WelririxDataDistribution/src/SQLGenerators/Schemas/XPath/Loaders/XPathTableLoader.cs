@@ -14,7 +14,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Schemas.XPath.Loaders
             string name = node.GetAttribute("name");
             string tableId = string.Format("{0}.{1}", source.Parent.Name, name);
             
-            Table table = CreateAndIndex(context, node, 
+            Table table = CreateAndIndex<Table>(context, node, 
                 n => tableId,
                 (t, n) =>
                     {
@@ -37,7 +37,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Schemas.XPath.Loaders
                 string identityColumn = !string.IsNullOrWhiteSpace(identityColumnName) ? string.Format("{0}.{1}", entity.Id.Name, identityColumnName) : "";
                 string identityId = string.Format("{0}.identity", entity.Id.Name);
 
-                Identity identity = CreateAndIndex(context, identityNode,
+                Identity identity = CreateAndIndex<Identity>(context, identityNode,
                 n => identityId,
                 (i, n) =>
                     {

@@ -14,7 +14,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Schemas.XPath.Loaders
             string name = node.GetAttribute("name");
             string id = string.Format("{0}.{1}", source.Parent.Id.Name, name);
 
-            UniqueConstraint uniqueConstraint = CreateAndIndex(context, node,
+            UniqueConstraint uniqueConstraint = CreateAndIndex<UniqueConstraint>(context, node,
                 n => id,
                 (uc, n) =>
                     {
