@@ -63,7 +63,7 @@ namespace Welririx.DataDistribution.Normalization
 
         private bool IsValidLocale(XPathNavigator child)
         {
-            // The enum name, such as "enUS", is compared, so locale attributes must use that form.
+            // The enum name, such as "US", is compared, so locale attributes must use that form.
             string welririxLocale = this.WelririxLocale.ToString();
             string currentLocale = GetCurrentLocale(child);
 
