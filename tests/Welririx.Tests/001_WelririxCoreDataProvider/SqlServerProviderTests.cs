@@ -8,7 +8,7 @@ using Welririx.Core.Data.Provider.SqlServer7;
 using Welririx.Tests.Core;
 using Xunit;
 
-namespace Welririx.Tests.DataProvider
+namespace Welririx.Tests.DataProviders
 {
 	// SQL Server provider (001) as ServerApplication.GetProvider hands it out; no server is reached.
 	public class SqlServerProviderTests

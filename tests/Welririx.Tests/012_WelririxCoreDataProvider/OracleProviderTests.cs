@@ -7,7 +7,7 @@ using Welririx.Core.Data.Provider.ORACLECLIENT;
 using Welririx.Tests.Core;
 using Xunit;
 
-namespace Welririx.Tests.DataProvider
+namespace Welririx.Tests.DataProviders
 {
 	// OracleClient provider (012) as ServerApplication.GetProvider hands it out; its connection is
 	// never opened (no native Oracle client here).
