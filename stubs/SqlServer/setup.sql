@@ -40,6 +40,14 @@ BEGIN
     END CASE;
 END $$;
 
+-- bit is boolean (TSql.cs); SQL Server compares a bit with 0 and 1.
+CREATE OR REPLACE FUNCTION dbo.bit_equals_int(b boolean, i int) RETURNS boolean LANGUAGE sql IMMUTABLE AS
+$$ SELECT b::int = i $$;
+DO $$ BEGIN
+    CREATE OPERATOR dbo.= (LEFTARG = boolean, RIGHTARG = int, FUNCTION = dbo.bit_equals_int);
+EXCEPTION WHEN duplicate_function THEN NULL;
+END $$;
+
 CREATE OR REPLACE FUNCTION dbo.getdate() RETURNS timestamp(3) LANGUAGE sql VOLATILE AS
 $$ SELECT clock_timestamp()::timestamp(3) $$;
 

@@ -9,12 +9,14 @@ using Welririx.Core.Data;
 namespace Welririx.Tests.Core
 {
 	// Writes a settings file with one SQL Server and one OracleClient provider into a temp folder and
-	// hands out providers through ServerApplication.GetProvider. No server is reached: the tests only
-	// use jobs that build SQL, bind parameters or map errors.
+	// hands out providers through ServerApplication.GetProvider. No server is reached through these two:
+	// their tests only use jobs that build SQL, bind parameters or map errors. A third provider, StandIn,
+	// reaches the SQL Server stand-in that test.sh starts (WELRIRIX_SQLSERVER).
 	public static class TestProviders
 	{
 		public const string SqlServer = "MSSQL";
 		public const string Oracle = "ORA";
+		public const string StandIn = "STANDIN";
 
 		private static readonly object s_lock = new object();
 		private static bool s_initialized;
@@ -31,6 +33,7 @@ namespace Welririx.Tests.Core
   <databaseProviders>
     <provider name=""MSSQL"" type=""SQLServer7DataProvider"" connectionString=""Data Source=127.0.0.1,1;Initial Catalog=WELRIRIX;User ID=u;Password=p;Connect Timeout=1"" commandTimeout=""45"" />
     <provider name=""ORA"" type=""OracleClient"" connectionString=""Data Source=ORCL;User ID=u;Password=p"" />
+    <provider name=""STANDIN"" type=""SQLServer7DataProvider"" connectionString=""" + Environment.GetEnvironmentVariable("WELRIRIX_SQLSERVER") + @""" />
   </databaseProviders>
 </settings>");
 				Result result = ServerApplication.Initialize(folder);
