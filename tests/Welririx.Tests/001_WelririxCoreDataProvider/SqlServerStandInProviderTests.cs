@@ -9,7 +9,7 @@ using Welririx.Core.Data.Provider.SqlServer7;
 using Welririx.Tests.Core;
 using Xunit;
 
-namespace Welririx.Tests.DataProvider
+namespace Welririx.Tests.DataProviders
 {
 	// SQL Server provider (001) and its engine as ServerApplication.GetProvider hands them out, against the
 	// SQL Server stand-in that test.sh starts (stubs/SqlServer).
