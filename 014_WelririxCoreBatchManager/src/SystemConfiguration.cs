@@ -3,10 +3,8 @@ namespace Welririx.Core.BatchManager
     using System;
 
     using Welririx.Core.BatchManager.Exceptions;
-    using Welririx.Core.BatchManager.Properties;
     using Welririx.Core.ConfigurationNew;
     using Welririx.Core.Messaging;
-    using Welririx.Core.Resources;
     using Welririx.Core.Security;
 
     /// <summary>

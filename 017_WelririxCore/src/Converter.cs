@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 
 namespace Welririx.Core
 {
@@ -14,6 +15,20 @@ namespace Welririx.Core
 		public static string CastToString(object oValue)
 		{
 			return Convert.ToString(oValue, CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// Text of a result for logs and messages: its code, severity and description, then one
+		/// line for each failed entry with its exception; a null result gives an empty string.
+		/// </summary>
+		public static string ResultToString(Result oResult)
+		{
+			if (oResult == null)
+			{
+				return string.Empty;
+			}
+			return string.Join(Environment.NewLine, new[] { oResult.ToString() }.Concat(oResult.GetFailedResults()
+				.Select(r => "  " + r + (r.Exception == null ? string.Empty : " [" + r.Exception.GetType().Name + ": " + r.Exception.Message + "]"))));
 		}
 	}
 }

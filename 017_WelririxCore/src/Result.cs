@@ -10,8 +10,13 @@ namespace Welririx.Core
 	public enum ResultSeverity
 	{
 		Success = 0,
-		Error = 2,
-		Severe = 3
+		Info = 1,
+		Processing = 2,
+		Paused = 3,
+		Warning = 4,
+		Error = 5,
+		Severe = 6,
+		Fatal = 7
 	}
 
 	/// <summary>
@@ -57,7 +62,7 @@ namespace Welririx.Core
 		{
 		}
 
-		private Result(object oSource, long lCode, ResultSeverity eSeverity, string sDescription, Exception oException)
+		public Result(object oSource, long lCode, ResultSeverity eSeverity, string sDescription, Exception oException)
 		{
 			Source = oSource == null ? null : (oSource as Type ?? oSource.GetType()).FullName;
 			m_lCode = lCode;
@@ -145,6 +150,43 @@ namespace Welririx.Core
 		}
 
 		/// <summary>
+		/// This entry and every added entry of the given severity, in the order they were added.
+		/// </summary>
+		public IEnumerable<Result> GetResultsBySeverity(ResultSeverity eSeverity)
+		{
+			if (m_eSeverity == eSeverity)
+			{
+				yield return this;
+			}
+			foreach (Result oResult in m_oResults)
+			{
+				foreach (Result oFound in oResult.GetResultsBySeverity(eSeverity))
+				{
+					yield return oFound;
+				}
+			}
+		}
+
+		/// <summary>
+		/// Throws a <see cref="ResultException"/> when this result has failed.
+		/// </summary>
+		public void Assert()
+		{
+			Assert(null);
+		}
+
+		/// <summary>
+		/// Throws a <see cref="ResultException"/> with the given message when this result has failed.
+		/// </summary>
+		public void Assert(string sMessage)
+		{
+			if (HasFailed)
+			{
+				throw sMessage == null ? new ResultException(this) : new ResultException(sMessage, this);
+			}
+		}
+
+		/// <summary>
 		/// Adds the right result to the left one; a null left side gives the right result.
 		/// </summary>
 		public static Result operator +(Result oLeft, Result oRight)
@@ -172,6 +214,12 @@ namespace Welririx.Core
 	{
 		public ResultException(Result oResult)
 			: base(oResult == null ? null : oResult.Description, oResult == null ? null : oResult.Exception)
+		{
+			Result = oResult;
+		}
+
+		public ResultException(string sMessage, Result oResult)
+			: base(oResult == null ? sMessage : sMessage + ": " + oResult.Description, oResult == null ? null : oResult.Exception)
 		{
 			Result = oResult;
 		}

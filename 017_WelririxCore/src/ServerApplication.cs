@@ -7,6 +7,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Xml.Linq;
+using Welririx.Core.AccessControl;
 using Welririx.Core.Data;
 
 namespace Welririx.Core
@@ -19,10 +20,15 @@ namespace Welririx.Core
 	///   &lt;databaseProviders&gt;
 	///     &lt;provider name="WELRIRIX" type="SQLServer7DataProvider" connectionString="..." commandTimeout="30" /&gt;
 	///   &lt;/databaseProviders&gt;
+	///   &lt;components&gt;
+	///     &lt;component interface="Welririx.Core.AccessControl.IAccessUser" type="Namespace.Class, Assembly" /&gt;
+	///   &lt;/components&gt;
+	///   &lt;BATCHMANAGER&gt;...&lt;/BATCHMANAGER&gt; &lt;MESSAGING&gt;...&lt;/MESSAGING&gt; (see <see cref="ConfigContext"/>)
 	/// &lt;/settings&gt;
 	/// </code>
 	/// type is a <see cref="ProviderType"/> name; the provider class is the [DBProvider] class that
 	/// reports that type, found in the loaded assemblies and the Welririx.*.dll files beside them.
+	/// A component entry names the class that <see cref="NewComponent{T}()"/> creates for an interface.
 	/// </summary>
 	public static class ServerApplication
 	{
@@ -38,9 +44,20 @@ namespace Welririx.Core
 		private static readonly object s_oLock = new object();
 		private static Dictionary<string, ProviderSetting> s_oProviders;
 		private static Dictionary<ProviderType, Type> s_oProviderClasses;
+		private static Dictionary<string, string> s_oComponents;
+		private static readonly Dictionary<string, object> s_oAgencyRuleHandlers = new Dictionary<string, object>();
+		private static readonly TraceSource s_oLog = new TraceSource("Welririx");
 
 		/// <summary>The application folder given to Initialize.</summary>
 		public static string ApplicationPath { get; private set; }
+
+		/// <summary>The sections of the settings file, once Initialize has read it.</summary>
+		public static ConfigContext ConfigContext { get; private set; }
+
+		public static bool IsInitialized
+		{
+			get { lock (s_oLock) { return s_oProviders != null; } }
+		}
 
 		/// <summary>
 		/// Reads the settings file in the application folder.
@@ -62,9 +79,13 @@ namespace Welririx.Core
 						CommandTimeout = string.IsNullOrEmpty(sTimeout) ? 30 : int.Parse(sTimeout)
 					};
 				}
+				Dictionary<string, string> oComponents = oSettings.Elements("components").Elements("component")
+					.ToDictionary(c => (string)c.Attribute("interface"), c => (string)c.Attribute("type"));
 				lock (s_oLock)
 				{
 					ApplicationPath = sApplicationPath;
+					ConfigContext = new ConfigContext(oSettings);
+					s_oComponents = oComponents;
 					s_oProviders = oProviders;
 				}
 				return Result.Success;
@@ -123,12 +144,7 @@ namespace Welririx.Core
 		/// </summary>
 		private static Dictionary<ProviderType, Type> FindProviderClasses()
 		{
-			string sFolder = AppDomain.CurrentDomain.BaseDirectory;
-			foreach (string sDll in Directory.GetFiles(sFolder, "Welririx.*.dll"))
-			{
-				try { Assembly.LoadFrom(sDll); }
-				catch (BadImageFormatException) { }
-			}
+			LoadApplicationAssemblies();
 			Dictionary<ProviderType, Type> oClasses = new Dictionary<ProviderType, Type>();
 			foreach (Assembly oAssembly in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic))
 			{
@@ -142,6 +158,132 @@ namespace Welririx.Core
 				}
 			}
 			return oClasses;
+		}
+
+		/// <summary>
+		/// A new instance of the component registered for T, created for no particular user.
+		/// </summary>
+		public static T NewComponent<T>()
+		{
+			return NewComponent<T>(null);
+		}
+
+		/// <summary>
+		/// A new instance of the component registered for T (a constructor taking the user is used
+		/// when the class has one). Throws a ResultException when none is registered.
+		/// </summary>
+		public static T NewComponent<T>(IAccessUser oUser)
+		{
+			return (T)NewComponent(GetComponentType(typeof(T)), null, oUser);
+		}
+
+		/// <summary>
+		/// A new instance of the class a moniker (full type name) names; the argument and the user go
+		/// to a constructor that takes them, when the class has one.
+		/// </summary>
+		public static object NewComponent(string sMoniker, object oArgument, IAccessUser oUser)
+		{
+			object[] aoGiven = new[] { oArgument, oUser }.Where(o => o != null).ToArray();
+			Type oType = FindType(sMoniker);
+			bool bTakesThem = oType.GetConstructor(aoGiven.Select(o => o.GetType()).ToArray()) != null;
+			return Activator.CreateInstance(oType, bTakesThem ? aoGiven : new object[0]);
+		}
+
+		/// <summary>
+		/// A new user component (IAccessUser) working through the provider.
+		/// </summary>
+		public static Result NewUserComponent(CDBProvider oProvider, out IAccessUser oUser)
+		{
+			oUser = null;
+			try
+			{
+				oUser = (IAccessUser)NewComponent(GetComponentType(typeof(IAccessUser)), oProvider, null);
+				return Result.Success;
+			}
+			catch (ResultException e)
+			{
+				return e.Result;
+			}
+		}
+
+		/// <summary>
+		/// A new instance of the named type ("Namespace.Class" or "Namespace.Class, Assembly"), or
+		/// null when it is not a T.
+		/// </summary>
+		public static T Resolve<T>(string sTypeName) where T : class
+		{
+			return Activator.CreateInstance(FindType(sTypeName)) as T;
+		}
+
+		/// <summary>
+		/// Writes an entry to the application log (trace source "Welririx").
+		/// </summary>
+		public static void LogEntry(string sCategory, ResultSeverity eSeverity, long lCode, string sMessage)
+		{
+			TraceEventType eType = eSeverity >= ResultSeverity.Error ? TraceEventType.Error
+				: eSeverity == ResultSeverity.Warning ? TraceEventType.Warning : TraceEventType.Information;
+			s_oLog.TraceEvent(eType, (int)lCode, sCategory + ": " + sMessage);
+		}
+
+		/// <summary>
+		/// Forgets the agency rule handlers created so far, so the next use reads the stored rules.
+		/// </summary>
+		public static void ClearAgencyRuleHandlerCache()
+		{
+			lock (s_oAgencyRuleHandlers)
+			{
+				s_oAgencyRuleHandlers.Clear();
+			}
+		}
+
+		private static string GetComponentType(Type oInterface)
+		{
+			string sType = null;
+			lock (s_oLock)
+			{
+				if (s_oComponents != null)
+				{
+					s_oComponents.TryGetValue(oInterface.FullName, out sType);
+				}
+			}
+			if (sType == null)
+			{
+				throw new ResultException(new Result(typeof(ServerApplication), -1, ResultSeverity.Error,
+					"No component is registered for " + oInterface.FullName + " in " + SettingsFileName + (IsInitialized ? "" : " (ServerApplication.Initialize has not been called)")));
+			}
+			return sType;
+		}
+
+		/// <summary>
+		/// The named type, looked for in the loaded assemblies and the Welririx.*.dll files beside them.
+		/// </summary>
+		private static Type FindType(string sTypeName)
+		{
+			Type oType = Type.GetType(sTypeName);
+			if (oType == null)
+			{
+				LoadApplicationAssemblies();
+				string sName = sTypeName.Split(',')[0].Trim();
+				oType = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic)
+					.Select(a => a.GetType(sName)).FirstOrDefault(t => t != null);
+			}
+			if (oType == null)
+			{
+				throw new ResultException(new Result(typeof(ServerApplication), -1, ResultSeverity.Error, "The type " + sTypeName + " was not found"));
+			}
+			return oType;
+		}
+
+		/// <summary>
+		/// Loads the Welririx.*.dll files beside the program.
+		/// </summary>
+		private static void LoadApplicationAssemblies()
+		{
+			foreach (string sDll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "Welririx.*.dll"))
+			{
+				try { Assembly.LoadFrom(sDll); }
+				catch (BadImageFormatException) { }
+			}
 		}
 
 		/// <summary>

@@ -5,9 +5,7 @@ using System.Linq;
 using Welririx.Core.AccessControl;
 using Welririx.Core.BatchProcessing;
 using Welririx.Core.BatchManager.Logging;
-using Welririx.Core.Business;
 using Welririx.Core.Security;
-using Welririx.Resources;
 using System.Timers;
 
 namespace Welririx.Core.BatchManager.BatchTasks
@@ -279,8 +277,8 @@ namespace Welririx.Core.BatchManager.BatchTasks
             get
             {
                 // Reads Task, so it can trigger a lazy load. _lastInvokeResult may still be null
-                // here.
-                return LastInvocationStatus.GetMappedCode(_lastInvokeResult, Task.Moniker);
+                // here, and Task too when the run failed before the task was loaded.
+                return LastInvocationStatus.GetMappedCode(_lastInvokeResult, Task == null ? null : Task.Moniker);
             }
         }
 

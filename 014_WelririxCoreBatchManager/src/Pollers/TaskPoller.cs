@@ -9,7 +9,6 @@ namespace Welririx.Core.BatchManager.Pollers
     using Welririx.Core.Data.Paging;
     using Welririx.Core.Interfaces.CoreInterfaces.BatchManager.Pollers;
     using Welririx.Core.Logging;
-    using Welririx.Core.Resources;
     using Welririx.Core.Security;
 
     /// <summary>

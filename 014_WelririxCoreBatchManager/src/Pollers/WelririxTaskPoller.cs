@@ -9,13 +9,10 @@ namespace Welririx.Core.BatchManager.Pollers
     using Welririx.Core.AccessControl;
     using Welririx.Core.BatchManager.BatchTasks;
     using Welririx.Core.BatchManager.Logging;
-    using Welririx.Core.BatchManager.Properties;
     using Welririx.Core.BatchProcessing;
     using Welririx.Core.Data;
     using Welririx.Core.Interfaces.CoreInterfaces.BatchManager.Pollers;
-    using Welririx.Core.Resources;
     using Welririx.Core.Security;
-    using Welririx.Core.Security.Services;
 
     /// <summary>
     /// Task Poller that polls the server database for scheduled tasks.

@@ -11,14 +11,13 @@ namespace BatchProcessManager.Console
     using Welririx.Core.BatchManager.Logging;
     using Welririx.Core.BatchManager.Pollers;
     using Welririx.Core.BatchManager.Pollers.Ion;
-    using Welririx.Core.Business;
     using Welririx.Core.BatchProcessing;
     using Welririx.Core.Data;
     using Welririx.Core.Logging;
     using Welririx.Core.Logging.Appender;
     using Welririx.Core.Logging.Layout;
     using Welririx.Core.Security;
-    using NDesk.Options;
+    using Mono.Options;
 
     /// <summary>
     /// Entry point: runs the scheduled-task watcher with no arguments, otherwise parses options and

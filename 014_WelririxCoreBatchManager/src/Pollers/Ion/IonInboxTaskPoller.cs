@@ -7,7 +7,6 @@ namespace Welririx.Core.BatchManager.Pollers.Ion
     using Welririx.Core.BatchManager.Logging;
     using Welririx.Core.Interfaces.CoreInterfaces.BatchManager.Pollers.Ion;
     using Welririx.Core.Messaging;
-    using Welririx.Core.Security.Services;
 
     /// <summary>
     /// TaskPoller implementation for polling ION Inbox messages

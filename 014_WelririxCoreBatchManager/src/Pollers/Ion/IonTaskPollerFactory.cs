@@ -6,7 +6,6 @@ namespace Welririx.Core.BatchManager.Pollers.Ion
 
     using Welririx.Core.BatchManager.Logging;
     using Welririx.Core.ConfigurationNew.Derived.Messaging;
-    using Welririx.Core.ConfigurationNew.Infrastructure;
     using Welririx.Core.Interfaces.CoreInterfaces.BatchManager.Pollers;
 
     /// <summary>
