@@ -224,6 +224,19 @@ namespace Welririx.Core
 			Result = oResult;
 		}
 
+		/// <summary>Rebuilds the exception (and its result) when it crosses remoting.</summary>
+		protected ResultException(System.Runtime.Serialization.SerializationInfo oInfo, System.Runtime.Serialization.StreamingContext oContext)
+			: base(oInfo, oContext)
+		{
+			Result = (Result)oInfo.GetValue("Result", typeof(Result));
+		}
+
+		public override void GetObjectData(System.Runtime.Serialization.SerializationInfo oInfo, System.Runtime.Serialization.StreamingContext oContext)
+		{
+			base.GetObjectData(oInfo, oContext);
+			oInfo.AddValue("Result", Result);
+		}
+
 		public Result Result { get; private set; }
 	}
 }
