@@ -1,6 +1,8 @@
 #!/usr/bin/env bash
 # Starts the product: first the database side (the SQL Server stand-in over a private PostgreSQL cluster,
-# stubs/SqlServer/run.sh), then the Batch Manager console with ARGS. Stops what it started when it ends.
+# stubs/SqlServer/run.sh), then the Batch Manager console (part 003) under Mono with ARGS, from the
+# repository root (the console's App.config points welririx8path at ./app). Builds the console first when
+# the program is missing or a source file is newer. Stops what it started when it ends.
 set -uo pipefail
 cd "$(dirname "$0")"
 
@@ -11,10 +13,14 @@ start_database() {
     sqlserver_start
 }
 
+exe=003_BatchProcessManager/bin/Release/net48/BatchProcessManager.exe
+
+if [ ! -f "$exe" ] || [ -n "$(find 003_* 014_* 017_* 001_* 012_* -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name 'App.config' \) -print -quit)" ]; then
+    out=$(dotnet build 003_BatchProcessManager/BatchProcessManager.csproj -c Release -nologo -v:q -clp:ErrorsOnly 2>&1) || { echo "$out" >&2; exit 1; }
+fi
+
 trap sqlserver_stop EXIT
 trap "exit 130" INT TERM
-start_database || exit 1
+start_database >&2 || exit 1
 
-# The Batch Manager console (part 003) is not in the build yet: until it is, serve the database side.
-echo "SQL Server stand-in: $WELRIRIX_SQLSERVER (Ctrl-C stops it)"
-wait "$SQLSERVER_STANDIN_PID"
+mono "$exe" "$@"
