@@ -4,8 +4,8 @@
 #                     (in .build/pg, as the postgres user when root), applies setup.sql, starts the stand-in and exports
 #                     WELRIRIX_SQLSERVER_PORT (the stand-in's port) and WELRIRIX_SQLSERVER (a connection string)
 #   sqlserver_stop    stops what sqlserver_start started
-PG_PORT=54330
-WELRIRIX_SQLSERVER_PORT=14330
+PG_PORT=${PG_PORT:-54330}
+WELRIRIX_SQLSERVER_PORT=${WELRIRIX_SQLSERVER_PORT:-14330}
 SQLSERVER_STANDIN_PID=
 SQLSERVER_PG_DATA=
 
