@@ -22,7 +22,6 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows {
     using Welririx.DataDistribution.SQLGenerators.Schemas;
     using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
 
-    [ComVisible(false)]
     public partial class SqlGenerationWorkflow : Activity, ISupportInitialize, ICompiledExpressionRoot {
         private partial class SqlGenerationWorkflow_TypedDataContext39_ForReadOnly : SqlGenerationWorkflow_TypedDataContext37_ForReadOnly {
             internal static global::System.Activities.XamlIntegration.CompiledDataContext[] GetCompiledDataContextCacheHelper(object dataContextActivities, System.Activities.ActivityContext activityContext, System.Activities.Activity compiledRoot, bool forImplementation, int compiledDataContextCount) {

@@ -11,7 +11,6 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
     using System.Linq;
     using System.Linq.Expressions;
     using System.Runtime.CompilerServices;
-    using Welririx.DataDistribution;
     using Welririx.DataDistribution.Database;
     using Welririx.DataDistribution.SQLGenerators;
     using Welririx.DataDistribution.SQLGenerators.Schemas;

@@ -4,7 +4,6 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows {
     using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
     using Welririx.DataDistribution.SQLGenerators.Schemas;
     using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
-    using Welririx.Deployment.Common.Logging;
     using System;
     using System.Activities;
     using System.Activities.Expressions;

@@ -6,13 +6,11 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
     using System.Activities.Expressions;
     
     #line 14 "SqlGenerationWorkflow.xaml"
-    using Welririx.DataDistribution.CodeGen.Activities;
     
     #line default
     #line hidden
     
     #line 15 "SqlGenerationWorkflow.xaml"
-    using Welririx.DataDistribution.Common;
     
     #line default
     #line hidden
@@ -60,7 +58,6 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
     #line hidden
     
     #line 23 "SqlGenerationWorkflow.xaml"
-    using Welririx.Deployment.Configurations;
     
     #line default
     #line hidden

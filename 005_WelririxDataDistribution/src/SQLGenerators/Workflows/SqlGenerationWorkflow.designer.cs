@@ -4,7 +4,6 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows {
     
     
     // Activity Library: Welririx.DataDistribution.SQLGenerators.Workflows.SqlGenerationWorkflow
-    [global::System.Runtime.InteropServices.ComVisibleAttribute(false)]
     public partial class SqlGenerationWorkflow : global::System.Activities.Activity, global::System.ComponentModel.ISupportInitialize, global::System.Activities.XamlIntegration.ICompiledExpressionRoot {
         
         [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]

@@ -2,10 +2,6 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows {
     
     
     public partial class SqlGenerationWorkflow {
-[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never
-)]
-[System.ComponentModel.BrowsableAttribute(false)]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
 partial class SqlGenerationWorkflow_TypedDataContext42 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext41 {
 
 
@@ -480,10 +476,6 @@ public new static bool Validate(System.Collections.Generic.IList<System.Activiti
 #endregion
 }
 
-[System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Never
-)]
-[System.ComponentModel.BrowsableAttribute(false)]
-[System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
 partial class SqlGenerationWorkflow_TypedDataContext44_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext18_ForReadOnly {
     
     
