@@ -17,7 +17,9 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
     // location 3 of context 8 is `foreignKey` (read by context 9's expressions 21, 23, 27); location 7 of context 19 is
     // `foreignKeysToRename` as expression 92 reads it (ICollection<ForeignKey>); locations 12-14 (contexts 29-31,
     // between 23 and 32) are `index`, `indexColumns` and `indexColumn` with the names and types of the parallel index
-    // branch of contexts 45-47.
+    // branch of contexts 45-47. Lost expressions (no text, no getter): 0, 9-18, 20, 22, 62, 86-90, 94-99, 101, 108-112,
+    // 119-123, 142-143, 152-154, 157, 169, 179-181, 241-243, 301; contexts holding only those (5-7, 20, 24-28 and the
+    // non-read-only 8, 9, 19) are not written.
     public partial class SqlGenerationWorkflow
     {
 
@@ -1516,7 +1518,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                     __implmentationCompiledDataContextCache[21] = new SqlGenerationWorkflow_TypedDataContext37(locations, activityContext, true);
                 }
                 SqlGenerationWorkflow_TypedDataContext37 dc__implementation = ((SqlGenerationWorkflow_TypedDataContext37)(__implmentationCompiledDataContextCache[21]));
-                return dc__implementation.GetLocation<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>(new System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>(dc__implementation.ValueType___Expr192Get), new System.Action<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>(dc__implementation.ValueType___Expr192Set), expressionId, rootActivity, activityContext);
+                return dc__implementation.GetLocation<Welririx.DataDistribution.Column>(new System.Func<Welririx.DataDistribution.Column>(dc__implementation.ValueType___Expr192Get), new System.Action<Welririx.DataDistribution.Column>(dc__implementation.ValueType___Expr192Set), expressionId, rootActivity, activityContext);
             }
             if ((expressionId == 193))
             {
@@ -3433,7 +3435,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             if ((expressionId == 192))
             {
                 SqlGenerationWorkflow_TypedDataContext37 dc__implementation = new SqlGenerationWorkflow_TypedDataContext37(locations, true);
-                return dc__implementation.GetLocation<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>(new System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>(dc__implementation.ValueType___Expr192Get), new System.Action<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>(dc__implementation.ValueType___Expr192Set));
+                return dc__implementation.GetLocation<Welririx.DataDistribution.Column>(new System.Func<Welririx.DataDistribution.Column>(dc__implementation.ValueType___Expr192Get), new System.Action<Welririx.DataDistribution.Column>(dc__implementation.ValueType___Expr192Set));
             }
             if ((expressionId == 193))
             {
@@ -5050,7 +5052,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 expressionId = 191;
                 return true;
             }
-            if ((((expressionText == "((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column)(columnSql))") 
+            if ((((expressionText == "((Welririx.DataDistribution.Column)(columnSql))") 
                         && (isReference == true)) 
                         && (SqlGenerationWorkflow_TypedDataContext37.Validate(locations, true, 0) == true)))
             {

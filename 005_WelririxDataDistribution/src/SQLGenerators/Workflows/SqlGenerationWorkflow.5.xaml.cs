@@ -51,7 +51,7 @@
 						});
 					// The tree is passed through RewriteExpressionTree before it is handed to the
 					// runtime.
-					return SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.RewriteExpressionTree(find_expression_out_Bool);
+					return this.RewriteExpressionTree(find_expression_out_Bool);
 				}
 				
 				/// <summary>
@@ -87,7 +87,7 @@
 									}));
 					find_expression_out_Table = global::System.Linq.Expressions.Expression.Lambda<global::System.Func<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table>>(((global::System.Linq.Expressions.Expression)(lambda_expression)), new global::System.Linq.Expressions.ParameterExpression[] {
 							});
-					return SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.RewriteExpressionTree(find_expression_out_Table);
+					return this.RewriteExpressionTree(find_expression_out_Table);
 				}
 				
 				/// <summary>
@@ -115,7 +115,7 @@
 					lambda_expression = global::System.Linq.Expressions.Expression.TypeAs(lambda_expression, typeof(global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint));
 					find_expression_out_IConstraint = global::System.Linq.Expressions.Expression.Lambda<global::System.Func<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint>>(((global::System.Linq.Expressions.Expression)(lambda_expression)), new global::System.Linq.Expressions.ParameterExpression[] {
 							});
-					return SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.RewriteExpressionTree(find_expression_out_IConstraint);
+					return this.RewriteExpressionTree(find_expression_out_IConstraint);
 				}
 				
 				/// <summary>
@@ -144,7 +144,7 @@
 					lambda_expression = global::System.Linq.Expressions.Expression.Property(lambda_expression, method_info_get_temporarilyDroppedConstraintsOrIndices);
 					find_expression_out_ICollection_1_IColumnReferenceContainer = global::System.Linq.Expressions.Expression.Lambda<global::System.Func<global::System.Collections.Generic.ICollection<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>>(((global::System.Linq.Expressions.Expression)(lambda_expression)), new global::System.Linq.Expressions.ParameterExpression[] {
 							});
-					return SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.RewriteExpressionTree(find_expression_out_ICollection_1_IColumnReferenceContainer);
+					return this.RewriteExpressionTree(find_expression_out_ICollection_1_IColumnReferenceContainer);
 				}
 				
 				/// <summary>
@@ -172,7 +172,7 @@
 					lambda_expression = global::System.Linq.Expressions.Expression.Property(lambda_expression, method_info_get_uniqueConstraint);
 					find_expression_out_IColumnReferenceContainer = global::System.Linq.Expressions.Expression.Lambda<global::System.Func<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(((global::System.Linq.Expressions.Expression)(lambda_expression)), new global::System.Linq.Expressions.ParameterExpression[] {
 							});
-					return SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.RewriteExpressionTree(find_expression_out_IColumnReferenceContainer);
+					return this.RewriteExpressionTree(find_expression_out_IColumnReferenceContainer);
 				}
 				
 				[global::System.Diagnostics.DebuggerHidden()]
@@ -504,7 +504,7 @@
 					// collection.
 					find_expression_out_Bool = global::System.Linq.Expressions.Expression.Lambda<global::System.Func<bool>>(global::System.Linq.Expressions.Expression.Not(global::System.Linq.Expressions.Expression.Call(null, method_info_op_Equality_In_System_String_And_String_out_Bool, arguments_array)), new global::System.Linq.Expressions.ParameterExpression[] {
 						});
-					return SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.RewriteExpressionTree(find_expression_out_Bool);
+					return this.RewriteExpressionTree(find_expression_out_Bool);
 				}
 				
 				/// <summary>
@@ -536,7 +536,7 @@
 									}));
 					find_expression_out_Table = global::System.Linq.Expressions.Expression.Lambda<global::System.Func<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table>>(((global::System.Linq.Expressions.Expression)(lambda_expression)), new global::System.Linq.Expressions.ParameterExpression[] {
 							});
-					return SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.RewriteExpressionTree(find_expression_out_Table);
+					return this.RewriteExpressionTree(find_expression_out_Table);
 				}
 				
 				/// <summary>
@@ -563,7 +563,7 @@
 					lambda_expression = global::System.Linq.Expressions.Expression.TypeAs(lambda_expression, typeof(global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint));
 					find_expression_out_IConstraint = global::System.Linq.Expressions.Expression.Lambda<global::System.Func<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint>>(((global::System.Linq.Expressions.Expression)(lambda_expression)), new global::System.Linq.Expressions.ParameterExpression[] {
 							});
-					return SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.RewriteExpressionTree(find_expression_out_IConstraint);
+					return this.RewriteExpressionTree(find_expression_out_IConstraint);
 				}
 				
 				[global::System.Diagnostics.DebuggerHidden()]
@@ -586,7 +586,7 @@
 					lambda_expression = global::System.Linq.Expressions.Expression.Property(lambda_expression, method_info_get_temporarilyDroppedForeignKeys);
 					find_expression_out_ICollection_1_ForeignKey = global::System.Linq.Expressions.Expression.Lambda<global::System.Func<global::System.Collections.Generic.ICollection<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>>>(((global::System.Linq.Expressions.Expression)(lambda_expression)), new global::System.Linq.Expressions.ParameterExpression[] {
 							});
-					return SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.RewriteExpressionTree(find_expression_out_ICollection_1_ForeignKey);
+					return this.RewriteExpressionTree(find_expression_out_ICollection_1_ForeignKey);
 				}
 				
 				/// <summary>

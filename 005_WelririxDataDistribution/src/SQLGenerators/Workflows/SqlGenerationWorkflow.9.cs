@@ -195,9 +195,9 @@ public partial class SqlGenerationWorkflow : System.Activities.Activity, System.
                     this.SetVariableValue((12 + locationsOffset), value);
                 }
             }
-            protected Column columnSql {
+            protected Welririx.DataDistribution.Column columnSql {
                 get {
-                    return ((Column)(this.GetVariableValue((13 + locationsOffset))));
+                    return ((Welririx.DataDistribution.Column)(this.GetVariableValue((13 + locationsOffset))));
                 }
                 set {
                     this.SetVariableValue((13 + locationsOffset), value);
@@ -232,22 +232,22 @@ public partial class SqlGenerationWorkflow : System.Activities.Activity, System.
                 this.SetValueTypeValues();
             }
             internal System.Linq.Expressions.Expression __Expr192GetTree() {
-                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>> expr = () => columnSql;
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.Column>> expr = () => columnSql;
                 return this.RewriteExpressionTree(expr);
             }
             [System.Diagnostics.DebuggerHiddenAttribute()]
-            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column __Expr192Get() {
-                return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column)(this.columnSql));
+            public Welririx.DataDistribution.Column __Expr192Get() {
+                return ((Welririx.DataDistribution.Column)(this.columnSql));
             }
-            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column ValueType___Expr192Get() {
+            public Welririx.DataDistribution.Column ValueType___Expr192Get() {
                 this.GetValueTypeValues();
                 return this.__Expr192Get();
             }
             [System.Diagnostics.DebuggerHiddenAttribute()]
-            public void __Expr192Set(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column value) {
-                this.columnSql = ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column)(value));
+            public void __Expr192Set(Welririx.DataDistribution.Column value) {
+                this.columnSql = ((Welririx.DataDistribution.Column)(value));
             }
-            public void ValueType___Expr192Set(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column value) {
+            public void ValueType___Expr192Set(Welririx.DataDistribution.Column value) {
                 this.GetValueTypeValues();
                 ((SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext37)(this)).__Expr192Set(value);
                 this.SetValueTypeValues();
@@ -336,9 +336,9 @@ public partial class SqlGenerationWorkflow : System.Activities.Activity, System.
                     return ((SQLAlterTable)(this.GetVariableValue((12 + locationsOffset))));
                 }
             }
-            protected Column columnSql {
+            protected Welririx.DataDistribution.Column columnSql {
                 get {
-                    return ((Column)(this.GetVariableValue((13 + locationsOffset))));
+                    return ((Welririx.DataDistribution.Column)(this.GetVariableValue((13 + locationsOffset))));
                 }
             }
             internal static System.Activities.XamlIntegration.CompiledDataContext[] GetCompiledDataContextCacheHelper(object dataContextActivities, System.Activities.ActivityContext activityContext, System.Activities.Activity compiledRoot, bool forImplementation, int compiledDataContextCount) {
