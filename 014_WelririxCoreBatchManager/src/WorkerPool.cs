@@ -359,13 +359,15 @@ namespace Welririx.Core.BatchManager
                         throw new ApplicationException("Failed to queue task since the task status is " + task.Status.ToString());
                     }
                 }
+                // Reset under the lock before the workers are woken, so a finishing task cannot
+                // set the completed event before it is reset.
+                _tasksCompletedEvent.Reset();
             }
             // The semaphore is released once for each task in the list, but only after the loop
             // has finished. If a task with the wrong status throws partway through, the tasks
             // queued before it have no count. They run only when a worker comes back to drain the
             // queue after some other wake-up.
             _tasksWaiting.Release(tasks.Count);
-            _tasksCompletedEvent.Reset();
         }
         private IBatchTask DequeueTask()
         {
