@@ -121,14 +121,15 @@ namespace Welririx.Core
 
 		#region Methods
 		/// <summary>
-		/// Adds a result to this one; a null result is ignored.
+		/// Adds a result to this one; a null result is ignored. Returns this result.
 		/// </summary>
-		public void Add(Result oResult)
+		public Result Add(Result oResult)
 		{
 			if (oResult != null && !ReferenceEquals(oResult, this))
 			{
 				m_oResults.Add(oResult);
 			}
+			return this;
 		}
 
 		/// <summary>

@@ -186,7 +186,21 @@ namespace Welririx.Core
 			object[] aoGiven = new[] { oArgument, oUser }.Where(o => o != null).ToArray();
 			Type oType = FindType(sMoniker);
 			bool bTakesThem = oType.GetConstructor(aoGiven.Select(o => o.GetType()).ToArray()) != null;
-			return Activator.CreateInstance(oType, bTakesThem ? aoGiven : new object[0]);
+			object oComponent = Activator.CreateInstance(oType, bTakesThem ? aoGiven : new object[0]);
+			Business.IComponent oBusiness = oComponent as Business.IComponent;
+			if (oBusiness != null && oBusiness.UserInfo == null)
+			{
+				oBusiness.UserInfo = oUser;
+			}
+			return oComponent;
+		}
+
+		/// <summary>
+		/// A new business component of the class the moniker names, working for the user.
+		/// </summary>
+		public static Business.IComponent NewComponent(string sMoniker, IAccessUser oUser)
+		{
+			return (Business.IComponent)NewComponent(sMoniker, null, oUser);
 		}
 
 		/// <summary>

@@ -3,6 +3,8 @@
 #   sqlserver_start   installs PostgreSQL when missing, starts a private cluster on 127.0.0.1 port 54330
 #                     (in .build/pg, as the postgres user when root), applies setup.sql, starts the stand-in and exports
 #                     WELRIRIX_SQLSERVER_PORT (the stand-in's port) and WELRIRIX_SQLSERVER (a connection string)
+#                     and runs the product's T-SQL scripts (app/database/*.sql, in name order, batches split at
+#                     lines "GO") through the stand-in with Mono's SQL# client
 #   sqlserver_stop    stops what sqlserver_start started
 PG_PORT=${PG_PORT:-54330}
 WELRIRIX_SQLSERVER_PORT=${WELRIRIX_SQLSERVER_PORT:-14330}
@@ -54,6 +56,18 @@ sqlserver_start() {
     done
     export WELRIRIX_SQLSERVER_PORT
     export WELRIRIX_SQLSERVER="Data Source=127.0.0.1,$WELRIRIX_SQLSERVER_PORT;Initial Catalog=Welririx;User ID=sa;Password=standin"
+    _sqlserver_run_scripts "$root"/app/database/*.sql
+}
+
+# Feeds each script to sqlsharp (comment lines dropped, one \exenonquery per batch); any exception fails.
+_sqlserver_run_scripts() {
+    local script out
+    for script in "$@"; do
+        out=$( { printf '\\provider SqlClient\n\\connectionstring %s\n\\open\n' "$WELRIRIX_SQLSERVER"
+                 awk '/^[ \t]*--/ { next } /^[ \t]*GO[ \t\r]*$/ { print "\\exenonquery"; next } { print } END { print "\\exenonquery" }' "$script"
+                 printf '\\q\n'; } | sqlsharp 2>&1 )
+        if grep -qi "exception\|error" <<<"$out"; then echo "$script failed:"; echo "$out" | grep -i -A3 "exception\|error"; return 1; fi
+    done
 }
 
 sqlserver_stop() {

@@ -55,7 +55,19 @@ namespace Welririx.Core.Data
 	{
 		Equal,
 		NotEqual,
-		Is
+		Is,
+		None,
+		In,
+		NotIn,
+		Between,
+		BetweenInclusive
+	}
+
+	public enum OrderByDirection
+	{
+		NotSpecified,
+		Ascending,
+		Descending
 	}
 
 	public enum ArrayComparisonOperator

@@ -57,23 +57,148 @@ namespace Welririx.Core.Data
 		}
 	}
 
+	public enum TableType
+	{
+		ReadWrite,
+		ReadOnly
+	}
+
 	/// <summary>
-	/// A table of a component's schema.
+	/// A table of a component's schema: where it is stored, the component it belongs to and its columns.
 	/// </summary>
 	[Serializable]
 	public class SchemaTable
 	{
+		public SchemaTable()
+		{
+			PrimaryKeyColl = new List<string>();
+			Columns = new SchemaColumnCollection();
+		}
+
 		public SchemaTable(string sName)
+			: this()
 		{
 			Name = sName;
-			PrimaryKeyColl = new List<string>();
 		}
 
 		public string Name { get; set; }
 		public string Owner { get; set; }
+		public string CommonID { get; set; }
+		public string ProductFamily { get; set; }
+		public string Moniker { get; set; }
+		public TableType TableType { get; set; }
+
+		/// <summary>The table holds a null record (a row standing for "none").</summary>
+		public bool HasNullRec { get; set; }
 
 		/// <summary>Primary key column names, in key order.</summary>
 		public List<string> PrimaryKeyColl { get; private set; }
+
+		/// <summary>The columns by name, in the order they were added.</summary>
+		public SchemaColumnCollection Columns { get; private set; }
+	}
+
+	/// <summary>
+	/// A column of a <see cref="SchemaTable"/>. DataType is a one-letter code: V (varchar), N (text),
+	/// I (integer), T (date and time).
+	/// </summary>
+	[Serializable]
+	public class SchemaColumn
+	{
+		public string Name { get; set; }
+		public string CommonID { get; set; }
+		public string DataType { get; set; }
+		public SchemaTable ParentObject { get; set; }
+		public int Length { get; set; }
+		public int UseSearchOrder { get; set; }
+		public int ShowSearchOrder { get; set; }
+
+		/// <summary>SQL text the database fills the column with when the component leaves it empty.</summary>
+		public string DefaultValue { get; set; }
+
+		public bool HasCheckConstraint { get; set; }
+
+		/// <summary>"PRIMARY" for a primary key column.</summary>
+		public string Key { get; set; }
+
+		/// <summary>The sequence (or identity) that gives a key column its values.</summary>
+		public string RefTable { get; set; }
+
+		public bool IsPrimaryKey
+		{
+			get { return Key == "PRIMARY"; }
+		}
+
+		/// <summary>The database fills this key column when a row is added.</summary>
+		public bool IsGeneratedKey
+		{
+			get { return IsPrimaryKey && !string.IsNullOrEmpty(RefTable); }
+		}
+	}
+
+	/// <summary>
+	/// The columns of a schema table by name (case-insensitive), in the order they were added.
+	/// </summary>
+	[Serializable]
+	public class SchemaColumnCollection : IEnumerable<SchemaColumn>
+	{
+		private readonly Dictionary<string, SchemaColumn> m_oByName = new Dictionary<string, SchemaColumn>(StringComparer.OrdinalIgnoreCase);
+		private readonly List<SchemaColumn> m_oColumns = new List<SchemaColumn>();
+
+		public void Add(string sName, SchemaColumn oColumn)
+		{
+			m_oByName.Add(sName, oColumn);
+			m_oColumns.Add(oColumn);
+		}
+
+		public SchemaColumn this[string sName]
+		{
+			get
+			{
+				SchemaColumn oColumn;
+				m_oByName.TryGetValue(sName, out oColumn);
+				return oColumn;
+			}
+		}
+
+		public int Count
+		{
+			get { return m_oColumns.Count; }
+		}
+
+		public IEnumerator<SchemaColumn> GetEnumerator()
+		{
+			return m_oColumns.GetEnumerator();
+		}
+
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
+		{
+			return GetEnumerator();
+		}
+	}
+
+	/// <summary>
+	/// A column of a table, as a component names its key columns.
+	/// </summary>
+	[Serializable]
+	public class DBRef
+	{
+		public DBRef(string sTableName, string sColumnName)
+		{
+			TableName = sTableName;
+			ColumnName = sColumnName;
+		}
+
+		public string TableName { get; private set; }
+		public string ColumnName { get; private set; }
+	}
+
+	/// <summary>
+	/// The foreign key relations of a component's table, by the name of the relation.
+	/// </summary>
+	[Serializable]
+	public class RelationPool : ResourcePool
+	{
 	}
 
 	/// <summary>
