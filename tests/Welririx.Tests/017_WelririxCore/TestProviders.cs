@@ -35,6 +35,9 @@ namespace Welririx.Tests.Core
     <provider name=""ORA"" type=""OracleClient"" connectionString=""Data Source=ORCL;User ID=u;Password=p"" />
     <provider name=""STANDIN"" type=""SQLServer7DataProvider"" connectionString=""" + Environment.GetEnvironmentVariable("WELRIRIX_SQLSERVER") + @""" />
   </databaseProviders>
+  <components>
+    <component interface=""Welririx.Core.AccessControl.IAccessUser"" type=""Welririx.Core.AccessControl.AccessUser, Welririx.Core"" />
+  </components>
 </settings>");
 				Result result = ServerApplication.Initialize(folder);
 				if (result.HasFailed) throw new ResultException(result);

@@ -53,10 +53,9 @@ namespace Welririx.Tests.SqlServerStandIn
             // "2729": the character code scheme ComparePasswordToAuthCode decodes, for "AB"; bob's code is
             // salt$base64(SHA1) of the UTF-8 bytes of "AB" + "salt" in Encrypt's 256-byte stream buffer
             // (GetBuffer, zero-padded).
-            Open("IF NOT EXISTS (SELECT 1 FROM sysusers WHERE name = 'CORE_ACCESSCONTROL') CREATE SCHEMA CORE_ACCESSCONTROL;" +
-                "IF OBJECT_ID(N'CORE_ACCESSCONTROL.ZACCUSR') IS NOT NULL DROP TABLE CORE_ACCESSCONTROL.ZACCUSR;" +
-                "CREATE TABLE CORE_ACCESSCONTROL.ZACCUSR (USRNAME nvarchar(30) NOT NULL PRIMARY KEY, AUTHCODE nvarchar(100) NULL);" +
-                "INSERT INTO CORE_ACCESSCONTROL.ZACCUSR (USRNAME, AUTHCODE) VALUES ('ALICE', '2729'), ('BOB', 'salt$SErfORz7sHlw0CH4vfsTC8N4g5k=')").Dispose();
+            // (the table is app/database's, made by run.sh)
+            Open("IF NOT EXISTS (SELECT 1 FROM CORE_ACCESSCONTROL.ZACCUSR WHERE USRNAME = 'ALICE') INSERT INTO CORE_ACCESSCONTROL.ZACCUSR (USRNAME, AUTHCODE) VALUES ('ALICE', '2729');" +
+                "IF NOT EXISTS (SELECT 1 FROM CORE_ACCESSCONTROL.ZACCUSR WHERE USRNAME = 'BOB') INSERT INTO CORE_ACCESSCONTROL.ZACCUSR (USRNAME, AUTHCODE) VALUES ('BOB', 'salt$SErfORz7sHlw0CH4vfsTC8N4g5k=')").Dispose();
             Welririx.Deployment.DataProvider provider = new Welririx.Deployment.DataProvider(Welririx.Deployment.Database.Platforms.SqlServer, "standin", ConnectionString);
             Assert.Equal(matches, Data.AccessUser.ComparePassword(provider, user, password));
         }

@@ -1,0 +1,12 @@
+-- CORE_ACCESSCONTROL.ZACCUSR: the users (Welririx.Core.AccessControl.AccessUser). AUTHCODE holds the password in
+-- the form Welririx.Deployment.Data.AccessUser.ComparePassword checks: "salt$base64(SHA1)", the older character
+-- code form, or empty for no password.
+IF OBJECT_ID(N'[CORE_ACCESSCONTROL].[ZACCUSR]') IS NOT NULL DROP TABLE [CORE_ACCESSCONTROL].[ZACCUSR]
+GO
+CREATE TABLE CORE_ACCESSCONTROL.ZACCUSR (
+    USRKEY int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    USRNAME nvarchar(30) NOT NULL UNIQUE,
+    AUTHCODE nvarchar(100) NULL)
+GO
+-- the batch manager's user (BATCHMANAGER userName in Welririx.settings.xml), without a password
+INSERT INTO CORE_ACCESSCONTROL.ZACCUSR (USRNAME, AUTHCODE) VALUES ('WELRIRIX8', NULL)
