@@ -99,6 +99,9 @@ namespace Welririx.Core
 		public ResultSeverity Severity { get { return Leading.m_eSeverity; } }
 		public string Description { get { return Leading.m_sDescription; } }
 		public Exception Exception { get { return Leading.m_oException; } }
+
+		/// <summary>The stack trace of the exception of the leading entry, or null.</summary>
+		public string Stack { get { return Exception == null ? null : Exception.StackTrace; } }
 		public string Source { get; private set; }
 		public DateTime DateTime { get; private set; }
 		public IDictionary<string, object> Properties { get; private set; }
@@ -130,6 +133,18 @@ namespace Welririx.Core
 				m_oResults.Add(oResult);
 			}
 			return this;
+		}
+
+		/// <summary>
+		/// This result, then each result added to it, in the order they were added.
+		/// </summary>
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			yield return this;
+			foreach (Result oResult in m_oResults)
+			{
+				yield return oResult;
+			}
 		}
 
 		/// <summary>

@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Schema;
@@ -106,13 +107,63 @@ namespace Welririx.Core.Business
 		/// <summary>The value of the named column; the derived class reads its own columns.</summary>
 		public virtual object GetDataValue(string name)
 		{
-			throw new ResultException(new Result(this, 28010, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidColumn", name, GetType().Name)));
+			throw new ResultException(NoSuchColumn(name));
 		}
 
 		/// <summary>Sets the named column; the derived class sets its own columns.</summary>
 		public virtual Result SetDataValue(string name, object value)
 		{
+			return NoSuchColumn(name);
+		}
+
+		/// <summary>
+		/// The value of the public property of this name, or else of the column with this common ID
+		/// (null when the column is null).
+		/// </summary>
+		public object GetProperty(string commonId)
+		{
+			PropertyInfo oProperty = GetType().GetProperty(commonId);
+			if (oProperty != null)
+			{
+				return oProperty.GetValue(this, null);
+			}
+			SchemaColumn oColumn = GetColumnByCommonID(commonId);
+			return UnderlyingDataStore.IsNull(oColumn.Name) ? null : GetDataValue(oColumn.Name);
+		}
+
+		/// <summary>Sets the public property of this name, or else the column with this common ID (the value converted to its type).</summary>
+		public Result SetProperty(string commonId, object value)
+		{
+			PropertyInfo oProperty = GetType().GetProperty(commonId);
+			if (oProperty != null)
+			{
+				oProperty.SetValue(this, value, null);
+				return Result.Success;
+			}
+			SchemaColumn oColumn = GetColumnByCommonID(commonId);
+			return SetDataValue(oColumn.Name, value == null ? null : ToColumnType(oColumn, value));
+		}
+
+		private Result NoSuchColumn(string name)
+		{
 			return new Result(this, 28010, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidColumn", name, GetType().Name));
+		}
+
+		private SchemaColumn GetColumnByCommonID(string commonId)
+		{
+			SchemaColumn oColumn = GetTheSchemaTable().Columns.FirstOrDefault(c => c.CommonID == commonId);
+			if (oColumn == null)
+			{
+				throw new ResultException(NoSuchColumn(commonId));
+			}
+			return oColumn;
+		}
+
+		/// <summary>The value of the (single) key column.</summary>
+		public object PrimaryKey
+		{
+			get { return GetDataValue(KeyColumns[0].ColumnName); }
+			set { SetDataValue(KeyColumns[0].ColumnName, ToColumnType(GetTheSchemaTable().Columns[KeyColumns[0].ColumnName], value)).Assert(); }
 		}
 
 		/// <summary>Sets the fields to their defaults; the derived class sets its own.</summary>
@@ -168,7 +219,8 @@ namespace Welririx.Core.Business
 			return Result.Success;
 		}
 
-		protected SchemaTable GetSchemaOrThrow()
+		/// <summary>The component's schema table; throws a ResultException when it cannot be had.</summary>
+		public SchemaTable GetTheSchemaTable()
 		{
 			SchemaTable oTable;
 			Result oResult = GetTheSchemaTable(out oTable);
@@ -212,7 +264,7 @@ namespace Welririx.Core.Business
 		{
 			try
 			{
-				SchemaTable oTable = GetSchemaOrThrow();
+				SchemaTable oTable = GetTheSchemaTable();
 				DBParameterCollection oParameters = new DBParameterCollection();
 				DataTable oRows;
 				Result oResult = Select(oTable, KeyCondition(oParameters), null, 0, 0, oParameters, out oRows);
@@ -430,7 +482,7 @@ namespace Welririx.Core.Business
 		/// <summary>Deletes the row with the component's key; NoDataFound when there is none.</summary>
 		protected virtual Result DeleteInternal()
 		{
-			SchemaTable oTable = GetSchemaOrThrow();
+			SchemaTable oTable = GetTheSchemaTable();
 			CDBProvider oProvider = ProviderOrThrow();
 			DBParameterCollection oParameters = new DBParameterCollection();
 			DBStmtAndAll oStatement = new DBStmtAndAll("DELETE FROM " + oProvider.Dialect.CoalesceSchemaAndTable(oTable.Owner, oTable.Name)
@@ -447,7 +499,7 @@ namespace Welririx.Core.Business
 		/// <summary>The schema and the provider's builders for a save, and the checks of the values.</summary>
 		private Result PrepareSave(out SchemaTable oTable, out ISqlBuilderFactory oFactory)
 		{
-			oTable = GetSchemaOrThrow();
+			oTable = GetTheSchemaTable();
 			oFactory = ((AbstractDBProvider)ProviderOrThrow()).BuilderFactory;
 			return CheckAllRequired().Add(CheckChildrenInDatabase());
 		}
@@ -513,12 +565,12 @@ namespace Welririx.Core.Business
 
 		public virtual void ReadXml(XmlReader reader)
 		{
-			ComponentXml.Read(this, GetSchemaOrThrow(), reader);
+			ComponentXml.Read(this, GetTheSchemaTable(), reader);
 		}
 
 		public virtual void WriteXml(XmlWriter writer)
 		{
-			ComponentXml.Write(this, GetSchemaOrThrow(), writer);
+			ComponentXml.Write(this, GetTheSchemaTable(), writer);
 		}
 
 		public virtual void Dispose()

@@ -65,7 +65,7 @@ namespace Welririx.Core.Business
 		{
 			try
 			{
-				SchemaTable oTable = GetSchemaOrThrow();
+				SchemaTable oTable = GetTheSchemaTable();
 				DBParameterCollection oParameters = new DBParameterCollection();
 				List<string> oConditions = oTable.Columns.Where(c => !UnderlyingDataStore.IsNull(c.Name)).Select(c =>
 				{
@@ -88,11 +88,7 @@ namespace Welririx.Core.Business
 				}
 				foreach (DataRow oRow in oRows.Rows)
 				{
-					Component oChild = (Component)ServerApplication.NewComponent(ChildMoniker, UserInfo);
-					oChild.Provider = Provider;
-					oChild.Parent = this;
-					oChild.FillFrom(oTable, oRow);
-					m_oChildren.Add(oChild);
+					((Component)NewChild(true)).FillFrom(oTable, oRow);
 				}
 				IsLoaded = true;
 				IsValid = true;
@@ -102,6 +98,18 @@ namespace Welririx.Core.Business
 			{
 				return e.Result;
 			}
+		}
+
+		public IComponent NewChild(bool bAddToCollection)
+		{
+			Component oChild = (Component)ServerApplication.NewComponent(ChildMoniker, UserInfo);
+			oChild.Provider = Provider;
+			oChild.Parent = this;
+			if (bAddToCollection)
+			{
+				m_oChildren.Add(oChild);
+			}
+			return oChild;
 		}
 
 		/// <summary>Adds the held components, all within one savepoint.</summary>

@@ -17,6 +17,12 @@ namespace Welririx.Core.Business
 		string ProviderName { get; }
 
 		List<DBRef> KeyColumns { get; }
+		string MonikerName { get; }
+		bool AutoLoad { get; set; }
+		object PrimaryKey { get; set; }
+		SchemaTable GetTheSchemaTable();
+		object GetProperty(string commonId);
+		Result SetProperty(string commonId, object value);
 		object GetDataValue(string name);
 		Result SetDataValue(string name, object value);
 		Result Add();
@@ -42,6 +48,14 @@ namespace Welririx.Core.Business
 	{
 		int Count { get; }
 		IComponent this[int index] { get; }
+
+		/// <summary>A new component of the collection's kind, added to the collection when asked.</summary>
+		IComponent NewChild(bool bAddToCollection);
+	}
+
+	/// <summary>Marks a code (lookup) component, whose rows are codes other components refer to.</summary>
+	public interface IComponentCode
+	{
 	}
 
 	/// <summary>
@@ -78,7 +92,7 @@ namespace Welririx.Core.Business
 	/// </summary>
 	public static class NullDefault
 	{
-		public const string StringDefault = null;
+		public const string StringDefault = "";
 		public const int IntDefault = int.MinValue;
 		public static readonly DateTime DateTimeDefault = DateTime.MinValue;
 	}

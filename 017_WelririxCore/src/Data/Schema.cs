@@ -72,6 +72,7 @@ namespace Welririx.Core.Data
 		public SchemaTable()
 		{
 			PrimaryKeyColl = new List<string>();
+			ForeignKeyColl = new List<string>();
 			Columns = new SchemaColumnCollection();
 		}
 
@@ -93,6 +94,9 @@ namespace Welririx.Core.Data
 
 		/// <summary>Primary key column names, in key order.</summary>
 		public List<string> PrimaryKeyColl { get; private set; }
+
+		/// <summary>Foreign key column names.</summary>
+		public List<string> ForeignKeyColl { get; private set; }
 
 		/// <summary>The columns by name, in the order they were added.</summary>
 		public SchemaColumnCollection Columns { get; private set; }
@@ -164,6 +168,17 @@ namespace Welririx.Core.Data
 		public int Count
 		{
 			get { return m_oColumns.Count; }
+		}
+
+		/// <summary>The columns (values) by their common IDs (keys), in the order they were added.</summary>
+		public System.Collections.IDictionaryEnumerator GetCommonEnumerator()
+		{
+			System.Collections.Specialized.OrderedDictionary oByCommonID = new System.Collections.Specialized.OrderedDictionary();
+			foreach (SchemaColumn oColumn in m_oColumns)
+			{
+				oByCommonID[oColumn.CommonID] = oColumn;
+			}
+			return oByCommonID.GetEnumerator();
 		}
 
 		public IEnumerator<SchemaColumn> GetEnumerator()

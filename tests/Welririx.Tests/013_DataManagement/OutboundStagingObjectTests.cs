@@ -13,12 +13,12 @@ namespace Welririx.Tests.DataManagement
 	// SQL Server stand-in with the table of app/database.
 	public class OutboundStagingObjectTests
 	{
-		private static CDBProvider Provider()
+		internal static CDBProvider Provider()
 		{
 			return TestProviders.Get<CDBProvider>(TestProviders.StandIn);
 		}
 
-		private static OutboundStagingObject Added(string sourceObject, int status)
+		internal static OutboundStagingObject Added(string sourceObject, int status)
 		{
 			var staged = new OutboundStagingObject { Provider = Provider() };
 			staged.SourceObject = sourceObject;
