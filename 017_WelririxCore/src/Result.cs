@@ -99,6 +99,9 @@ namespace Welririx.Core
 		public ResultSeverity Severity { get { return Leading.m_eSeverity; } }
 		public string Description { get { return Leading.m_sDescription; } }
 		public Exception Exception { get { return Leading.m_oException; } }
+
+		/// <summary>The stack trace of the exception of the leading entry, or null.</summary>
+		public string Stack { get { return Exception == null ? null : Exception.StackTrace; } }
 		public string Source { get; private set; }
 		public DateTime DateTime { get; private set; }
 		public IDictionary<string, object> Properties { get; private set; }
@@ -121,13 +124,26 @@ namespace Welririx.Core
 
 		#region Methods
 		/// <summary>
-		/// Adds a result to this one; a null result is ignored.
+		/// Adds a result to this one; a null result is ignored. Returns this result.
 		/// </summary>
-		public void Add(Result oResult)
+		public Result Add(Result oResult)
 		{
 			if (oResult != null && !ReferenceEquals(oResult, this))
 			{
 				m_oResults.Add(oResult);
+			}
+			return this;
+		}
+
+		/// <summary>
+		/// This result, then each result added to it, in the order they were added.
+		/// </summary>
+		public System.Collections.IEnumerator GetEnumerator()
+		{
+			yield return this;
+			foreach (Result oResult in m_oResults)
+			{
+				yield return oResult;
 			}
 		}
 
