@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using Welririx.Core.ConfigurationNew.Derived.BatchManager;
+using Welririx.Core.ConfigurationNew.Derived.DataManagement;
 using Welririx.Core.ConfigurationNew.Derived.Messaging;
 
 namespace Welririx.Core
@@ -15,7 +16,8 @@ namespace Welririx.Core
 		private static readonly Dictionary<string, Func<XElement, object>> s_oSections = new Dictionary<string, Func<XElement, object>>
 		{
 			{ "BATCHMANAGER", e => new BatchManagerConfig(e) },
-			{ "MESSAGING", e => new MessagingConfig(e) }
+			{ "MESSAGING", e => new MessagingConfig(e) },
+			{ "DATAMANAGEMENT", e => new DataManagementConfig(e) }
 		};
 
 		private readonly XElement m_oSettings;

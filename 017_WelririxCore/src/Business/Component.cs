@@ -64,6 +64,12 @@ namespace Welririx.Core.Business
 		#region Properties
 		public List<DBRef> KeyColumns { get; private set; }
 		public bool IsValid { get; set; }
+
+		public bool IsNullRec
+		{
+			get { return KeyColumns.Any(k => IsEmptyValue(GetDataValue(k.Column))); }
+		}
+
 		public bool IsLoaded { get; set; }
 
 		/// <summary>True to load the row by its key when a value is first read.</summary>
@@ -162,8 +168,8 @@ namespace Welririx.Core.Business
 		/// <summary>The value of the (single) key column.</summary>
 		public object PrimaryKey
 		{
-			get { return GetDataValue(KeyColumns[0].ColumnName); }
-			set { SetDataValue(KeyColumns[0].ColumnName, ToColumnType(GetTheSchemaTable().Columns[KeyColumns[0].ColumnName], value)).Assert(); }
+			get { return GetDataValue(KeyColumns[0].Column); }
+			set { SetDataValue(KeyColumns[0].Column, ToColumnType(GetTheSchemaTable().Columns[KeyColumns[0].Column], value)).Assert(); }
 		}
 
 		/// <summary>Sets the fields to their defaults; the derived class sets its own.</summary>
@@ -250,8 +256,8 @@ namespace Welririx.Core.Business
 		protected bool CanAutoLoad(string name)
 		{
 			return AutoLoad && !IsLoaded && !m_bBusy && Provider != null
-				&& KeyColumns.All(k => !IsEmptyValue(GetDataValue(k.ColumnName)))
-				&& !KeyColumns.Any(k => string.Equals(k.ColumnName, name, StringComparison.OrdinalIgnoreCase));
+				&& KeyColumns.All(k => !IsEmptyValue(GetDataValue(k.Column)))
+				&& !KeyColumns.Any(k => string.Equals(k.Column, name, StringComparison.OrdinalIgnoreCase));
 		}
 
 		public virtual Result Load()
@@ -464,7 +470,7 @@ namespace Welririx.Core.Business
 				}
 				foreach (DBRef oKey in KeyColumns)
 				{
-					oBuilder.Where.Add(oKey.ColumnName, GetDataValue(oKey.ColumnName));
+					oBuilder.Where.Add(oKey.Column, GetDataValue(oKey.Column));
 				}
 			}
 			finally
@@ -519,9 +525,9 @@ namespace Welririx.Core.Business
 			{
 				return string.Join(" AND ", KeyColumns.Select(k =>
 				{
-					string sName = Provider.Dialect.CreateParameterName("k_" + k.ColumnName);
-					oParameters.Add(new DBParameter(sName, GetDataValue(k.ColumnName)));
-					return k.ColumnName + " = " + sName;
+					string sName = Provider.Dialect.CreateParameterName("k_" + k.Column);
+					oParameters.Add(new DBParameter(sName, GetDataValue(k.Column)));
+					return k.Column + " = " + sName;
 				}));
 			}
 			finally

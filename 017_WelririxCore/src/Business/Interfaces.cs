@@ -17,6 +17,10 @@ namespace Welririx.Core.Business
 		string ProviderName { get; }
 
 		List<DBRef> KeyColumns { get; }
+
+		/// <summary>True when the component stands for no row: its key is not set.</summary>
+		bool IsNullRec { get; }
+
 		string MonikerName { get; }
 		bool AutoLoad { get; set; }
 		object PrimaryKey { get; set; }

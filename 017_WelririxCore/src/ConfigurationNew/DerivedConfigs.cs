@@ -108,3 +108,28 @@ namespace Welririx.Core.ConfigurationNew.Derived.Messaging
 		public int PollingFrequency { get; private set; }
 	}
 }
+
+namespace Welririx.Core.ConfigurationNew.Derived.DataManagement
+{
+	/// <summary>
+	/// The DATAMANAGEMENT section of the settings file: the folders, relative to the application
+	/// folder, of the import and export mapping documents (part 013's processors).
+	/// <code>
+	/// &lt;DATAMANAGEMENT&gt;
+	///   &lt;relativeImportMappingPath&gt;mappings/import&lt;/relativeImportMappingPath&gt;
+	///   &lt;relativeExportMappingPath&gt;mappings/export&lt;/relativeExportMappingPath&gt;
+	/// &lt;/DATAMANAGEMENT&gt;
+	/// </code>
+	/// </summary>
+	public class DataManagementConfig
+	{
+		public DataManagementConfig(XElement oSection)
+		{
+			RelativeImportMappingPath = (string)oSection.Element("relativeImportMappingPath");
+			RelativeExportMappingPath = (string)oSection.Element("relativeExportMappingPath");
+		}
+
+		public string RelativeImportMappingPath { get; private set; }
+		public string RelativeExportMappingPath { get; private set; }
+	}
+}

@@ -201,11 +201,11 @@ namespace Welririx.Core.Data
 		public DBRef(string sTableName, string sColumnName)
 		{
 			TableName = sTableName;
-			ColumnName = sColumnName;
+			Column = sColumnName;
 		}
 
 		public string TableName { get; private set; }
-		public string ColumnName { get; private set; }
+		public string Column { get; private set; }
 	}
 
 	/// <summary>
