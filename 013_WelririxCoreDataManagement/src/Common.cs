@@ -1,23 +1,27 @@
 using System;
 using System.IO;
-using Welririx.Core.ServerApplication;
-using Welririx.Core.ServerApplication.SysConfig;
+using Welririx.Core.ConfigurationNew.Derived.DataManagement;
 
 namespace Welririx.Core.DataManagement
 {
     public class Common
     {
+        private static DataManagementConfig Config
+        {
+            get { return (DataManagementConfig)ServerApplication.ConfigContext.GetConfig("DATAMANAGEMENT"); }
+        }
+
         internal static string GetExportMappingPath()
         {
-            string relativePath = Config.DataManagement.RelativeExportMappingPath.Trim("\\".ToCharArray());
-            string exportMapping = Path.Combine(SysConfig.SysConfig.ApplicationPath, relativePath);
+            string relativePath = Config.RelativeExportMappingPath.Trim("\\".ToCharArray());
+            string exportMapping = Path.Combine(ServerApplication.ApplicationPath, relativePath);
             return exportMapping;
         }
 
         internal static string GetImportMappingPath()
         {            
-            string relativePath = Config.DataManagement.RelativeImportMappingPath.Trim("\\".ToCharArray());
-            string importMapping = Path.Combine(SysConfig.SysConfig.ApplicationPath, relativePath);
+            string relativePath = Config.RelativeImportMappingPath.Trim("\\".ToCharArray());
+            string importMapping = Path.Combine(ServerApplication.ApplicationPath, relativePath);
             return importMapping;
         }       
 

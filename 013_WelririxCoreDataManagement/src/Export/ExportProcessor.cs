@@ -5,7 +5,6 @@ using Welririx.Core.AccessControl;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
 using Welririx.Core.Messaging.Processing.Components.Export;
-using Welririx.Core.ServerApplication;
 using Welririx.Core.DataManagement.Export;
 using Welririx.Core.Messaging.Processing.Components;
 using System.Xml;
@@ -142,12 +141,12 @@ namespace Welririx.Core.DataManagement.Export
             if (!component.IsNullRec)
             {
                 CDBProvider dBProvider;
-                ServerApplication.ServerApplication.GetProvider(((IComponent)component.UserInfo).ProviderName, out dBProvider);
+                ServerApplication.GetProvider(((IComponent)component.UserInfo).ProviderName, out dBProvider);
                 IAccessUser user;
-                ServerApplication.ServerApplication.NewUserComponent(dBProvider, out user);
+                ServerApplication.NewUserComponent(dBProvider, out user);
                 user.UserName = (((IAccessUser)component.UserInfo).UserName);
                 ((IReadOnlyComponent)user).Load();
-                reloaded = ServerApplication.ServerApplication.NewComponent(((IReadOnlyComponent)component).MonikerName, user);
+                reloaded = ServerApplication.NewComponent(((IReadOnlyComponent)component).MonikerName, user);
                 foreach (DBRef keyColumn in component.KeyColumns)
                 {
                     reloaded.SetDataValue(keyColumn.Column, component.GetDataValue(keyColumn.Column));

@@ -9,7 +9,6 @@ using Welririx.Core.Business;
 using Welririx.Core.Messaging.Processing;
 using Welririx.Core.Messaging.Processing.Components;
 using Welririx.Core.Messaging.Processing.Components.Import;
-using Welririx.Core.ServerApplication;
 using Welririx.Core.DataManagement.Import;
 using Welririx.Core.DataManagement;
 
@@ -219,7 +218,7 @@ namespace Welririx.Core.DataManagement.Import
         private Result GetMostRelaventResult(Result result, IList<ImportMessage> results)
         {
             Result mostRelevant = result;
-            if (mostRelevant.IsSuccess && results != null)
+            if (results != null)
             {
                 var tempResult = (from r in results where r.Result.IsSuccess == false select r).FirstOrDefault();
                 if (tempResult.Result != null)
