@@ -11,7 +11,8 @@ namespace Welririx.Tests.Core
 	// Writes a settings file with one SQL Server and one OracleClient provider into a temp folder and
 	// hands out providers through ServerApplication.GetProvider. No server is reached through these two:
 	// their tests only use jobs that build SQL, bind parameters or map errors. A third provider, StandIn,
-	// reaches the SQL Server stand-in that test.sh starts (WELRIRIX_SQLSERVER).
+	// reaches the SQL Server stand-in that test.sh starts (WELRIRIX_SQLSERVER). The data management mapping
+	// folders are the repository's app/mappings (absolute paths, which Path.Combine keeps).
 	public static class TestProviders
 	{
 		public const string SqlServer = "MSSQL";
@@ -28,6 +29,7 @@ namespace Welririx.Tests.Core
 				if (s_initialized) return;
 				string folder = Path.Combine(Path.GetTempPath(), "welririx-app-" + Guid.NewGuid().ToString("N"));
 				Directory.CreateDirectory(folder);
+				string mappings = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../app/mappings"));
 				File.WriteAllText(Path.Combine(folder, ServerApplication.SettingsFileName),
 @"<settings>
   <databaseProviders>
@@ -38,6 +40,10 @@ namespace Welririx.Tests.Core
   <components>
     <component interface=""Welririx.Core.AccessControl.IAccessUser"" type=""Welririx.Core.AccessControl.AccessUser, Welririx.Core"" />
   </components>
+  <DATAMANAGEMENT>
+    <relativeImportMappingPath>" + Path.Combine(mappings, "import") + @"</relativeImportMappingPath>
+    <relativeExportMappingPath>" + Path.Combine(mappings, "export") + @"</relativeExportMappingPath>
+  </DATAMANAGEMENT>
 </settings>");
 				Result result = ServerApplication.Initialize(folder);
 				if (result.HasFailed) throw new ResultException(result);
