@@ -161,7 +161,7 @@ namespace Welririx.Core
 		}
 
 		/// <summary>
-		/// A new instance of the component registered for T, created for no particular user.
+		/// A new instance of the component registered for T, created for no particular user (a business component works for the current thread's user, when there is one).
 		/// </summary>
 		public static T NewComponent<T>()
 		{
@@ -190,7 +190,7 @@ namespace Welririx.Core
 			Business.IComponent oBusiness = oComponent as Business.IComponent;
 			if (oBusiness != null && oBusiness.UserInfo == null)
 			{
-				oBusiness.UserInfo = oUser;
+				oBusiness.UserInfo = oUser ?? (Security.UserSecurityService.IsCurrentUserAvailable ? Security.UserSecurityService.CurrentUser : null);
 			}
 			return oComponent;
 		}

@@ -276,9 +276,9 @@ namespace Welririx.Core.BatchManager.BatchTasks
         {
             get
             {
-                // Reads Task, so it can trigger a lazy load. _lastInvokeResult may still be null
-                // here, and Task too when the run failed before the task was loaded.
-                return LastInvocationStatus.GetMappedCode(_lastInvokeResult, Task == null ? null : Task.Moniker);
+                // Reads the _task field: the task is null when the run failed before it was
+                // loaded (reading Task would try the load again). _lastInvokeResult may be null.
+                return LastInvocationStatus.GetMappedCode(_lastInvokeResult, _task == null ? null : _task.Moniker);
             }
         }
 
@@ -349,7 +349,8 @@ namespace Welririx.Core.BatchManager.BatchTasks
 
             if (Schedule != null && Task == null)
             {
-                Task = Schedule.Task;
+                // Loaded by the schedule's task key with this run's options (job, parameters).
+                _taskKey = Schedule.Task.TaskKey;
             }
             else if (Schedule == null && Task != null)
             {
@@ -734,7 +735,9 @@ namespace Welririx.Core.BatchManager.BatchTasks
             // Logged with a fresh error result; _lastInvokeResult is left as it was.
             Result exResult = new Result(this, -1, ResultSeverity.Error,
                     "An unhandled exception occurred while running a task", e.Exception);
-            AddLogCompletionMessage(exResult);
+            // Only a schedule keeps a log; the task may be the thing that failed to load.
+            if (IsScheduleValid)
+                AddLogCompletionMessage(exResult);
             BatchManagerLog.LogError(exResult.Description, e.Exception);
         }
 

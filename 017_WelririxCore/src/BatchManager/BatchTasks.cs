@@ -65,6 +65,8 @@ namespace Welririx.Core.BatchManager.BatchTasks
 	/// </summary>
 	public interface IWelririxBatchTask : IOrderedBatchTask
 	{
+		/// <summary>The stored task the run is for (its moniker and parameters).</summary>
+		Welririx.Core.BatchProcessing.ITask Task { get; }
 	}
 
 	/// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Linq.Expressions;
 using Welririx.Core.AccessControl;
 using Welririx.Core.BatchManager.BatchTasks;
@@ -24,6 +25,9 @@ namespace Welririx.Core.BatchProcessing
 
 		/// <summary>The task's schedules (ISchedule).</summary>
 		IEnumerable Schedule { get; }
+
+		/// <summary>The parameters of the run: those stored on the task, and those of the options over them.</summary>
+		IDictionary<string, string> Parameters { get; }
 
 		Result LoadByKey();
 

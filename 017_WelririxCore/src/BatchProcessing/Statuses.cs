@@ -55,7 +55,10 @@ namespace Welririx.Core.BatchProcessing
 	/// </summary>
 	public enum TimeScheduleType
 	{
-		TriggerOnly = 0
+		TriggerOnly = 0,
+
+		/// <summary>Every so many minutes (the schedule's INTERVALMINUTES) from its next date on.</summary>
+		Interval = 1
 	}
 
 	/// <summary>

@@ -100,6 +100,13 @@ namespace Welririx.Core.Business
 			}
 		}
 
+		/// <summary>Drops the components held.</summary>
+		public Result Clear()
+		{
+			m_oChildren.Clear();
+			return Result.Success;
+		}
+
 		public IComponent NewChild(bool bAddToCollection)
 		{
 			Component oChild = (Component)ServerApplication.NewComponent(ChildMoniker, UserInfo);
