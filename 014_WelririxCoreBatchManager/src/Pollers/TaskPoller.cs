@@ -282,7 +282,16 @@ namespace Welririx.Core.BatchManager.Pollers
             // apply on the next wait.
             while (!ManualResetEvent.WaitOne(PollingDelay, false))
             {
-                PollInternal();
+                // A failed poll is logged and the next one tried: an exception here would end the
+                // thread and the process.
+                try
+                {
+                    PollInternal();
+                }
+                catch (Exception ex)
+                {
+                    BatchManagerLog.LogError("Polling for tasks failed", ex);
+                }
             }
         }
 

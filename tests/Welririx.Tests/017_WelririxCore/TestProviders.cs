@@ -11,7 +11,7 @@ namespace Welririx.Tests.Core
 	// Writes a settings file with one SQL Server and one OracleClient provider into a temp folder and
 	// hands out providers through ServerApplication.GetProvider. No server is reached through these two:
 	// their tests only use jobs that build SQL, bind parameters or map errors. A third provider, StandIn,
-	// reaches the SQL Server stand-in that test.sh starts (WELRIRIX_SQLSERVER).
+	// reaches the SQL Server stand-in that test.sh starts (WELRIRIX_SQLSERVER); the batch manager works through it.
 	public static class TestProviders
 	{
 		public const string SqlServer = "MSSQL";
@@ -37,7 +37,10 @@ namespace Welririx.Tests.Core
   </databaseProviders>
   <components>
     <component interface=""Welririx.Core.AccessControl.IAccessUser"" type=""Welririx.Core.AccessControl.AccessUser, Welririx.Core"" />
+    <component interface=""Welririx.Core.BatchProcessing.ITask"" type=""Welririx.Core.BatchProcessing.Task, Welririx.Core"" />
+    <component interface=""Welririx.Core.BatchProcessing.ISchedule"" type=""Welririx.Core.BatchProcessing.Schedule, Welririx.Core"" />
   </components>
+  <BATCHMANAGER><serverSettings><provider>STANDIN</provider><userName>WELRIRIX8</userName><password></password><tcpPort>8090</tcpPort><workersPerProcessor>2</workersPerProcessor><pollingDelay>60</pollingDelay></serverSettings></BATCHMANAGER>
 </settings>");
 				Result result = ServerApplication.Initialize(folder);
 				if (result.HasFailed) throw new ResultException(result);

@@ -226,7 +226,12 @@ namespace BatchProcessManager.Console
             batchManager.Start();
             System.Console.WriteLine("");
             System.Console.WriteLine("Press any key to stop the batch process manager...");
-            System.Console.ReadKey();
+            // ReadKey returns at once when the input is not a console; a pipe is read instead, up
+            // to its first character or its end.
+            if (System.Console.IsInputRedirected)
+                System.Console.In.Read();
+            else
+                System.Console.ReadKey();
 
             // Stop runs only after a key press; an exception above skips it.
             batchManager.Stop();
