@@ -262,7 +262,8 @@ namespace Welririx.Core.BatchManager.Pollers
                 var task = new WelririxBatchTask(clonedSchedule, user)
                 {
                     TaskId = clonedSchedule.Task.TaskKey,
-                    Status = clonedSchedule.TaskStatus,
+                    // A schedule whose last run completed starts a new run, waiting to run.
+                    Status = clonedSchedule.TaskStatus == BatchTaskStatus.Completed ? BatchTaskStatus.WaitingToRun : clonedSchedule.TaskStatus,
                     AdvanceSchedule = true
                 };
                 tasks.Add(task);
