@@ -3,13 +3,13 @@ using System.Data.SqlClient;
 using Welririx.Deployment;
 using Xunit;
 
-namespace Welririx.Tests.SqlServerStandIn
+namespace Welririx.Tests.Deployment
 {
     /// <summary>
     /// 010's own data access (Mono's System.Data.SqlClient) against the SQL Server stand-in (stubs/SqlServer)
     /// that test.sh starts. The stand-in's port comes from WELRIRIX_SQLSERVER_PORT.
     /// </summary>
-    public class SqlServerStandInTests
+    public class DatabaseTests
     {
         private static string ConnectionString
         {
