@@ -1,6 +1,3 @@
-using System;
-using System.Collections.Concurrent;
-
 namespace Welririx.Core
 {
 	/// <summary>
@@ -9,16 +6,11 @@ namespace Welririx.Core
 	public static class DateUtils
 	{
 		/// <summary>
-		/// Holiday dates by calendar, kept by the calendar components between reads.
-		/// </summary>
-		internal static readonly ConcurrentDictionary<string, DateTime[]> HolidayCache = new ConcurrentDictionary<string, DateTime[]>();
-
-		/// <summary>
 		/// Forgets the cached holidays, so the next read sees the stored calendars (a batch run clears it first).
+		/// No part of this program reads holiday calendars, so nothing is cached and there is nothing to forget.
 		/// </summary>
 		public static void ClearHolidayCache()
 		{
-			HolidayCache.Clear();
 		}
 	}
 }

@@ -45,7 +45,6 @@ namespace Welririx.Core
 		private static Dictionary<string, ProviderSetting> s_oProviders;
 		private static Dictionary<ProviderType, Type> s_oProviderClasses;
 		private static Dictionary<string, string> s_oComponents;
-		private static readonly Dictionary<string, object> s_oAgencyRuleHandlers = new Dictionary<string, object>();
 		private static readonly TraceSource s_oLog = new TraceSource("Welririx");
 
 		/// <summary>The application folder given to Initialize.</summary>
@@ -241,13 +240,10 @@ namespace Welririx.Core
 
 		/// <summary>
 		/// Forgets the agency rule handlers created so far, so the next use reads the stored rules.
+		/// No part of this program creates agency rule handlers, so nothing is kept and there is nothing to forget.
 		/// </summary>
 		public static void ClearAgencyRuleHandlerCache()
 		{
-			lock (s_oAgencyRuleHandlers)
-			{
-				s_oAgencyRuleHandlers.Clear();
-			}
 		}
 
 		private static string GetComponentType(Type oInterface)
