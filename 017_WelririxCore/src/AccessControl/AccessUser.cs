@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Security.Principal;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
@@ -176,24 +175,7 @@ namespace Welririx.Core.AccessControl
 			{
 				return LoadByKey();
 			}
-			try
-			{
-				CDBProvider oProvider = ProviderOrThrow();
-				DBParameterCollection oParameters = new DBParameterCollection();
-				string sName = oProvider.Dialect.CreateParameterName("USRNAME");
-				oParameters.Add(new DBParameter(sName, m_oData.USRNAME.ToUpperInvariant()));
-				DataTable oRows;
-				Result oResult = Select(s_oSchemaTable, oProvider.Dialect.RenderUpperFunction("USRNAME") + " = " + sName, null, 0, 0, oParameters, out oRows);
-				if (oResult.IsSuccess && !oResult.IsNoDataFound)
-				{
-					FillFrom(s_oSchemaTable, oRows.Rows[0]);
-				}
-				return oResult;
-			}
-			catch (ResultException e)
-			{
-				return e.Result;
-			}
+			return LoadFirst(p => EqualsParameter(ProviderOrThrow().Dialect.RenderUpperFunction("USRNAME"), "USRNAME", m_oData.USRNAME.ToUpperInvariant(), p));
 		}
 
 		public Result ComparePassword(string sPassword, out bool bIsValid)

@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Data;
 using System.Data.SqlTypes;
 using System.Linq;
 using System.Linq.Expressions;
@@ -177,24 +176,7 @@ namespace Welririx.Core.BatchProcessing
 		/// <summary>Loads the first row whose column holds the value; NoDataFound when there is none.</summary>
 		protected Result LoadWhere(string sColumn, object oValue)
 		{
-			try
-			{
-				CDBProvider oProvider = ProviderOrThrow();
-				DBParameterCollection oParameters = new DBParameterCollection();
-				string sName = oProvider.Dialect.CreateParameterName(sColumn);
-				oParameters.Add(new DBParameter(sName, oValue));
-				DataTable oRows;
-				Result oResult = Select(m_oSchema, sColumn + " = " + sName, null, 0, 0, oParameters, out oRows);
-				if (oResult.IsSuccess && !oResult.IsNoDataFound)
-				{
-					FillFrom(m_oSchema, oRows.Rows[0]);
-				}
-				return oResult;
-			}
-			catch (ResultException e)
-			{
-				return e.Result;
-			}
+			return LoadFirst(p => EqualsParameter(sColumn, sColumn, oValue, p));
 		}
 		#endregion
 	}

@@ -268,12 +268,21 @@ namespace Welririx.Core.Business
 		/// <summary>Loads the row with the component's key; NoDataFound when there is none.</summary>
 		public virtual Result LoadByKey()
 		{
+			return LoadFirst(KeyCondition);
+		}
+
+		/// <summary>
+		/// Loads the first row where the condition holds (it adds its parameters to the collection it is
+		/// given); NoDataFound when there is none.
+		/// </summary>
+		protected Result LoadFirst(Func<DBParameterCollection, string> oCondition)
+		{
 			try
 			{
 				SchemaTable oTable = GetTheSchemaTable();
 				DBParameterCollection oParameters = new DBParameterCollection();
 				DataTable oRows;
-				Result oResult = Select(oTable, KeyCondition(oParameters), null, 0, 0, oParameters, out oRows);
+				Result oResult = Select(oTable, oCondition(oParameters), null, 0, 0, oParameters, out oRows);
 				if (oResult.IsSuccess && !oResult.IsNoDataFound)
 				{
 					FillFrom(oTable, oRows.Rows[0]);
@@ -523,17 +532,20 @@ namespace Welririx.Core.Business
 			m_bBusy = true;
 			try
 			{
-				return string.Join(" AND ", KeyColumns.Select(k =>
-				{
-					string sName = Provider.Dialect.CreateParameterName("k_" + k.Column);
-					oParameters.Add(new DBParameter(sName, GetDataValue(k.Column)));
-					return k.Column + " = " + sName;
-				}));
+				return string.Join(" AND ", KeyColumns.Select(k => EqualsParameter(k.Column, "k_" + k.Column, GetDataValue(k.Column), oParameters)));
 			}
 			finally
 			{
 				m_bBusy = false;
 			}
+		}
+
+		/// <summary>"SQL = @name", the value added to the parameters under that name.</summary>
+		protected string EqualsParameter(string sSql, string sName, object oValue, DBParameterCollection oParameters)
+		{
+			string sParameter = ProviderOrThrow().Dialect.CreateParameterName(sName);
+			oParameters.Add(new DBParameter(sParameter, oValue));
+			return sSql + " = " + sParameter;
 		}
 
 		protected CDBProvider ProviderOrThrow()
