@@ -67,12 +67,8 @@ namespace Welririx.Core.Business
 			{
 				SchemaTable oTable = GetTheSchemaTable();
 				DBParameterCollection oParameters = new DBParameterCollection();
-				List<string> oConditions = oTable.Columns.Where(c => !UnderlyingDataStore.IsNull(c.Name)).Select(c =>
-				{
-					string sName = Provider.Dialect.CreateParameterName("c_" + c.Name);
-					oParameters.Add(new DBParameter(sName, GetDataValue(c.Name)));
-					return c.Name + " = " + sName;
-				}).ToList();
+				List<string> oConditions = oTable.Columns.Where(c => !UnderlyingDataStore.IsNull(c.Name))
+					.Select(c => EqualsParameter(c.Name, "c_" + c.Name, GetDataValue(c.Name), oParameters)).ToList();
 				string sFilter = oFilter == null ? null : oFilter.ToWhereSql(oTable, ProviderOrThrow(), oParameters);
 				if (sFilter != null)
 				{
