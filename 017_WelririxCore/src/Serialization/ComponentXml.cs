@@ -1,5 +1,4 @@
 using System;
-using System.Globalization;
 using System.Xml;
 using Welririx.Core.Business;
 using Welririx.Core.Data;
@@ -20,11 +19,14 @@ namespace Welririx.Core.Serialization
 				{
 					continue;
 				}
-				object oValue = oComponent.GetDataValue(oColumn.Name);
-				oWriter.WriteElementString(oColumn.Name, oValue is DateTime
-					? XmlConvert.ToString((DateTime)oValue, XmlDateTimeSerializationMode.RoundtripKind)
-					: Convert.ToString(oValue, CultureInfo.InvariantCulture));
+				oWriter.WriteElementString(oColumn.Name, ToText(oComponent.GetDataValue(oColumn.Name)));
 			}
+		}
+
+		/// <summary>A value in its XML form: a date round-trips with its kind, anything else is its invariant text.</summary>
+		internal static string ToText(object oValue)
+		{
+			return oValue is DateTime ? XmlConvert.ToString((DateTime)oValue, XmlDateTimeSerializationMode.RoundtripKind) : Converter.CastToString(oValue);
 		}
 
 		/// <summary>Reads what Write wrote, within the component's element, setting each column.</summary>

@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using Welririx.Core.Business;
+using Welririx.Core.Serialization;
 
 namespace Welririx.Core.Messaging.Processing.Components.Export
 {
@@ -38,7 +39,7 @@ namespace Welririx.Core.Messaging.Processing.Components.Export
 				{
 					continue;
 				}
-				string sText = oValue is DateTime ? XmlConvert.ToString((DateTime)oValue, XmlDateTimeSerializationMode.RoundtripKind) : Converter.CastToString(oValue);
+				string sText = ComponentXml.ToText(oValue);
 				string sPath = oProperty.GetAttribute("path");
 				if (sPath.StartsWith("@", StringComparison.Ordinal))
 				{
