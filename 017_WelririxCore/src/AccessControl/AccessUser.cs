@@ -117,25 +117,7 @@ namespace Welririx.Core.AccessControl
 			{
 				return new Result(28011, ResultSeverity.Error, LoadLocalString("Component_ErrorInvalidValue", name, oType.FullName, Convert.ToString(value)));
 			}
-			if (!Equals(value, oCurrent))
-			{
-				m_oData.SetDirty(name);
-				oSet(value);
-				if (name == "USRKEY")
-				{
-					IsLoaded = false;
-				}
-				InternalOnPropertyChanged(name, value);
-			}
-			if (IsEmptyValue(value))
-			{
-				m_oData.SetNull(name);
-			}
-			else
-			{
-				m_oData.SetNotNull(name);
-			}
-			return Result.Success;
+			return StoreValue(m_oData, name, value, oCurrent, oSet);
 		}
 
 		public override void SetDefaultValues()

@@ -115,29 +115,8 @@ namespace Welririx.Core.BatchProcessing
 			{
 				LoadByKey();
 			}
-			if (IsEmptyValue(value))
-			{
-				value = null;
-			}
-			if (!Equals(value, m_oData.Values[iIndex]))
-			{
-				m_oData.SetDirty(name);
-				m_oData.Values[iIndex] = value;
-				if (iIndex == 0)
-				{
-					IsLoaded = false;
-				}
-				InternalOnPropertyChanged(name, value);
-			}
-			if (value == null)
-			{
-				m_oData.SetNull(name);
-			}
-			else
-			{
-				m_oData.SetNotNull(name);
-			}
-			return Result.Success;
+			value = IsEmptyValue(value) ? null : value;
+			return StoreValue(m_oData, name, value, m_oData.Values[iIndex], v => m_oData.Values[iIndex] = v);
 		}
 
 		protected int GetInt(string name)

@@ -185,6 +185,34 @@ namespace Welririx.Core.Business
 				|| (value is DateTime && (DateTime)value == NullDefault.DateTimeDefault);
 		}
 
+		/// <summary>
+		/// Stores a column's value through the setter when it differs from the current one (the column
+		/// becomes dirty, a new key makes the row unloaded, the listeners are told), and sets its null
+		/// flag: an empty value (see IsEmptyValue) is null.
+		/// </summary>
+		protected Result StoreValue<T>(ComponentData<T> oData, string name, object value, object oCurrent, Action<object> oSet) where T : ComponentData<T>
+		{
+			if (!Equals(value, oCurrent))
+			{
+				oData.SetDirty(name);
+				oSet(value);
+				if (KeyColumns.Any(k => string.Equals(k.Column, name, StringComparison.OrdinalIgnoreCase)))
+				{
+					IsLoaded = false;
+				}
+				InternalOnPropertyChanged(name, value);
+			}
+			if (IsEmptyValue(value))
+			{
+				oData.SetNull(name);
+			}
+			else
+			{
+				oData.SetNotNull(name);
+			}
+			return Result.Success;
+		}
+
 		protected void InternalOnPropertyChanged(string name, object value)
 		{
 			PropertyChangedEventHandler oHandler = PropertyChanged;
