@@ -6,12 +6,8 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 
+# sqlserver_start exports WELRIRIX_SQLSERVER (connection string) and WELRIRIX_SQLSERVER_PORT.
 . stubs/SqlServer/run.sh
-
-# The database side; exports WELRIRIX_SQLSERVER (connection string) and WELRIRIX_SQLSERVER_PORT.
-start_database() {
-    sqlserver_start
-}
 
 exe=003_BatchProcessManager/bin/Release/net48/BatchProcessManager.exe
 
@@ -21,6 +17,6 @@ fi
 
 trap sqlserver_stop EXIT
 trap "exit 130" INT TERM
-start_database >&2 || exit 1
+sqlserver_start >&2 || exit 1
 
 mono "$exe" "$@"
