@@ -25,6 +25,8 @@ sqlserver_start() {
     SQLSERVER_PG_DATA=$data
     if ! ls /usr/lib/postgresql/*/bin/initdb >/dev/null 2>&1; then
         export DEBIAN_FRONTEND=noninteractive
+        # no "main" cluster: the package would start it on port 5432 and leave it running
+        mkdir -p /etc/postgresql-common/createcluster.d && echo "create_main_cluster = false" >/etc/postgresql-common/createcluster.d/welririx.conf
         apt-get update -qq && apt-get install -y -qq postgresql >/dev/null || { echo "could not install postgresql"; return 1; }
     fi
     bin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
