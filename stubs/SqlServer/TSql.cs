@@ -1,3 +1,4 @@
+// Part of the SQL Server stand-in (Program.cs): rewrites the T-SQL the product sends into PostgreSQL.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,8 +34,8 @@ namespace Welririx.Stubs.SqlServer
 	#region TSql
 	/// <summary>
 	/// Rewrites the T-SQL constructs the product sends into PostgreSQL: [identifiers] and "identifiers" (lower
-	/// case, as unquoted names fold), N'…', @variables, @@VERSION/@@IDENTITY, SELECT TOP n → LIMIT n, WITH (NOLOCK)
-	/// and (NOLOCK), ISNULL, COUNT (int, as in SQL Server), GETDATE, SCOPE_IDENTITY, NVARCHAR/NCHAR/NTEXT/DATETIME/BIT,
+	/// case, as unquoted names fold), N'…', @variables, @@VERSION, SELECT TOP n → LIMIT n, WITH (NOLOCK)
+	/// and (NOLOCK), ISNULL, COUNT (int, as in SQL Server), GETDATE, SCOPE_IDENTITY, NVARCHAR/NTEXT/DATETIME/BIT,
 	/// IDENTITY(s, i), IF cond statement, SET @v = …, SELECT @v = …, and the SET options the client sends.
 	/// Constructs known not to run on PostgreSQL are refused here; the rest is left to PostgreSQL's own errors.
 	/// </summary>
@@ -182,7 +183,6 @@ namespace Welririx.Stubs.SqlServer
 						break;
 					case Kind.SystemVariable:
 						if (node.Text.Equals("@@VERSION", StringComparison.OrdinalIgnoreCase)) { sql.Append("dbo.sqlserver_version()"); }
-						else if (node.Text.Equals("@@IDENTITY", StringComparison.OrdinalIgnoreCase)) { sql.Append("CAST(dbo.scope_identity() AS numeric(38,0))"); }
 						else { throw new TSqlException(137, node.Text + " is not known to the stand-in."); }
 						break;
 					case Kind.Open:
@@ -229,7 +229,6 @@ namespace Welririx.Stubs.SqlServer
 				case "SCOPE_IDENTITY": if (call) { sql.Append("CAST(dbo.scope_identity() AS numeric(38,0))"); return next; } break;
 				case "GETDATE": if (call) { sql.Append("dbo.getdate"); return i; } break;
 				case "NVARCHAR": sql.Append("varchar"); return i;
-				case "NCHAR": sql.Append("char"); return i;
 				case "NTEXT": sql.Append("text"); return i;
 				case "DATETIME": sql.Append("timestamp(3)"); return i;
 				case "BIT": sql.Append("boolean"); return i;

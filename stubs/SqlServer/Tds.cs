@@ -1,3 +1,4 @@
+// Part of the SQL Server stand-in (Program.cs): the TDS 7.4 messages, tokens and data types it reads and writes.
 using System;
 using System.IO;
 using System.Numerics;
