@@ -339,8 +339,7 @@ namespace Welririx.Stubs.SqlServer
 				{
 					foreach (string name in statement.Variables)
 					{
-						Variable v = variables.FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
-						if (v == null) { throw new TSqlException(137, "Must declare the scalar variable \"@" + name + "\"."); }
+						Variable v = Find(variables, name);
 						command.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = v.Type.PgType, Value = v.Value });
 					}
 
@@ -369,13 +368,15 @@ namespace Welririx.Stubs.SqlServer
 		{
 			while (reader.Read())
 			{
-				for (int i = 0; i < names.Count; i++)
-				{
-					Variable v = variables.FirstOrDefault(x => string.Equals(x.Name, names[i], StringComparison.OrdinalIgnoreCase));
-					if (v == null) { throw new TSqlException(137, "Must declare the scalar variable \"@" + names[i] + "\"."); }
-					v.Value = reader.GetValue(i);
-				}
+				for (int i = 0; i < names.Count; i++) { Find(variables, names[i]).Value = reader.GetValue(i); }
 			}
+		}
+
+		private static Variable Find(List<Variable> variables, string name)
+		{
+			Variable v = variables.FirstOrDefault(x => string.Equals(x.Name, name, StringComparison.OrdinalIgnoreCase));
+			if (v == null) { throw new TSqlException(137, "Must declare the scalar variable \"@" + name + "\"."); }
+			return v;
 		}
 
 		/// <summary>

@@ -113,6 +113,8 @@ namespace Welririx.Stubs.SqlServer
 
 		private bool IsString { get { return Code == 0xE7 || Code == 0xA7 || Code == 0xEF || Code == 0xAF || Code == 0x63 || Code == 0x23 || Code == 0xF1; } }
 		private bool IsUnicode { get { return Code == 0xE7 || Code == 0xEF || Code == 0x63 || Code == 0xF1; } }
+		/// <summary>(N)VARCHAR, (N)CHAR, VARBINARY and BINARY below MAX: values with a 2-byte length.</summary>
+		private bool IsUShortLength { get { return Code == 0xE7 || Code == 0xA7 || Code == 0xEF || Code == 0xAF || Code == 0xA5 || Code == 0xAD; } }
 		private bool IsPlp { get { return Code == 0xF1 || (Length == 0xFFFF && (Code == 0xE7 || Code == 0xA7 || Code == 0xA5)); } }
 
 		public static TdsType Of(byte code, int length, byte precision = 0, byte scale = 0)
@@ -202,7 +204,7 @@ namespace Welririx.Stubs.SqlServer
 			byte[] b;
 			if (IsPlp) { b = r.Plp(); }
 			else if (Code == 0x63 || Code == 0x23 || Code == 0x22) { int n = r.Int(); b = n < 0 ? null : r.Bytes(n); }
-			else if (Code == 0xE7 || Code == 0xA7 || Code == 0xEF || Code == 0xAF || Code == 0xA5 || Code == 0xAD)
+			else if (IsUShortLength)
 			{
 				int n = r.UShort(); b = n == 0xFFFF ? null : r.Bytes(n);
 			}
@@ -273,7 +275,7 @@ namespace Welririx.Stubs.SqlServer
 				if (data.Length > 0) { w.Int(data.Length); w.Bytes(data); }
 				w.Int(0);
 			}
-			else if (Code == 0xE7 || Code == 0xA7 || Code == 0xEF || Code == 0xAF || Code == 0xA5 || Code == 0xAD)
+			else if (IsUShortLength)
 			{
 				if (isNull) { w.UShort(0xFFFF); return; }
 				byte[] data = Encode(v);
