@@ -1,6 +1,7 @@
 // Stand-in for System.Activities (the .NET Framework workflow runtime), which Mono does not have and no
 // package serves. It holds only the types and members that Welririx.DataDistribution uses; the runtime
-// that loads and runs the workflows comes later. Members are plain: they keep what is given to them.
+// that loads and runs the workflows comes later. Members are plain: they keep what is given to them;
+// what needs the runtime throws NotSupportedException.
 using System;
 using System.Collections.Generic;
 
@@ -37,19 +38,13 @@ namespace System.Activities
 
         public void AddValidationError(string validationErrorMessage)
         {
-            this.AddValidationError(new Validation.ValidationError(validationErrorMessage));
-        }
-
-        public void AddValidationError(Validation.ValidationError validationError)
-        {
-            (this.errors ?? (this.errors = new List<Validation.ValidationError>())).Add(validationError);
+            (this.errors ?? (this.errors = new List<Validation.ValidationError>())).Add(new Validation.ValidationError(validationErrorMessage));
         }
     }
 
     public class ActivityContext
     {
         private readonly Dictionary<Argument, object> values = new Dictionary<Argument, object>();
-        private readonly Dictionary<Type, object> extensions = new Dictionary<Type, object>();
 
         public T GetValue<T>(InArgument<T> argument)
         {
@@ -64,13 +59,7 @@ namespace System.Activities
 
         public T GetExtension<T>() where T : class
         {
-            object extension;
-            return this.extensions.TryGetValue(typeof(T), out extension) ? (T)extension : null;
-        }
-
-        public void AddExtension<T>(T extension) where T : class
-        {
-            this.extensions[typeof(T)] = extension;
+            throw new NotSupportedException("The workflow runtime is not part of this stand-in yet.");
         }
     }
 
@@ -84,10 +73,6 @@ namespace System.Activities
 
     public class InArgument<T> : Argument
     {
-        public InArgument()
-        {
-        }
-
         public T Get(ActivityContext context)
         {
             return context.GetValue(this);
@@ -120,8 +105,6 @@ namespace System.Activities
 
     public abstract class Location
     {
-        public abstract Type LocationType { get; }
-
         public object Value { get { return this.ValueCore; } set { this.ValueCore = value; } }
 
         protected abstract object ValueCore { get; set; }
@@ -129,8 +112,6 @@ namespace System.Activities
 
     public class Location<T> : Location
     {
-        public override Type LocationType { get { return typeof(T); } }
-
         public virtual T Value { get; set; }
 
         protected override object ValueCore
