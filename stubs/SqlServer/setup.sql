@@ -5,17 +5,16 @@
 CREATE EXTENSION IF NOT EXISTS citext;
 CREATE SCHEMA IF NOT EXISTS dbo;
 
-CREATE OR REPLACE VIEW dbo.sysobjects AS
+-- Only the columns the product reads; dropped first, as CREATE OR REPLACE cannot drop the columns of an older form.
+DROP VIEW IF EXISTS dbo.sysobjects, dbo.syscolumns;
+CREATE VIEW dbo.sysobjects AS
 SELECT c.relname::citext AS name, c.oid::int AS id, c.relnamespace::int AS uid,
-       (CASE WHEN c.relkind = 'v' THEN 'V' WHEN n.nspname IN ('pg_catalog', 'information_schema') THEN 'S' ELSE 'U' END)::citext AS type,
-       (CASE WHEN c.relkind = 'v' THEN 'V' WHEN n.nspname IN ('pg_catalog', 'information_schema') THEN 'S' ELSE 'U' END)::citext AS xtype
+       (CASE WHEN c.relkind = 'v' THEN 'V' WHEN n.nspname IN ('pg_catalog', 'information_schema') THEN 'S' ELSE 'U' END)::citext AS type
 FROM pg_class c JOIN pg_namespace n ON n.oid = c.relnamespace
 WHERE c.relkind IN ('r', 'p', 'v') AND n.nspname NOT LIKE 'pg\_toast%';
 
-CREATE OR REPLACE VIEW dbo.syscolumns AS
-SELECT a.attname::citext AS name, a.attrelid::int AS id, a.attnum::smallint AS colid,
-       (CASE WHEN a.atttypmod > 4 THEN a.atttypmod - 4 ELSE a.attlen END)::smallint AS length,
-       (NOT a.attnotnull)::int AS isnullable
+CREATE VIEW dbo.syscolumns AS
+SELECT a.attname::citext AS name, a.attrelid::int AS id
 FROM pg_attribute a JOIN pg_class c ON c.oid = a.attrelid
 WHERE a.attnum > 0 AND NOT a.attisdropped AND c.relkind IN ('r', 'p', 'v');
 
