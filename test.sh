@@ -5,7 +5,8 @@
 set -uo pipefail
 cd "$(dirname "$0")"
 
-if ! command -v mono >/dev/null 2>&1; then
+# sqlsharp (mono-devel) runs the product's T-SQL scripts through the stand-in
+if ! command -v mono >/dev/null 2>&1 || ! command -v sqlsharp >/dev/null 2>&1; then
     export DEBIAN_FRONTEND=noninteractive
     apt-get update -qq && apt-get install -y -qq mono-complete >/dev/null || { echo "could not install mono"; exit 1; }
 fi

@@ -1,7 +1,8 @@
 # Part of the SQL Server stand-in (Program.cs): starts and stops the database side. Sourced by test.sh and
 # start.sh from the repository root:
 #   sqlserver_start   installs PostgreSQL when missing, starts a private cluster on 127.0.0.1 port 54330
-#                     (in .build/pg, as the postgres user when root), applies setup.sql, starts the stand-in and exports
+#                     (in .build/pg, as the postgres user when root), applies setup.sql, builds the stand-in when
+#                     it is older than its sources, starts it and exports
 #                     WELRIRIX_SQLSERVER_PORT (the stand-in's port) and WELRIRIX_SQLSERVER (a connection string)
 #                     and runs the product's T-SQL scripts (app/database/*.sql, in name order, batches split at
 #                     lines "GO") through the stand-in with Mono's SQL# client
@@ -47,7 +48,7 @@ sqlserver_start() {
     PGOPTIONS="-c client_min_messages=warning" "${psql[@]}" -d welririx -f stubs/SqlServer/setup.sql || { echo "setup.sql failed"; return 1; }
 
     dll=stubs/SqlServer/bin/Release/net10.0/SqlServerStandIn.dll
-    [ -f "$dll" ] || dotnet build stubs/SqlServer/SqlServerStandIn.csproj -c Release -nologo -v:q -clp:ErrorsOnly || return 1
+    [ -f "$dll" ] && [ -z "$(find stubs/SqlServer -maxdepth 1 -name '*.cs*' -newer "$dll" -print -quit)" ] || dotnet build stubs/SqlServer/SqlServerStandIn.csproj -c Release -nologo -v:q -clp:ErrorsOnly || return 1
     dotnet "$dll" "$WELRIRIX_SQLSERVER_PORT" \
         "Host=127.0.0.1;Port=$PG_PORT;Username=postgres;Database=welririx;Search Path=dbo,public" >"$root/.build/sqlserver.log" 2>&1 &
     SQLSERVER_STANDIN_PID=$!
