@@ -1,7 +1,8 @@
 # Part of the SQL Server stand-in (Program.cs): starts and stops the database side. Sourced by test.sh and
 # start.sh from the repository root:
 #   sqlserver_start   installs PostgreSQL when missing, starts a private cluster on 127.0.0.1 port 54330
-#                     (in .build/pg, as the postgres user when root), applies setup.sql, starts the stand-in and exports
+#                     (in .build/pg, as the postgres user when root), applies setup.sql, builds the stand-in when
+#                     it is older than its sources, starts it and exports
 #                     WELRIRIX_SQLSERVER_PORT (the stand-in's port) and WELRIRIX_SQLSERVER (a connection string)
 #                     and runs the product's T-SQL scripts (app/database/*.sql, in name order, batches split at
 #                     lines "GO") through the stand-in with Mono's SQL# client
@@ -25,6 +26,8 @@ sqlserver_start() {
     SQLSERVER_PG_DATA=$data
     if ! ls /usr/lib/postgresql/*/bin/initdb >/dev/null 2>&1; then
         export DEBIAN_FRONTEND=noninteractive
+        # no "main" cluster: the package would start it on port 5432 and leave it running
+        mkdir -p /etc/postgresql-common/createcluster.d && echo "create_main_cluster = false" >/etc/postgresql-common/createcluster.d/welririx.conf
         apt-get update -qq && apt-get install -y -qq postgresql >/dev/null || { echo "could not install postgresql"; return 1; }
     fi
     bin=$(ls -d /usr/lib/postgresql/*/bin | sort -V | tail -1)
@@ -45,7 +48,7 @@ sqlserver_start() {
     PGOPTIONS="-c client_min_messages=warning" "${psql[@]}" -d welririx -f stubs/SqlServer/setup.sql || { echo "setup.sql failed"; return 1; }
 
     dll=stubs/SqlServer/bin/Release/net10.0/SqlServerStandIn.dll
-    [ -f "$dll" ] || dotnet build stubs/SqlServer/SqlServerStandIn.csproj -c Release -nologo -v:q -clp:ErrorsOnly || return 1
+    [ -f "$dll" ] && [ -z "$(find stubs/SqlServer -maxdepth 1 -name '*.cs*' -newer "$dll" -print -quit)" ] || dotnet build stubs/SqlServer/SqlServerStandIn.csproj -c Release -nologo -v:q -clp:ErrorsOnly || return 1
     dotnet "$dll" "$WELRIRIX_SQLSERVER_PORT" \
         "Host=127.0.0.1;Port=$PG_PORT;Username=postgres;Database=welririx;Search Path=dbo,public" >"$root/.build/sqlserver.log" 2>&1 &
     SQLSERVER_STANDIN_PID=$!
