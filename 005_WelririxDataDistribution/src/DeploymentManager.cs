@@ -11,7 +11,6 @@ using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
 using System.Reflection;
 using System.Data.OracleClient;
 using Welririx.Deployment;
-using static Welririx.Deployment.Common;
 using Welririx.Deployment.Logging;
 using Welririx.DataDistribution.Normalization;
 using Welririx.DataDistribution.Export;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Welririx.Deployment;
 using System.Xml;
 using System.IO;
-using static Welririx.Deployment.Common;
 
 namespace Welririx.DataDistribution.Export
 {

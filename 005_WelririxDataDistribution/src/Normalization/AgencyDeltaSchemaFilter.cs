@@ -2,7 +2,6 @@ using System;
 using System.Xml;
 using System.Xml.Xsl;
 using System.Xml.XPath;
-using static Welririx.Deployment.Common;
 using Welririx.Deployment;
 
 

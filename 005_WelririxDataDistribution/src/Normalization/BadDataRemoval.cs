@@ -3,7 +3,6 @@ using System.Data;
 using System.Xml;
 using System.Xml.Xsl;
 using System.Xml.XPath;
-using static Welririx.Deployment.Common;
 using Welririx.Deployment;
 
 namespace Welririx.DataDistribution.Normalization

@@ -7,7 +7,6 @@ using System.Xml.XPath;
 
 using Welririx.Deployment;
 using Welririx.Deployment.Database;
-using static Welririx.Deployment.Common;
 
 using Welririx.DataDistribution.SQLExecution;
 using Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific;
