@@ -218,7 +218,7 @@ namespace Welririx.DataDistribution
                 manager.InvokeAllTasks(DeploymentEvents.Competion);
             });
 
-            // Registered last so that a fresh Create install writes its Null Record Generation log
+            // Registered last so that a fresh Install writes its Null Record Generation log
             // row only once every earlier process has run.
             base.AddProcess("MarkNullRecordGenerationComplete", (context) =>
             {
@@ -452,7 +452,7 @@ namespace Welririx.DataDistribution
                 }
             );
 
-            // CreateAndUpdate cleans the existing database before anything is exported from it.
+            // Upgrade cleans the existing database before anything is exported from it.
             if (InstallMethod == InstallMethod.Upgrade)
             {
                 base.AddProcess(
@@ -631,7 +631,7 @@ namespace Welririx.DataDistribution
         {
             Logger.BeginProcess("Null Record Generation");
 
-            // Runs only on CreateAndUpdate, when CORE.UPDATEMODLOG exists and holds no successful
+            // Runs only on Upgrade, when CORE.UPDATEMODLOG exists and holds no successful
             // Null Record Generation row. Once a success row is written, later runs skip the whole
             // step.
             if (IsNullGenerationRequired())
@@ -777,7 +777,7 @@ namespace Welririx.DataDistribution
 
         private void executeSQLFile_DatabaseExceptionEvent(Welririx.DataDistribution.Common.Data.DatabaseExceptionEventArgs args)
         {
-            // Only Critical errors flag the run as failed. Errors at lower levels still let the
+            // Only errors (Levels.Error) flag the run as failed. Messages at lower levels still let the
             // success row be written.
             if (args.Level == Levels.Error)
             {
@@ -803,8 +803,8 @@ namespace Welririx.DataDistribution
 
         private void MarkNullRecordGenerationComplete()
         {
-            // On a Create install, NullRecordGeneration never runs, because
-            // IsNullGenerationRequired returns true only for CreateAndUpdate. This row marks the
+            // On an Install, NullRecordGeneration never runs, because
+            // IsNullGenerationRequired returns true only for Upgrade. This row marks the
             // step as done so later updates skip it.
             if (InstallMethod == InstallMethod.Install)
             {
@@ -1289,7 +1289,7 @@ namespace Welririx.DataDistribution
             string destinationMetaDataLocalizedPath = GetFile("original_" + state + "MetaData_normalized.xml");
             string destinationMetaDataFinalPath = GetFile("original_" + state + "MetaData_final.xml");
 
-            // A Create install has nothing to export, so an empty document with the expected root
+            // An Install has nothing to export, so an empty document with the expected root
             // is written in its place. That way the delta and import steps still find their input
             // file.
             if (InstallMethod == InstallMethod.Install)
