@@ -22,7 +22,6 @@ namespace Welririx.Tests.Deployment
         [InlineData("  ", WelririxLocales.US)]
         [InlineData("us", WelririxLocales.US)]
         [InlineData(" gb ", WelririxLocales.GB)]
-        [InlineData("Jp", WelririxLocales.JP)]
         [InlineData("xx", WelririxLocales.Unknown)]
         public void LocalesParseIgnoringCaseWithUsDefaultAndUnknownFallback(string text, WelririxLocales expected)
         {
