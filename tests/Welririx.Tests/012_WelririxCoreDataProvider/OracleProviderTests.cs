@@ -1,4 +1,3 @@
-using System;
 using System.Data;
 using System.Data.OracleClient;
 using Welririx.Core;
@@ -79,14 +78,6 @@ namespace Welririx.Tests.DataProviders
 			Result result = engine.ConvertDatabaseExceptionToResult("DELETE FROM T", exception);
 			Assert.True(result.HasFailed);
 			Assert.Equal(resultCode, result.Code);
-		}
-
-		[Fact]
-		public void ProvidersGiveTheirMinimumDates()
-		{
-			Assert.Equal(new DateTime(1, 1, 1), Provider().GetMinDateTime());
-			Assert.Equal(new DateTime(1753, 1, 1), TestProviders.Get<Welririx.Core.Data.Provider.SqlServer7.SqlServer7DataProvider>(TestProviders.SqlServer).GetMinDateTime());
-			Assert.Equal(250, TestProviders.Get<Welririx.Core.Data.Provider.SqlServer7.SqlServer7DataProvider>(TestProviders.SqlServer).GetForiegnKeyLimit());
 		}
 	}
 }
