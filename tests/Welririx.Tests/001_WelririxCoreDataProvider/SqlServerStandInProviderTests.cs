@@ -151,6 +151,7 @@ namespace Welririx.Tests.DataProviders
 
 		[Theory]
 		[InlineData("INSERT INTO PROVIDER_TEST.PARENT (NAME, CODE) VALUES ('again', @v)", "DUP", 6011L)]
+		[InlineData("INSERT INTO PROVIDER_TEST.CHILD (PARENTID) VALUES (@v)", 100, 6012L)]
 		public void ConstraintViolationsGiveTheirResultCodes(string sql, object value, long code)
 		{
 			Result result = Execute(Provider(), sql, new DBParameter("@v", value));
