@@ -141,6 +141,7 @@ namespace Welririx.Tests.DataProviders
 
 		[Theory]
 		[InlineData(2601, 6011L)]
+		[InlineData(2627, 6011L)]
 		[InlineData(547, 6012L)]
 		[InlineData(1205, 6018L)]
 		[InlineData(8621, 6019L)]
