@@ -72,9 +72,11 @@ namespace Welririx.Core.ConfigurationNew.Derived.Messaging
 	///   &lt;messagingEnabled&gt;false&lt;/messagingEnabled&gt;
 	///   &lt;inboundProcessing&gt;&lt;pollerType&gt;type name&lt;/pollerType&gt;&lt;pollingFrequency&gt;30&lt;/pollingFrequency&gt;&lt;/inboundProcessing&gt;
 	///   &lt;outboundProcessing&gt;...&lt;/outboundProcessing&gt;
+	///   &lt;inbox&gt;folder&lt;/inbox&gt; &lt;outbox&gt;folder&lt;/outbox&gt;
 	/// &lt;/MESSAGING&gt;
 	/// </code>
-	/// pollingFrequency is in seconds.
+	/// pollingFrequency is in seconds; inbox and outbox are the message bus's folders, relative to the
+	/// application folder.
 	/// </summary>
 	public class MessagingConfig
 	{
@@ -83,6 +85,8 @@ namespace Welririx.Core.ConfigurationNew.Derived.Messaging
 			MessagingEnabled = (bool?)oSection.Element("messagingEnabled") ?? false;
 			InboundProcessing = new ProcessingConfigElement(oSection.Element("inboundProcessing") ?? new XElement("inboundProcessing"));
 			OutboundProcessing = new ProcessingConfigElement(oSection.Element("outboundProcessing") ?? new XElement("outboundProcessing"));
+			Inbox = (string)oSection.Element("inbox");
+			Outbox = (string)oSection.Element("outbox");
 		}
 
 		/// <summary>The section's settings (this section).</summary>
@@ -94,6 +98,8 @@ namespace Welririx.Core.ConfigurationNew.Derived.Messaging
 		public bool MessagingEnabled { get; private set; }
 		public ProcessingConfigElement InboundProcessing { get; private set; }
 		public ProcessingConfigElement OutboundProcessing { get; private set; }
+		public string Inbox { get; private set; }
+		public string Outbox { get; private set; }
 	}
 
 	public class ProcessingConfigElement

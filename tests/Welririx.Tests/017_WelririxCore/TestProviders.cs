@@ -12,7 +12,8 @@ namespace Welririx.Tests.Core
 	// hands out providers through ServerApplication.GetProvider. No server is reached through these two:
 	// their tests only use jobs that build SQL, bind parameters or map errors. A third provider, StandIn,
 	// reaches the SQL Server stand-in that test.sh starts (WELRIRIX_SQLSERVER); the batch manager works through it. The
-	// data management mapping folders are the repository's app/mappings (absolute paths, which Path.Combine keeps).
+	// data management mapping folders are the repository's app/mappings (absolute paths, which Path.Combine keeps);
+	// the message bus folders are inbox and outbox in the temp folder.
 	public static class TestProviders
 	{
 		public const string SqlServer = "MSSQL";
@@ -41,11 +42,13 @@ namespace Welririx.Tests.Core
     <component interface=""Welririx.Core.AccessControl.IAccessUser"" type=""Welririx.Core.AccessControl.AccessUser, Welririx.Core"" />
     <component interface=""Welririx.Core.BatchProcessing.ITask"" type=""Welririx.Core.BatchProcessing.Task, Welririx.Core"" />
     <component interface=""Welririx.Core.BatchProcessing.ISchedule"" type=""Welririx.Core.BatchProcessing.Schedule, Welririx.Core"" />
+    <component interface=""Welririx.Core.Messaging.IMessagingManager"" type=""Welririx.Core.DataManagement.MessagingManager, Welririx.Core.DataManagement"" />
   </components>
   <DATAMANAGEMENT>
     <relativeImportMappingPath>" + Path.Combine(mappings, "import") + @"</relativeImportMappingPath>
     <relativeExportMappingPath>" + Path.Combine(mappings, "export") + @"</relativeExportMappingPath>
   </DATAMANAGEMENT>
+  <MESSAGING><inbox>inbox</inbox><outbox>outbox</outbox></MESSAGING>
   <BATCHMANAGER><serverSettings><provider>STANDIN</provider><userName>WELRIRIX8</userName><password></password><tcpPort>8090</tcpPort><workersPerProcessor>2</workersPerProcessor><pollingDelay>60</pollingDelay></serverSettings></BATCHMANAGER>
 </settings>");
 				Result result = ServerApplication.Initialize(folder);

@@ -30,7 +30,11 @@ namespace Welririx.Core.BatchManager.Pollers.Ion
 
                 // Inbound messages are handled directly here rather than as batch tasks given to a
                 // pool.
-                MessagingManagerFactory.Instance.ProcessImports();
+                // Each message or row that failed is logged, as the manager's result names it.
+                foreach (Result failed in MessagingManagerFactory.Instance.ProcessImports().GetFailedResults())
+                {
+                    BatchManagerLog.LogError("Error while processing ION inbound messages.  Error: " + failed.Description);
+                }
             }
             catch (Exception ex)
             {

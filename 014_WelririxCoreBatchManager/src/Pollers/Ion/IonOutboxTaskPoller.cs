@@ -29,7 +29,11 @@ namespace Welririx.Core.BatchManager.Pollers.Ion
 
                 // The queue is processed directly inside the poll; no tasks go through
                 // TasksReceived.
-                MessagingManagerFactory.Instance.ProcessExportQueue();
+                // Each message or row that failed is logged, as the manager's result names it.
+                foreach (Result failed in MessagingManagerFactory.Instance.ProcessExportQueue().GetFailedResults())
+                {
+                    BatchManagerLog.LogError("Error while processing the ION outbound queue.  Error: " + failed.Description);
+                }
             }
             catch (Exception ex)
             {
