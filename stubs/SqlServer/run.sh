@@ -46,6 +46,10 @@ sqlserver_start() {
     local psql=("$bin/psql" -h 127.0.0.1 -p "$PG_PORT" -U postgres -v ON_ERROR_STOP=1 -qAt)
     [ "$("${psql[@]}" -c "SELECT 1 FROM pg_database WHERE datname = 'welririx'")" = 1 ] || "${psql[@]}" -c "CREATE DATABASE welririx" || return 1
     PGOPTIONS="-c client_min_messages=warning" "${psql[@]}" -d welririx -f stubs/SqlServer/setup.sql || { echo "setup.sql failed"; return 1; }
+    # the Oracle.DataAccess stand-in's database (stubs/Oracle.DataAccess), reached through WELRIRIX_ORACLE
+    [ "$("${psql[@]}" -c "SELECT 1 FROM pg_database WHERE datname = 'welririx_oracle'")" = 1 ] || "${psql[@]}" -c "CREATE DATABASE welririx_oracle" || return 1
+    "${psql[@]}" -d welririx_oracle -f stubs/Oracle.DataAccess/setup.sql || { echo "stubs/Oracle.DataAccess/setup.sql failed"; return 1; }
+    export WELRIRIX_ORACLE="Data Source=127.0.0.1:$PG_PORT/welririx_oracle;User Id=postgres;Password=standin"
 
     dll=stubs/SqlServer/bin/Release/net10.0/SqlServerStandIn.dll
     [ -f "$dll" ] && [ -z "$(find stubs/SqlServer -maxdepth 1 -name '*.cs*' -newer "$dll" -print -quit)" ] || dotnet build stubs/SqlServer/SqlServerStandIn.csproj -c Release -nologo -v:q -clp:ErrorsOnly || return 1

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.Common;
 using System.Data.OracleClient;
 using System.Linq;
 using System.Text;
@@ -113,9 +114,13 @@ namespace Welririx.Core.Data.Provider.ORACLECLIENT
             // This reads the whole table only to get its schema for the command builder.
             string sQuery = "Select * from " + sOwner + "." + sTableName;
 
-            OracleDataAdapter oOracleDataAdapter = new OracleDataAdapter(sQuery, (OracleConnection)Connection);
+            // The connection's own client makes the adapter and builder (ODP's provider inherits this method).
+            DbProviderFactory oFactory = DbProviderFactories.GetFactory((DbConnection)Connection);
+            DbDataAdapter oOracleDataAdapter = oFactory.CreateDataAdapter();
+            oOracleDataAdapter.SelectCommand = (DbCommand)CreateCommand(sQuery);
 
-            OracleCommandBuilder oOracleCommandBuilder = new OracleCommandBuilder(oOracleDataAdapter);
+            DbCommandBuilder oOracleCommandBuilder = oFactory.CreateCommandBuilder();
+            oOracleCommandBuilder.DataAdapter = oOracleDataAdapter;
 
             DataSet oDS = new DataSet();
             try
@@ -134,13 +139,13 @@ namespace Welririx.Core.Data.Provider.ORACLECLIENT
             string strUpdateText = "UPDATE " + sOwner + "." + sTableName + " SET ";
             string strWhereClause = " WHERE ";
 
-            oUpdateCommand = new OracleCommand();
+            oUpdateCommand = CreateCommand(null);
             oUpdateCommand.Connection = Connection;
 
             bool bTable = true;
             bool bWhere = true;
 
-            foreach (OracleParameter oInsertParam in oInsertCommand.Parameters)
+            foreach (DbParameter oInsertParam in oInsertCommand.Parameters)
             {
                 bool bIsPK = false;
                 //See if the column is the PK
@@ -179,7 +184,7 @@ namespace Welririx.Core.Data.Provider.ORACLECLIENT
                         strUpdateText = strUpdateText + ", " + oInsertParam.SourceColumn + "=:" + oInsertParam.ParameterName;
                 }
 
-                ((OracleCommand)oUpdateCommand).Parameters.Add(oInsertParam.ParameterName, oInsertParam.OracleType, oInsertParam.Size, oInsertParam.SourceColumn);
+                oUpdateCommand.Parameters.Add(((ICloneable)oInsertParam).Clone());
             }
 
             oUpdateCommand.CommandText = strUpdateText + strWhereClause;

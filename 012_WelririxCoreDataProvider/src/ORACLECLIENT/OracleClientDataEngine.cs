@@ -286,7 +286,7 @@ namespace Welririx.Core.Data.Provider.ORACLECLIENT
                 //don't process "skipped" DBParameters
                 if (oParam.iOrder >= 0)
                 {
-                    OracleParameter oNewParam = (((OracleCommand)oOracleCommand).Parameters.AddWithValue(oParam.ParameterName, oParam.Value));
+                    OracleParameter oNewParam = (((OracleCommand)oOracleCommand).Parameters.Add(oParam.ParameterName, oParam.Value));
 
                     //take the "@" off the parameter name
                     RenameParameter(oOracleCommand, oNewParam, oParam);

@@ -33,34 +33,12 @@ namespace Welririx.Tests.DataProviders
 			return provider;
 		}
 
-		private static Result Execute(CDBProvider provider, string sql, params DBParameter[] parameters)
-		{
-			var statement = new DBStmtAndAll(sql);
-			statement.Parameters.AddRange(parameters);
-			int rows;
-			return provider.CreateDataEngine().ExecuteAndDontRetain(statement, out rows);
-		}
-
 		[Fact]
 		public void PagedFillReadsOnePageWithoutTheRowNumber()
 		{
 			var provider = Provider();
 			Assert.Equal(ServerVersion.MICROSOFT_2014, provider.ServerVersion);
-			var parameters = new DBParameterCollection();
-			var statement = new DBStmtAndAll(provider.GenerateStatement(null, "SELECT P.ID, P.NAME", "FROM PROVIDER_TEST.PARENT P", null,
-				"P.ID > @id", null, "ORDER BY P.ID", null, null, false, 2, 2, true, ref parameters));
-			statement.Parameters.AddRange(parameters);
-			statement.Parameters.Add(new DBParameter("@id", 1));
-
-			IDataEngine engine = provider.CreateDataEngine();
-			IDbCommand command = provider.CreateCommand(statement.Statement);
-			Assert.True(engine.AddParameters(command, statement).IsSuccess);
-			engine.SelectCommand = command;
-			var data = new DataSet();
-			Result result = engine.Fill(ref data, "PARENT", 1, 2);
-
-			Assert.True(result.IsSuccess, result.Description);
-			DataTable table = data.Tables["PARENT"];
+			DataTable table = TestProviders.FillSecondPage(provider, "PROVIDER_TEST.PARENT", 1);
 			Assert.Equal(new[] { "third", "fourth" }, table.Rows.Cast<DataRow>().Select(r => (string)r["NAME"]));
 			Assert.False(table.Columns.Contains(SqlServer7DataProvider.RowNumberFieldAlias));
 		}
@@ -138,9 +116,9 @@ namespace Welririx.Tests.DataProviders
 		{
 			var provider = Provider();
 			Assert.True(provider.BeginTransaction("OUTER").IsSuccess);
-			Assert.True(Execute(provider, "INSERT INTO PROVIDER_TEST.PARENT (NAME) VALUES (@n)", new DBParameter("@n", "kept")).IsSuccess);
+			Assert.True(TestProviders.Execute(provider, "INSERT INTO PROVIDER_TEST.PARENT (NAME) VALUES (@n)", new DBParameter("@n", "kept")).IsSuccess);
 			Assert.True(provider.BeginTransaction("INNER").IsSuccess);
-			Assert.True(Execute(provider, "INSERT INTO PROVIDER_TEST.PARENT (NAME) VALUES (@n)", new DBParameter("@n", "undone")).IsSuccess);
+			Assert.True(TestProviders.Execute(provider, "INSERT INTO PROVIDER_TEST.PARENT (NAME) VALUES (@n)", new DBParameter("@n", "undone")).IsSuccess);
 			Assert.True(provider.Rollback("INNER").IsSuccess);
 			Assert.True(provider.Commit("OUTER").IsSuccess);
 
@@ -154,7 +132,7 @@ namespace Welririx.Tests.DataProviders
 		[InlineData("INSERT INTO PROVIDER_TEST.CHILD (PARENTID) VALUES (@v)", 100, 6012L)]
 		public void ConstraintViolationsGiveTheirResultCodes(string sql, object value, long code)
 		{
-			Result result = Execute(Provider(), sql, new DBParameter("@v", value));
+			Result result = TestProviders.Execute(Provider(), sql, new DBParameter("@v", value));
 			Assert.True(result.HasFailed);
 			Assert.Equal(code, result.Code);
 		}

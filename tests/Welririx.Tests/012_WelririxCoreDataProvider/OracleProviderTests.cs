@@ -1,4 +1,5 @@
 using System.Data;
+using System.Linq;
 using System.Data.OracleClient;
 using Welririx.Core;
 using Welririx.Core.Data;
@@ -65,6 +66,27 @@ namespace Welririx.Tests.DataProviders
 			Assert.Equal("upper(NAME) = ABC", dialect.RenderUpperExpression("NAME", ComparisonOperator.Equal, "abc", false));
 			Assert.Equal("upper(NAME) NOT IN (A,upper(@b))", dialect.RenderUpperExpression("NAME", ArrayComparisonOperator.NotIn, new object[] { " a", "@b" }));
 			Assert.Equal("SELECT COUNT(*) FROM all_views WHERE upper(owner) = upper('HR') AND upper(view_name) = upper('V''1')", dialect.GetViewExistsSql("HR", "V'1"));
+		}
+
+		[Fact]
+		public void AddParametersBindUnderColonNamesAndLongStringsAsNClob()
+		{
+			var provider = Provider();
+			IDbCommand command = provider.CreateCommand("UPDATE T SET A = @a, B = @b WHERE C = @c");
+			var statement = new DBStmtAndAll(command.CommandText);
+			statement.Parameters.Add(new DBParameter("@a", new string('x', 2001), DbType.String, ParameterDirection.Input));
+			statement.Parameters.Add(new DBParameter("@b", "", DbType.AnsiString, ParameterDirection.Input));
+			statement.Parameters.Add(new DBParameter("c", 5));
+			statement.Parameters.Add(new DBParameter("@skipped", 1) { iOrder = -1 });
+
+			Assert.True(provider.CreateDataEngine().AddParameters(command, statement).IsSuccess);
+
+			Assert.Equal("UPDATE T SET A = :a, B = :b WHERE C = :c", command.CommandText);
+			var bound = command.Parameters.Cast<OracleParameter>().ToList();
+			Assert.Equal(new[] { "a", "b", "c" }, bound.Select(p => p.ParameterName));
+			Assert.Equal(OracleType.NClob, bound[0].OracleType);
+			Assert.Equal(DbType.AnsiString, bound[1].DbType);
+			Assert.Equal(1, bound[1].Size);
 		}
 
 		[Theory]

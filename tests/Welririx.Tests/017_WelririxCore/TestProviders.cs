@@ -1,10 +1,13 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using Welririx.Core;
 using Welririx.Core.Data;
+using Welririx.Core.Data.Engine;
+using Xunit;
 
 namespace Welririx.Tests.Core
 {
@@ -18,6 +21,7 @@ namespace Welririx.Tests.Core
 		public const string SqlServer = "MSSQL";
 		public const string Oracle = "ORA";
 		public const string StandIn = "STANDIN";
+		public const string OracleStandIn = "ODP";
 
 		private static readonly object s_lock = new object();
 		private static bool s_initialized;
@@ -36,6 +40,7 @@ namespace Welririx.Tests.Core
     <provider name=""MSSQL"" type=""SQLServer7DataProvider"" connectionString=""Data Source=127.0.0.1,1;Initial Catalog=WELRIRIX;User ID=u;Password=p;Connect Timeout=1"" commandTimeout=""45"" />
     <provider name=""ORA"" type=""OracleClient"" connectionString=""Data Source=ORCL;User ID=u;Password=p"" />
     <provider name=""STANDIN"" type=""SQLServer7DataProvider"" connectionString=""" + Environment.GetEnvironmentVariable("WELRIRIX_SQLSERVER") + @""" />
+    <provider name=""ODP"" type=""OracleODP"" connectionString=""" + Environment.GetEnvironmentVariable("WELRIRIX_ORACLE") + @""" />
   </databaseProviders>
   <components>
     <component interface=""Welririx.Core.AccessControl.IAccessUser"" type=""Welririx.Core.AccessControl.AccessUser, Welririx.Core"" />
@@ -61,6 +66,35 @@ namespace Welririx.Tests.Core
 			Result result = ServerApplication.GetProvider(name, out provider);
 			if (result.HasFailed) throw new ResultException(result);
 			return (T)provider;
+		}
+
+		// Runs a statement through the provider's engine.
+		public static Result Execute(CDBProvider provider, string sql, params DBParameter[] parameters)
+		{
+			var statement = new DBStmtAndAll(sql);
+			statement.Parameters.AddRange(parameters);
+			int rows;
+			return provider.CreateDataEngine().ExecuteAndDontRetain(statement, out rows);
+		}
+
+		// The second page of two rows of "SELECT P.ID, P.NAME FROM <table> P WHERE P.ID > 1 ORDER BY P.ID", paged by
+		// the provider's SQL and read by its engine's Fill (given fillStart as the row it starts at).
+		public static DataTable FillSecondPage(CDBProvider provider, string table, int fillStart)
+		{
+			var parameters = new DBParameterCollection();
+			var statement = new DBStmtAndAll(provider.GenerateStatement(null, "SELECT P.ID, P.NAME", "FROM " + table + " P", null,
+				"P.ID > @id", null, "ORDER BY P.ID", null, null, false, 2, 2, true, ref parameters));
+			statement.Parameters.AddRange(parameters);
+			statement.Parameters.Add(new DBParameter("@id", 1));
+
+			IDataEngine engine = provider.CreateDataEngine();
+			IDbCommand command = provider.CreateCommand(statement.Statement);
+			Assert.True(engine.AddParameters(command, statement).IsSuccess);
+			engine.SelectCommand = command;
+			var data = new DataSet();
+			Result result = engine.Fill(ref data, "PAGE", fillStart, 2);
+			Assert.True(result.IsSuccess, result.Description);
+			return data.Tables["PAGE"];
 		}
 
 		public static string Normalize(string sql)
