@@ -5,7 +5,7 @@
 // of setup.sql). OracleSql.cs rewrites the Oracle SQL the providers send. Parameters bind by name, or by
 // position without BindByName; with ArrayBindCount each array element runs as its own row, and the rows
 // that fail give ORA-24381 with one error a row (ArrayBindIndex). Within a transaction a failing statement
-// is undone alone, as in Oracle. LONG fetch sizes and update batch sizes are kept but change nothing here.
+// is undone alone, as in Oracle. The LONG fetch size is kept and changes nothing here; updates go a row at a time.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,6 +13,7 @@ using System.Collections.ObjectModel;
 using System.Data;
 using System.Data.Common;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Npgsql;
 using NpgsqlTypes;
 
@@ -170,12 +171,26 @@ namespace Oracle.DataAccess.Client
 
 		public override object ExecuteScalar()
 		{
-			using (DbDataReader reader = ExecuteDbDataReader(CommandBehavior.Default))
+			var sql = new OracleSql(CommandText);
+			object value = null;
+			try
 			{
-				return reader.Read() ? reader.GetValue(0) : null;
+				Guard(sql, () =>
+				{
+					using (NpgsqlDataReader reader = NewCommand(sql, -1).ExecuteReader())
+					{
+						value = reader.Read() ? reader.GetValue(0) : null;
+					}
+				});
 			}
+			catch (PostgresException e)
+			{
+				throw new OracleException(new[] { OracleSql.ToOracleError(e, -1) }, e);
+			}
+			return value;
 		}
 
+		/// <summary>A reader over the statement's rows (not guarded: a reader stays open after it returns).</summary>
 		protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior)
 		{
 			try
@@ -198,30 +213,26 @@ namespace Oracle.DataAccess.Client
 			var returned = sql.ReturningInto.Select(n => new object[rows]).ToList();
 			var affected = new List<int>();
 			var errors = new List<OracleError>();
-			// A statement fails alone within a transaction (PostgreSQL would end the transaction); its own
-			// savepoint statements are left as they are.
-			bool own = Connection.Transaction != null && !System.Text.RegularExpressions.Regex.IsMatch(sql.Text, @"^\s*(SAVEPOINT|ROLLBACK|RELEASE)\b",
-				System.Text.RegularExpressions.RegexOptions.IgnoreCase);
 			for (int row = 0; row < rows; row++)
 			{
 				NpgsqlCommand command = NewCommand(sql, ArrayBindCount > 0 ? row : -1);
 				try
 				{
-					if (own) new NpgsqlCommand("SAVEPOINT oracle__statement", Connection.Postgres).ExecuteNonQuery();
-					using (NpgsqlDataReader reader = command.ExecuteReader())
+					Guard(sql, () =>
 					{
-						if (reader.Read())
+						using (NpgsqlDataReader reader = command.ExecuteReader())
 						{
-							for (int i = 0; i < returned.Count; i++) returned[i][row] = reader.GetValue(i);
+							if (reader.Read())
+							{
+								for (int i = 0; i < returned.Count; i++) returned[i][row] = reader.GetValue(i);
+							}
+							reader.Close();
+							affected.Add(Math.Max(reader.RecordsAffected, 0));
 						}
-						reader.Close();
-						affected.Add(Math.Max(reader.RecordsAffected, 0));
-					}
-					if (own) new NpgsqlCommand("RELEASE SAVEPOINT oracle__statement", Connection.Postgres).ExecuteNonQuery();
+					});
 				}
 				catch (PostgresException e)
 				{
-					if (own) new NpgsqlCommand("ROLLBACK TO SAVEPOINT oracle__statement", Connection.Postgres).ExecuteNonQuery();
 					if (ArrayBindCount == 0) throw new OracleException(new[] { OracleSql.ToOracleError(e, -1) }, e);
 					errors.Add(OracleSql.ToOracleError(e, row));
 				}
@@ -237,6 +248,30 @@ namespace Oracle.DataAccess.Client
 				throw new OracleException(errors, null);
 			}
 			return affected;
+		}
+
+		/// <summary>
+		/// Runs one statement. Within a transaction a failing statement is undone alone, as in Oracle
+		/// (PostgreSQL would end the whole transaction); savepoint statements themselves run as they are.
+		/// </summary>
+		private void Guard(OracleSql sql, Action run)
+		{
+			if (Connection.Transaction == null || Regex.IsMatch(sql.Text, @"^\s*(SAVEPOINT|ROLLBACK|RELEASE)\b", RegexOptions.IgnoreCase))
+			{
+				run();
+				return;
+			}
+			new NpgsqlCommand("SAVEPOINT oracle__statement", Connection.Postgres).ExecuteNonQuery();
+			try
+			{
+				run();
+			}
+			catch (PostgresException)
+			{
+				new NpgsqlCommand("ROLLBACK TO SAVEPOINT oracle__statement", Connection.Postgres).ExecuteNonQuery();
+				throw;
+			}
+			new NpgsqlCommand("RELEASE SAVEPOINT oracle__statement", Connection.Postgres).ExecuteNonQuery();
 		}
 
 		/// <summary>
@@ -358,8 +393,11 @@ namespace Oracle.DataAccess.Client
 			set { base.SelectCommand = value; }
 		}
 
-		/// <summary>Kept only: the stand-in sends the rows one at a time.</summary>
-		public override int UpdateBatchSize { get; set; }
+		/// <summary>
+		/// ODP sends the rows of an update in round trips of this size; the stand-in sends them one at a
+		/// time, which changes no row, so the size is taken and not used.
+		/// </summary>
+		public override int UpdateBatchSize { get { return 1; } set { } }
 	}
 
 	public sealed class OracleCommandBuilder : DbCommandBuilder

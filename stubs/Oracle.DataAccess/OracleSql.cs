@@ -67,7 +67,8 @@ namespace Oracle.DataAccess.Client
 			s = Regex.Replace(s, @"\bSYSDATE\b", "LOCALTIMESTAMP(0)", Options);
 			s = Regex.Replace(s, @"\bNVL\s*\(", "COALESCE(", Options);
 			s = Regex.Replace(s, @"\s+FROM\s+DUAL\b", "", Options);
-			// ROWNUM: as a column it numbers the rows read, as the only condition it limits them.
+			// ROWNUM: as a column it numbers the rows read, as the only condition it limits them (a LIMIT,
+			// which is the same for the plain selects the providers send, not for an aggregate over them).
 			s = Regex.Replace(s, @"\bROWNUM\s+(?:AS\s+)?(?!FROM\b)(\w+)", "row_number() over () AS $1", Options);
 			s = Regex.Replace(s, @"\bWHERE\s+ROWNUM\s*(<=|<|=)\s*(@?\w+)", m => "LIMIT " + (m.Groups[1].Value == "<" ? "(" + m.Groups[2].Value + ") - 1" : m.Groups[2].Value), Options);
 			s = NameSubqueries(s);
