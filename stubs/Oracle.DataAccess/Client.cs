@@ -21,7 +21,7 @@ namespace Oracle.DataAccess.Client
 {
 	public enum OracleDbType
 	{
-		Blob, Date, Decimal, Int32, NClob, NVarchar2, RefCursor, Varchar2
+		Blob, Date, RefCursor, Varchar2
 	}
 
 	public sealed class OracleConnection : DbConnection
@@ -30,8 +30,6 @@ namespace Oracle.DataAccess.Client
 		private NpgsqlConnection m_oConnection;
 
 		internal OracleTransaction Transaction;
-
-		public OracleConnection() { }
 
 		public OracleConnection(string connectionString)
 		{
@@ -93,7 +91,7 @@ namespace Oracle.DataAccess.Client
 
 		protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
 		{
-			return Transaction = new OracleTransaction(this, m_oConnection.BeginTransaction());
+			return Transaction = new OracleTransaction(this, m_oConnection.BeginTransaction(isolationLevel));
 		}
 
 		protected override DbCommand CreateDbCommand()
@@ -385,12 +383,6 @@ namespace Oracle.DataAccess.Client
 		public OracleDataAdapter(string selectCommandText, string selectConnectionString)
 			: this(selectCommandText, new OracleConnection(selectConnectionString))
 		{
-		}
-
-		public new OracleCommand SelectCommand
-		{
-			get { return (OracleCommand)base.SelectCommand; }
-			set { base.SelectCommand = value; }
 		}
 
 		/// <summary>
