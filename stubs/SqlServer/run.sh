@@ -1,7 +1,8 @@
 # Part of the SQL Server stand-in (Program.cs): starts and stops the database side. Sourced by test.sh and
 # start.sh from the repository root:
 #   sqlserver_start   installs PostgreSQL when missing, starts a private cluster on 127.0.0.1 port 54330
-#                     (in .build/pg, as the postgres user when root), applies setup.sql, builds the stand-in when
+#                     (in .build/pg, as the postgres user when root), applies setup.sql, makes the Oracle.DataAccess
+#                     stand-in's database welririx_oracle (its setup.sql) and exports WELRIRIX_ORACLE, builds the stand-in when
 #                     it is older than its sources, starts it and exports
 #                     WELRIRIX_SQLSERVER_PORT (the stand-in's port) and WELRIRIX_SQLSERVER (a connection string)
 #                     and runs the product's T-SQL scripts (app/database/*.sql, in name order, batches split at
