@@ -1,7 +1,8 @@
 # Part of the SQL Server stand-in (Program.cs): starts and stops the database side. Sourced by test.sh and
 # start.sh from the repository root:
 #   sqlserver_start   installs PostgreSQL when missing, starts a private cluster on 127.0.0.1 port 54330
-#                     (in .build/pg, as the postgres user when root), applies setup.sql, builds the stand-in when
+#                     (in .build/pg, as the postgres user when root), applies setup.sql, makes the Oracle.DataAccess
+#                     stand-in's database welririx_oracle (its setup.sql) and exports WELRIRIX_ORACLE, builds the stand-in when
 #                     it is older than its sources, starts it and exports
 #                     WELRIRIX_SQLSERVER_PORT (the stand-in's port) and WELRIRIX_SQLSERVER (a connection string)
 #                     and runs the product's T-SQL scripts (app/database/*.sql, in name order, batches split at
@@ -46,6 +47,10 @@ sqlserver_start() {
     local psql=("$bin/psql" -h 127.0.0.1 -p "$PG_PORT" -U postgres -v ON_ERROR_STOP=1 -qAt)
     [ "$("${psql[@]}" -c "SELECT 1 FROM pg_database WHERE datname = 'welririx'")" = 1 ] || "${psql[@]}" -c "CREATE DATABASE welririx" || return 1
     PGOPTIONS="-c client_min_messages=warning" "${psql[@]}" -d welririx -f stubs/SqlServer/setup.sql || { echo "setup.sql failed"; return 1; }
+    # the Oracle.DataAccess stand-in's database (stubs/Oracle.DataAccess), reached through WELRIRIX_ORACLE
+    [ "$("${psql[@]}" -c "SELECT 1 FROM pg_database WHERE datname = 'welririx_oracle'")" = 1 ] || "${psql[@]}" -c "CREATE DATABASE welririx_oracle" || return 1
+    "${psql[@]}" -d welririx_oracle -f stubs/Oracle.DataAccess/setup.sql || { echo "stubs/Oracle.DataAccess/setup.sql failed"; return 1; }
+    export WELRIRIX_ORACLE="Data Source=127.0.0.1:$PG_PORT/welririx_oracle;User Id=postgres;Password=standin"
 
     dll=stubs/SqlServer/bin/Release/net10.0/SqlServerStandIn.dll
     [ -f "$dll" ] && [ -z "$(find stubs/SqlServer -maxdepth 1 -name '*.cs*' -newer "$dll" -print -quit)" ] || dotnet build stubs/SqlServer/SqlServerStandIn.csproj -c Release -nologo -v:q -clp:ErrorsOnly || return 1
