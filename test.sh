@@ -1,6 +1,7 @@
 #!/usr/bin/env bash
 # Builds every project of Welririx.sln and runs all tests under Mono, with the SQL Server stand-in and its
-# PostgreSQL started for them (stubs/SqlServer/run.sh) and stopped at the end.
+# PostgreSQL started for them (stubs/SqlServer/run.sh), and the report server stand-in on a free port
+# (stubs/ReportServer/run.sh), stopped at the end.
 # On a clean machine it installs what is missing first. Last line: "N passed, N failed".
 set -uo pipefail
 cd "$(dirname "$0")"
@@ -14,8 +15,10 @@ fi
 dotnet build Welririx.sln -c Release -nologo -v:q -clp:ErrorsOnly || { echo "0 passed, 1 failed"; exit 1; }
 
 . stubs/SqlServer/run.sh
-trap sqlserver_stop EXIT
+. stubs/ReportServer/run.sh
+trap 'sqlserver_stop; reportserver_stop' EXIT
 sqlserver_start || { echo "0 passed, 1 failed"; exit 1; }
+reportserver_start http://127.0.0.1:0/ReportServer || { echo "0 passed, 1 failed"; exit 1; }
 
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net4*/xunit.console.exe | tail -1)
 results=tests/results.xml

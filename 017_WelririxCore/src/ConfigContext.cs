@@ -4,6 +4,8 @@ using System.Xml.Linq;
 using Welririx.Core.ConfigurationNew.Derived.BatchManager;
 using Welririx.Core.ConfigurationNew.Derived.DataManagement;
 using Welririx.Core.ConfigurationNew.Derived.Messaging;
+using Welririx.Core.ConfigurationNew.Derived.Reports;
+using Welririx.Core.ConfigurationNew.Derived.Welririx8;
 
 namespace Welririx.Core
 {
@@ -17,7 +19,9 @@ namespace Welririx.Core
 		{
 			{ "BATCHMANAGER", e => new BatchManagerConfig(e) },
 			{ "MESSAGING", e => new MessagingConfig(e) },
-			{ "DATAMANAGEMENT", e => new DataManagementConfig(e) }
+			{ "DATAMANAGEMENT", e => new DataManagementConfig(e) },
+			{ "REPORTS", e => new ReportsConfigElement(e) },
+			{ "WELRIRIX8", e => new SysConfigElement(e) }
 		};
 
 		private readonly XElement m_oSettings;

@@ -16,7 +16,9 @@ namespace Welririx.Core
 		Warning = 4,
 		Error = 5,
 		Severe = 6,
-		Fatal = 7
+		Fatal = 7,
+		/// <summary>Given where the caller names no severity; counts as failed.</summary>
+		Default = 8
 	}
 
 	/// <summary>

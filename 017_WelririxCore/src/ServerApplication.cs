@@ -23,7 +23,7 @@ namespace Welririx.Core
 	///   &lt;components&gt;
 	///     &lt;component interface="Welririx.Core.AccessControl.IAccessUser" type="Namespace.Class, Assembly" /&gt;
 	///   &lt;/components&gt;
-	///   &lt;BATCHMANAGER&gt;...&lt;/BATCHMANAGER&gt; &lt;MESSAGING&gt;...&lt;/MESSAGING&gt; (see <see cref="ConfigContext"/>)
+	///   &lt;BATCHMANAGER&gt;...&lt;/BATCHMANAGER&gt; &lt;MESSAGING&gt;...&lt;/MESSAGING&gt; &lt;REPORTS&gt;...&lt;/REPORTS&gt; (see <see cref="ConfigContext"/>)
 	/// &lt;/settings&gt;
 	/// </code>
 	/// type is a <see cref="ProviderType"/> name; the provider class is the [DBProvider] class that
@@ -52,6 +52,18 @@ namespace Welririx.Core
 
 		/// <summary>The sections of the settings file, once Initialize has read it.</summary>
 		public static ConfigContext ConfigContext { get; private set; }
+
+		/// <summary>The REPORTS section: the report server and the configured reports.</summary>
+		public static ConfigurationNew.Derived.Reports.ReportsConfigElement ReportsConfig
+		{
+			get { return (ConfigurationNew.Derived.Reports.ReportsConfigElement)ConfigContext.GetConfig("REPORTS"); }
+		}
+
+		/// <summary>The WELRIRIX8 section: the system settings (network access).</summary>
+		public static ConfigurationNew.Derived.Welririx8.SysConfigElement SysConfig
+		{
+			get { return (ConfigurationNew.Derived.Welririx8.SysConfigElement)ConfigContext.GetConfig("WELRIRIX8"); }
+		}
 
 		public static bool IsInitialized
 		{
@@ -236,6 +248,14 @@ namespace Welririx.Core
 			TraceEventType eType = eSeverity >= ResultSeverity.Error ? TraceEventType.Error
 				: eSeverity == ResultSeverity.Warning ? TraceEventType.Warning : TraceEventType.Information;
 			s_oLog.TraceEvent(eType, (int)lCode, sCategory + ": " + sMessage);
+		}
+
+		/// <summary>
+		/// Writes a result to the application log, with its exception's message when it has one.
+		/// </summary>
+		public static void LogEntry(string sCategory, Result oResult)
+		{
+			LogEntry(sCategory, oResult.Severity, oResult.Code, oResult.Description + (oResult.Exception == null ? "" : ": " + oResult.Exception.Message));
 		}
 
 		/// <summary>

@@ -1,15 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Microsoft.Reporting.WebForms;
 
 namespace Welririx.Core.Report.Management.ReportProviders
 {
-	using Common;
 	using ConfigurationNew.Derived.Reports;
-	using ConfigurationNew.Reports;
-	using Controls.Misc;
-	using IoC;
-	using Microsoft.Reporting.WebForms;
 	using ReportProviderInterfaces.Core;
 	using ReportProviderInterfaces.Derived;
 
@@ -37,7 +33,7 @@ namespace Welririx.Core.Report.Management.ReportProviders
 			// Create new credentials based on the network credentails instead of reportViewer.
             PhysicalReport.ServerReport.ReportServerCredentials = new ReportViewerCredentials() 
             {
-                NetworkCredentials = Net.GetCredentials()
+                NetworkCredentials = Common.Net.GetCredentials()
             };
         }
 

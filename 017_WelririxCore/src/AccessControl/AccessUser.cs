@@ -78,6 +78,11 @@ namespace Welririx.Core.AccessControl
 			set { Provider = value; }
 		}
 
+		public CDBProvider GetProvider()
+		{
+			return Provider;
+		}
+
 		public override IComponentData UnderlyingDataStore
 		{
 			get { return m_oData; }

@@ -13,6 +13,7 @@ namespace Welririx.Tests.Core
 	// their tests only use jobs that build SQL, bind parameters or map errors. A third provider, StandIn,
 	// reaches the SQL Server stand-in that test.sh starts (WELRIRIX_SQLSERVER); the batch manager works through it. The
 	// data management mapping folders are the repository's app/mappings (absolute paths, which Path.Combine keeps).
+	// REPORTS reaches the report server stand-in that test.sh starts (WELRIRIX_REPORTSERVER) and exports into the temp folder.
 	public static class TestProviders
 	{
 		public const string SqlServer = "MSSQL";
@@ -46,6 +47,8 @@ namespace Welririx.Tests.Core
     <relativeImportMappingPath>" + Path.Combine(mappings, "import") + @"</relativeImportMappingPath>
     <relativeExportMappingPath>" + Path.Combine(mappings, "export") + @"</relativeExportMappingPath>
   </DATAMANAGEMENT>
+  <REPORTS><ssrsReportWebServiceUrl>" + Environment.GetEnvironmentVariable("WELRIRIX_REPORTSERVER") + @"</ssrsReportWebServiceUrl><ssrsRootReportPath>Batch</ssrsRootReportPath><reportFileExportPath>exports</reportFileExportPath>
+    <reports><report name=""TaskLog"" url=""TaskLog"" useSSRSRootPath=""true"" reportOutput=""CSV"" displayText=""Task log"" /></reports></REPORTS>
   <BATCHMANAGER><serverSettings><provider>STANDIN</provider><userName>WELRIRIX8</userName><password></password><tcpPort>8090</tcpPort><workersPerProcessor>2</workersPerProcessor><pollingDelay>60</pollingDelay></serverSettings></BATCHMANAGER>
 </settings>");
 				Result result = ServerApplication.Initialize(folder);

@@ -1,0 +1,7 @@
+-- exports a report into the REPORTS export folder: -p report=PATH|config=NAME format=... NAME=VALUE ...
+-- (Welririx.Core.ReportManagement); task key 6
+SET IDENTITY_INSERT CORE_BATCHPROCESSING.TASK ON
+GO
+IF NOT EXISTS (SELECT 1 FROM CORE_BATCHPROCESSING.TASK WHERE TASKNAME = 'ExportReport') INSERT INTO CORE_BATCHPROCESSING.TASK (TASKKEY, TASKNAME, MONIKER) VALUES (6, 'ExportReport', 'Welririx.Core.Report.Management.ExportReportProcess')
+GO
+SET IDENTITY_INSERT CORE_BATCHPROCESSING.TASK OFF
