@@ -16,38 +16,38 @@ namespace Welririx.Core.Report.Management
   /// </summary>
   public class ExportReportProcess : IBatchProcess
   {
-    public Result Run(IWelririxBatchTask oTask)
+    public Result Run(IWelririxBatchTask task)
     {
-      IDictionary<string, string> oParameters = oTask.Task.Parameters;
-      string sReport, sConfig, sFormat;
-      oParameters.TryGetValue("report", out sReport);
-      oParameters.TryGetValue("config", out sConfig);
-      oParameters.TryGetValue("format", out sFormat);
-      if ((sReport == null) == (sConfig == null))
-        return new Result(this, 1, ResultSeverity.Error, "The task " + oTask.TaskName + " needs the parameter report=PATH or config=NAME");
+      IDictionary<string, string> parameters = task.Task.Parameters;
+      string report, config, format;
+      parameters.TryGetValue("report", out report);
+      parameters.TryGetValue("config", out config);
+      parameters.TryGetValue("format", out format);
+      if ((report == null) == (config == null))
+        return new Result(this, 1, ResultSeverity.Error, "The task " + task.TaskName + " needs the parameter report=PATH or config=NAME");
 
       try
       {
-        ReportEngine oEngine;
-        if (sConfig != null)
+        ReportEngine engine;
+        if (config != null)
         {
-          ReportConfigElement oConfig = ServerApplication.ReportsConfig.Config.Reports.FirstOrDefault(r => String.Equals(r.Name, sConfig, StringComparison.OrdinalIgnoreCase));
-          if (oConfig == null)
-            return new Result(this, 1, ResultSeverity.Error, "No report named '" + sConfig + "' in the REPORTS settings");
-          oEngine = new ConfigReportEngine(oTask.Task.UserInfo, oConfig, Destinations.Export);
+          ReportConfigElement configuration = ServerApplication.ReportsConfig.Config.Reports.FirstOrDefault(r => String.Equals(r.Name, config, StringComparison.OrdinalIgnoreCase));
+          if (configuration == null)
+            return new Result(this, 1, ResultSeverity.Error, "No report named '" + config + "' in the REPORTS settings");
+          engine = new ConfigReportEngine(task.Task.UserInfo, configuration, Destinations.Export);
         }
         else
-          oEngine = new ReportEngine(oTask.Task.UserInfo, Destinations.Export, ReportType.SSRS, sReport);
+          engine = new ReportEngine(task.Task.UserInfo, Destinations.Export, ReportType.SSRS, report);
 
-        using (oEngine)
+        using (engine)
         {
-          if (sFormat != null)
-            oEngine.ReportOutput = sFormat;
-          foreach (KeyValuePair<string, string> oParameter in oParameters.Where(p => !new[] { "report", "config", "format" }.Contains(p.Key.ToLowerInvariant())))
-            oEngine.SetParameter(oParameter.Key, oParameter.Value);
-          oEngine.ApplyReportSettings();
+          if (format != null)
+            engine.ReportOutput = format;
+          foreach (KeyValuePair<string, string> parameter in parameters.Where(p => !new[] { "report", "config", "format" }.Contains(p.Key.ToLowerInvariant())))
+            engine.SetParameter(parameter.Key, parameter.Value);
+          engine.ApplyReportSettings();
           Directory.CreateDirectory(ServerApplication.ReportsConfig.Config.ReportFileExportPath);
-          return new Result(this, 0, ResultSeverity.Success, "Exported the report to " + oEngine.ExportToFile());
+          return new Result(this, 0, ResultSeverity.Success, "Exported the report to " + engine.ExportToFile());
         }
       }
       catch (Exception e)
@@ -57,11 +57,11 @@ namespace Welririx.Core.Report.Management
     }
 
     /// <summary>The export runs to its end; there is nothing to stop.</summary>
-    public void TimeExpired(IWelririxBatchTask oTask)
+    public void TimeExpired(IWelririxBatchTask task)
     {
     }
 
-    public void Halt(IWelririxBatchTask oTask)
+    public void Halt(IWelririxBatchTask task)
     {
     }
   }
