@@ -42,7 +42,7 @@ namespace Welririx.Stubs
             { "IMAGE", new[] { "tif", "image/tiff" } }
         };
 
-        private class Execution_
+        private class ReportExecution
         {
             public string Report;
             public XElement[] Parameters;
@@ -50,7 +50,7 @@ namespace Welririx.Stubs
         }
 
         private static string s_reports;
-        private static readonly Dictionary<string, Execution_> s_executions = new Dictionary<string, Execution_>();
+        private static readonly Dictionary<string, ReportExecution> s_executions = new Dictionary<string, ReportExecution>();
         private static readonly Dictionary<string, string> s_properties = new Dictionary<string, string> { { "EnableRemoteErrors", "false" } };
 
         public static void Main(string[] args)
@@ -80,10 +80,7 @@ namespace Welririx.Stubs
                 try
                 {
                     XElement request = XDocument.Load(context.Request.InputStream).Root.Element(Soap + "Body").Elements().First();
-                    lock (s_executions)
-                    {
-                        answer = Answer(request, ref header);
-                    }
+                    answer = Answer(request, ref header);
                 }
                 catch (Exception e)
                 {
@@ -124,7 +121,7 @@ namespace Welririx.Stubs
                     }
                     return response;
                 case "LoadReport":
-                    Execution_ loaded = new Execution_ { Report = Text(request, "Report") };
+                    ReportExecution loaded = new ReportExecution { Report = Text(request, "Report") };
                     loaded.Parameters = Definition(loaded.Report).ToArray();
                     loaded.Values = loaded.Parameters.ToDictionary(p => (string)p.Attribute("name"), p => p.Elements("default").Select(d => d.Value).ToArray(), StringComparer.OrdinalIgnoreCase);
                     string id = Guid.NewGuid().ToString("N");
@@ -135,7 +132,7 @@ namespace Welririx.Stubs
             }
             XElement sent = request.Document.Root.Element(Soap + "Header");
             string executionId = sent == null ? null : (string)sent.Descendants(Execution + "ExecutionID").FirstOrDefault();
-            Execution_ execution;
+            ReportExecution execution;
             if (executionId == null || !s_executions.TryGetValue(executionId, out execution))
             {
                 throw new InvalidOperationException(operation + " needs the ExecutionID of a loaded report; '" + executionId + "' is none");
@@ -199,7 +196,7 @@ namespace Welririx.Stubs
             return XDocument.Load(file).Root.Elements("parameter");
         }
 
-        private static XElement Info(Execution_ execution)
+        private static XElement Info(ReportExecution execution)
         {
             XNamespace ns = Execution;
             return new XElement(ns + "executionInfo", new XElement(ns + "ReportPath", execution.Report),
