@@ -9,6 +9,8 @@ REPORTSERVER_PID=
 reportserver_start() {
     local exe=stubs/ReportServer/bin/Release/net48/Welririx.Stubs.ReportServer.exe log=.build/reportserver.log
     mkdir -p .build
+    # emptied here: the background start below opens it later, and a URL left from the last run must not be read
+    : >"$log"
     [ -f "$exe" ] && [ -z "$(find stubs/ReportServer -maxdepth 1 -name '*.cs*' -newer "$exe" -print -quit)" ] || dotnet build stubs/ReportServer/ReportServer.csproj -c Release -nologo -v:q -clp:ErrorsOnly || return 1
     mono "$exe" app "$@" >"$log" 2>&1 &
     REPORTSERVER_PID=$!
