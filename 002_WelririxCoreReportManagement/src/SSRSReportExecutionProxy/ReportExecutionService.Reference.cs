@@ -149,8 +149,6 @@ namespace Welririx.Core.Report.Management.SSRSReportExecutionProxy {
         
         private string valueField;
         
-        private string labelField;
-        
         public string Name {
             get {
                 return this.nameField;
@@ -166,15 +164,6 @@ namespace Welririx.Core.Report.Management.SSRSReportExecutionProxy {
             }
             set {
                 this.valueField = value;
-            }
-        }
-        
-        public string Label {
-            get {
-                return this.labelField;
-            }
-            set {
-                this.labelField = value;
             }
         }
     }
