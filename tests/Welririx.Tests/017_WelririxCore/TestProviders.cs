@@ -17,6 +17,7 @@ namespace Welririx.Tests.Core
 	// reaches the SQL Server stand-in that test.sh starts (WELRIRIX_SQLSERVER); the batch manager works through it. The
 	// data management mapping folders are the repository's app/mappings (absolute paths, which Path.Combine keeps);
 	// the message bus folders are inbox and outbox in the temp folder.
+	// REPORTS reaches the report server stand-in that test.sh starts (WELRIRIX_REPORTSERVER) and exports into the temp folder.
 	public static class TestProviders
 	{
 		public const string SqlServer = "MSSQL";
@@ -54,6 +55,8 @@ namespace Welririx.Tests.Core
     <relativeExportMappingPath>" + Path.Combine(mappings, "export") + @"</relativeExportMappingPath>
   </DATAMANAGEMENT>
   <MESSAGING><inbox>inbox</inbox><outbox>outbox</outbox></MESSAGING>
+  <REPORTS><ssrsReportWebServiceUrl>" + Environment.GetEnvironmentVariable("WELRIRIX_REPORTSERVER") + @"</ssrsReportWebServiceUrl><ssrsRootReportPath>Batch</ssrsRootReportPath><reportFileExportPath>exports</reportFileExportPath>
+    <reports><report name=""TaskLog"" url=""TaskLog"" useSSRSRootPath=""true"" reportOutput=""CSV"" displayText=""Task log"" /></reports></REPORTS>
   <BATCHMANAGER><serverSettings><provider>STANDIN</provider><userName>WELRIRIX8</userName><password></password><tcpPort>8090</tcpPort><workersPerProcessor>2</workersPerProcessor><pollingDelay>60</pollingDelay></serverSettings></BATCHMANAGER>
 </settings>");
 				Result result = ServerApplication.Initialize(folder);
