@@ -1,0 +1,202 @@
+-- METADATA: the product's description of its own database (Welririx.DataDistribution's metadata export and import,
+-- cleanup and default data). Columns as 005's queries and importers name them; every importer also writes ADDBY,
+-- ADDDTTM, MODBY and MODDTTM. Key 1 stands for "none" (a column of no domain, a domain column's table, a check
+-- constraint of no enumeration), so those columns default to 1 and the tables keep a row of key 1; keys from
+-- 1000000 on are an agency's own. Flags are 'Y'/'N'. Created only when missing, like the other scripts.
+IF NOT EXISTS (SELECT 1 FROM sysusers WHERE name = 'METADATA') CREATE SCHEMA METADATA;
+IF NOT EXISTS (SELECT 1 FROM sysusers WHERE name = 'METADATA_EXPORTDATA') CREATE SCHEMA METADATA_EXPORTDATA
+GO
+-- system licences that product families and tables require
+IF OBJECT_ID(N'[METADATA].[SYSTEMLICENSE]') IS NULL CREATE TABLE METADATA.SYSTEMLICENSE (
+    CODE nvarchar(50) NOT NULL PRIMARY KEY,
+    DESCRIPT nvarchar(255) NULL,
+    EFFDATE datetime NULL,
+    EXPDATE datetime NULL,
+    ADDBY nvarchar(30) NULL,
+    ADDDTTM datetime NULL,
+    MODBY nvarchar(30) NULL,
+    MODDTTM datetime NULL)
+GO
+-- product families: one database schema each (NAME with '.' as '_'); ENHTABLE 'Y' for an agency's own
+IF OBJECT_ID(N'[METADATA].[PRODUCTFAMILY]') IS NULL CREATE TABLE METADATA.PRODUCTFAMILY (
+    PRODFAMILYKEY int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    NAME nvarchar(100) NULL,
+    ENHTABLE nvarchar(1) NULL DEFAULT 'N',
+    OWNER nvarchar(100) NULL,
+    SYSTEMLICENSENAME nvarchar(255) NULL,
+    ADDBY nvarchar(30) NULL,
+    ADDDTTM datetime NULL,
+    MODBY nvarchar(30) NULL,
+    MODDTTM datetime NULL)
+GO
+-- tables: COMMONID is the name the metadata uses, NAME the database's; STATUS 1 or 3 is deployed
+IF OBJECT_ID(N'[METADATA].[DBTABLE]') IS NULL CREATE TABLE METADATA.DBTABLE (
+    TABLEKEY int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PRODFAMILYKEY int NOT NULL DEFAULT 1,
+    COMMONID nvarchar(100) NULL,
+    NAME nvarchar(100) NULL,
+    NULLRECFLAG nvarchar(1) NULL,
+    TABLEDESC nvarchar(2000) NULL,
+    REMARKS nvarchar(2000) NULL,
+    LICENSED nvarchar(1) NULL,
+    TABLETYPE nvarchar(10) NULL,
+    STATUS int NULL,
+    SYSTEMLICENSE nvarchar(255) NULL,
+    ADDBY nvarchar(30) NULL,
+    ADDDTTM datetime NULL,
+    MODBY nvarchar(30) NULL,
+    MODDTTM datetime NULL)
+GO
+-- columns: TABLEKEY 1 holds the domain columns; DOMAINKEY > 1 makes a column a reference to that domain column
+IF OBJECT_ID(N'[METADATA].[DBCOLUMN]') IS NULL CREATE TABLE METADATA.DBCOLUMN (
+    COLUMNKEY int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TABLEKEY int NOT NULL DEFAULT 1,
+    DOMAINKEY int NOT NULL DEFAULT 1,
+    COMMONID nvarchar(100) NULL,
+    NAME nvarchar(100) NULL,
+    COLUMNDESC nvarchar(2000) NULL,
+    REMARKS nvarchar(2000) NULL,
+    DEFAULTVALUE nvarchar(255) NULL,
+    LENGTH int NULL,
+    REQUIREDFLAG nvarchar(1) NULL,
+    NULLABLEFLAG nvarchar(1) NULL,
+    SQLTYPE nvarchar(30) NULL,
+    DISPLAYDESC nvarchar(2000) NULL,
+    DISPLAYTITLE nvarchar(255) NULL,
+    DISPLAYTITLELONG nvarchar(255) NULL,
+    DATASCALE int NULL,
+    DATAPRECISION int NULL,
+    SHOWSEARCHORDER int NULL,
+    USESEARCHORDER int NULL,
+    LOCALE nvarchar(10) NULL,
+    ADDBY nvarchar(30) NULL,
+    ADDDTTM datetime NULL,
+    MODBY nvarchar(30) NULL,
+    MODDTTM datetime NULL)
+GO
+-- enumerations and their values (ENUMVAL as a SQL literal, e.g. 'U' with its quotes)
+IF OBJECT_ID(N'[METADATA].[DBENUMCOLL]') IS NULL CREATE TABLE METADATA.DBENUMCOLL (
+    ENUMCOLLKEY int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    COMMONID nvarchar(100) NULL,
+    NAME nvarchar(255) NULL,
+    ENUMCOLLDESC nvarchar(2000) NULL,
+    ADDBY nvarchar(30) NULL,
+    ADDDTTM datetime NULL,
+    MODBY nvarchar(30) NULL,
+    MODDTTM datetime NULL)
+GO
+IF OBJECT_ID(N'[METADATA].[DBENUM]') IS NULL CREATE TABLE METADATA.DBENUM (
+    ENUMKEY int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ENUMCOLLKEY int NOT NULL DEFAULT 1,
+    COMMONID nvarchar(100) NULL,
+    ENUMDESC nvarchar(2000) NULL,
+    ENUMVAL nvarchar(255) NULL,
+    ADDBY nvarchar(30) NULL,
+    ADDDTTM datetime NULL,
+    MODBY nvarchar(30) NULL,
+    MODDTTM datetime NULL)
+GO
+-- constraints: TYPE 'P' primary key (with its identity), 'F' foreign key, 'U' unique
+IF OBJECT_ID(N'[METADATA].[DBCONSTRAINT]') IS NULL CREATE TABLE METADATA.DBCONSTRAINT (
+    CONSTRAINTKEY int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TABLEKEY int NOT NULL DEFAULT 1,
+    TYPE nvarchar(1) NULL,
+    COMMONID nvarchar(100) NULL,
+    NAME nvarchar(128) NULL,
+    CONSTRAINTDESC nvarchar(2000) NULL,
+    IDENTITYSEED int NULL,
+    IDENTITYSTEP int NULL,
+    CARDINALITYCHILD int NULL,
+    CARDINALITYPARENT int NULL,
+    CARDINALITYUSEDBYAPP nvarchar(10) NULL,
+    DELETERULE nvarchar(30) NULL,
+    ADDBY nvarchar(30) NULL,
+    ADDDTTM datetime NULL,
+    MODBY nvarchar(30) NULL,
+    MODDTTM datetime NULL)
+GO
+-- a constraint's columns by order; REFCOLUMNKEY is the column a foreign key refers to
+IF OBJECT_ID(N'[METADATA].[DBCOLUMNCONSTRAINTLINK]') IS NULL CREATE TABLE METADATA.DBCOLUMNCONSTRAINTLINK (
+    CONSTRAINTKEY int NOT NULL,
+    COLUMNKEY int NOT NULL,
+    REFCOLUMNKEY int NULL DEFAULT 1,
+    COLORDER int NULL,
+    ADDBY nvarchar(30) NULL,
+    ADDDTTM datetime NULL,
+    MODBY nvarchar(30) NULL,
+    MODDTTM datetime NULL)
+GO
+-- check constraints: of a column (COLUMNKEY), of a table (TABLEKEY > 1) or of an enumeration (ENUMCOLLKEY > 1)
+IF OBJECT_ID(N'[METADATA].[DBCHECKCONSTRAINT]') IS NULL CREATE TABLE METADATA.DBCHECKCONSTRAINT (
+    CHECKCONSTRAINTKEY int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TABLEKEY int NOT NULL DEFAULT 1,
+    COLUMNKEY int NOT NULL DEFAULT 1,
+    ENUMCOLLKEY int NOT NULL DEFAULT 1,
+    COMMONID nvarchar(100) NULL,
+    NAME nvarchar(128) NULL,
+    CHECKDESC nvarchar(2000) NULL,
+    CHECKSTATEMENT nvarchar(2000) NULL,
+    CHECKSTMT_ORACLE nvarchar(2000) NULL,
+    ADDBY nvarchar(30) NULL,
+    ADDDTTM datetime NULL,
+    MODBY nvarchar(30) NULL,
+    MODDTTM datetime NULL)
+GO
+IF OBJECT_ID(N'[METADATA].[DBINDEX]') IS NULL CREATE TABLE METADATA.DBINDEX (
+    INDEXKEY int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TABLEKEY int NOT NULL DEFAULT 1,
+    COMMONID nvarchar(100) NULL,
+    NAME nvarchar(128) NULL,
+    INDEXDESC nvarchar(2000) NULL,
+    UNIQUEFLAG nvarchar(1) NULL,
+    ADDBY nvarchar(30) NULL,
+    ADDDTTM datetime NULL,
+    MODBY nvarchar(30) NULL,
+    MODDTTM datetime NULL)
+GO
+IF OBJECT_ID(N'[METADATA].[DBCOLUMNINDEXLINK]') IS NULL CREATE TABLE METADATA.DBCOLUMNINDEXLINK (
+    INDEXKEY int NOT NULL,
+    COLUMNKEY int NOT NULL,
+    COLORDER int NULL,
+    ADDBY nvarchar(30) NULL,
+    ADDDTTM datetime NULL,
+    MODBY nvarchar(30) NULL,
+    MODDTTM datetime NULL)
+GO
+-- the installer's log of database versions (DeploymentManager)
+IF OBJECT_ID(N'[METADATA].[DBVERSIONLOG]') IS NULL CREATE TABLE METADATA.DBVERSIONLOG (
+    DBVERSIONLOGKEY int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    VERSION nvarchar(50) NULL,
+    SERVER nvarchar(255) NULL,
+    DOMAIN nvarchar(255) NULL,
+    USERNAME nvarchar(255) NULL,
+    ADDBY nvarchar(30) NULL,
+    ADDDTTM datetime NULL,
+    MODBY nvarchar(30) NULL,
+    MODDTTM datetime NULL)
+GO
+-- the tables whose rows the default data export writes (WHERECLAUSE narrows them), and their alternative key columns
+IF OBJECT_ID(N'[METADATA_EXPORTDATA].[TABLEDATA]') IS NULL CREATE TABLE METADATA_EXPORTDATA.TABLEDATA (
+    TABLEKEY int NOT NULL PRIMARY KEY,
+    WHERECLAUSE nvarchar(2000) NULL)
+GO
+IF OBJECT_ID(N'[METADATA_EXPORTDATA].[TABLEDATA_COLUMNS]') IS NULL CREATE TABLE METADATA_EXPORTDATA.TABLEDATA_COLUMNS (
+    TABLEKEY int NOT NULL,
+    COLUMNKEY int NOT NULL)
+GO
+-- the rows of key 1 ("none")
+SET IDENTITY_INSERT METADATA.PRODUCTFAMILY ON;
+IF NOT EXISTS (SELECT 1 FROM METADATA.PRODUCTFAMILY WHERE PRODFAMILYKEY = 1) INSERT INTO METADATA.PRODUCTFAMILY (PRODFAMILYKEY, NAME, ENHTABLE) VALUES (1, NULL, 'N')
+SET IDENTITY_INSERT METADATA.PRODUCTFAMILY OFF
+GO
+SET IDENTITY_INSERT METADATA.DBTABLE ON;
+IF NOT EXISTS (SELECT 1 FROM METADATA.DBTABLE WHERE TABLEKEY = 1) INSERT INTO METADATA.DBTABLE (TABLEKEY, PRODFAMILYKEY) VALUES (1, 1)
+SET IDENTITY_INSERT METADATA.DBTABLE OFF
+GO
+SET IDENTITY_INSERT METADATA.DBCOLUMN ON;
+IF NOT EXISTS (SELECT 1 FROM METADATA.DBCOLUMN WHERE COLUMNKEY = 1) INSERT INTO METADATA.DBCOLUMN (COLUMNKEY, TABLEKEY, DOMAINKEY) VALUES (1, 1, 1)
+SET IDENTITY_INSERT METADATA.DBCOLUMN OFF
+GO
+SET IDENTITY_INSERT METADATA.DBENUMCOLL ON;
+IF NOT EXISTS (SELECT 1 FROM METADATA.DBENUMCOLL WHERE ENUMCOLLKEY = 1) INSERT INTO METADATA.DBENUMCOLL (ENUMCOLLKEY) VALUES (1)
+SET IDENTITY_INSERT METADATA.DBENUMCOLL OFF
