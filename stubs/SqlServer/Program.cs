@@ -293,11 +293,7 @@ namespace Welririx.Stubs.SqlServer
 		{
 			try
 			{
-				foreach (Statement statement in TSql.Translate(text))
-				{
-					if (statement.Option != null) { SetOption(statement); w.Done(doneToken, 0, 0, 0); }
-					else { RunStatement(statement, variables, w, doneToken); }
-				}
+				Run(TSql.Translate(text), variables, w, doneToken);
 				return true;
 			}
 			catch (Exception e) when (e is TSqlException || e is PostgresException || e is NotSupportedException || e is InvalidCastException)
@@ -315,6 +311,55 @@ namespace Welririx.Stubs.SqlServer
 			}
 		}
 
+		/// <summary>Runs statements in order, each answered by a DONE: IF takes its branch, DECLARE adds a variable, EXEC runs its text as a batch of its own scope.</summary>
+		private void Run(List<Statement> statements, List<Variable> variables, TdsWriter w, int doneToken)
+		{
+			foreach (Statement statement in statements)
+			{
+				if (statement.Option != null) { SetOption(statement); w.Done(doneToken, 0, 0, 0); }
+				else if (statement.Then != null)
+				{
+					bool holds = Convert.ToInt32(Scalar(statement, variables)) == 1;
+					w.Done(doneToken, 0, 0, 0);
+					Run(holds ? statement.Then : statement.Else ?? new List<Statement>(), variables, w, doneToken);
+				}
+				else if (statement.Declare != null) { variables.Add(Declared(statement)); w.Done(doneToken, 0, 0, 0); }
+				else if (statement.Exec) { Run(TSql.Translate(Convert.ToString(Scalar(statement, variables))), new List<Variable>(), w, doneToken); }
+				else { RunStatement(statement, variables, w, doneToken); }
+			}
+		}
+
+		private object Scalar(Statement statement, List<Variable> variables)
+		{
+			using (NpgsqlCommand command = Command(statement, variables)) { return Guarded(command.ExecuteScalar); }
+		}
+
+		/// <summary>A NULL variable of the declared type, as PostgreSQL gives the type.</summary>
+		private Variable Declared(Statement statement)
+		{
+			using (NpgsqlCommand command = Command(statement, new List<Variable>()))
+			{
+				return Guarded(() =>
+				{
+					using (NpgsqlDataReader reader = command.ExecuteReader(CommandBehavior.SchemaOnly))
+					{
+						return new Variable { Name = statement.Declare, Type = TdsType.ForColumn(reader.GetFieldType(0), reader.GetDataTypeName(0)), Value = DBNull.Value };
+					}
+				});
+			}
+		}
+
+		private NpgsqlCommand Command(Statement statement, List<Variable> variables)
+		{
+			NpgsqlCommand command = new NpgsqlCommand(statement.Sql, _pg, _transaction);
+			foreach (string name in statement.Variables)
+			{
+				Variable v = Find(variables, name);
+				command.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = v.Type.PgType, Value = v.Value });
+			}
+			return command;
+		}
+
 		private void SetOption(Statement statement)
 		{
 			switch (statement.Option)
@@ -329,21 +374,13 @@ namespace Welririx.Stubs.SqlServer
 			}
 		}
 
-		/// <summary>In a transaction each statement runs under a save point, so a failed one leaves the transaction usable, as in SQL Server.</summary>
 		private void RunStatement(Statement statement, List<Variable> variables, TdsWriter w, int doneToken)
 		{
-			if (_transaction != null) { Execute("SAVEPOINT tds_statement"); }
-			try
+			using (NpgsqlCommand command = Command(statement, variables))
 			{
-				using (NpgsqlCommand command = new NpgsqlCommand(statement.Sql, _pg, _transaction))
+				CommandBehavior behavior = (_fmtOnly ? CommandBehavior.SchemaOnly : 0) | (_browse ? CommandBehavior.KeyInfo : 0);
+				Guarded(() =>
 				{
-					foreach (string name in statement.Variables)
-					{
-						Variable v = Find(variables, name);
-						command.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = v.Type.PgType, Value = v.Value });
-					}
-
-					CommandBehavior behavior = (_fmtOnly ? CommandBehavior.SchemaOnly : 0) | (_browse ? CommandBehavior.KeyInfo : 0);
 					using (NpgsqlDataReader reader = command.ExecuteReader(behavior))
 					{
 						if (statement.Assign != null) { Assign(reader, statement.Assign, variables); w.Done(doneToken, 0, 0, 0); }
@@ -354,8 +391,20 @@ namespace Welririx.Stubs.SqlServer
 							w.Done(doneToken, rows >= 0 && !_noCount ? DoneCount : 0, 0, Math.Max(rows, 0));
 						}
 					}
-				}
+					return 0;
+				});
+			}
+		}
+
+		/// <summary>In a transaction the work runs under a save point, so a failed statement leaves the transaction usable, as in SQL Server.</summary>
+		private T Guarded<T>(Func<T> work)
+		{
+			if (_transaction != null) { Execute("SAVEPOINT tds_statement"); }
+			try
+			{
+				T result = work();
 				if (_transaction != null) { Execute("RELEASE SAVEPOINT tds_statement"); }
+				return result;
 			}
 			catch (Exception) when (_transaction != null && _pg.State == ConnectionState.Open)
 			{

@@ -28,6 +28,12 @@ namespace Welririx.Stubs.SqlServer
 		public string Option;
 		public bool On;
 		public string Table;
+		/// <summary>IF: Sql gives 1 when the condition holds; Then runs then, else Else (when given).</summary>
+		public List<Statement> Then, Else;
+		/// <summary>DECLARE @Declare: Sql gives a NULL of the variable's type.</summary>
+		public string Declare;
+		/// <summary>EXEC (…) and EXEC sp_executesql @v: Sql gives the text of the batch to run.</summary>
+		public bool Exec;
 	}
 	#endregion
 
@@ -36,7 +42,9 @@ namespace Welririx.Stubs.SqlServer
 	/// Rewrites the T-SQL constructs the product sends into PostgreSQL: [identifiers] and "identifiers" (lower
 	/// case, as unquoted names fold), N'…', @variables, @@VERSION, SELECT TOP n → LIMIT n, WITH (NOLOCK)
 	/// and (NOLOCK), ISNULL, COUNT (int, as in SQL Server), GETDATE, SCOPE_IDENTITY, NVARCHAR/NTEXT/DATETIME/BIT,
-	/// IDENTITY(s, i), IF cond statement, SET @v = …, SELECT @v = …, and the SET options the client sends.
+	/// IDENTITY(s, i), CONVERT, + on strings (setup.sql), INFORMATION_SCHEMA views, IF … [ELSE …], BEGIN … END,
+	/// DECLARE, SET @v = …, SELECT @v = …, EXEC (…), EXEC sp_executesql @v, EXEC sp_rename, DBCC CHECKIDENT,
+	/// DROP INDEX owner.table.index, and the SET options the client sends. Statements end at ';' or where the next begins.
 	/// Constructs known not to run on PostgreSQL are refused here; the rest is left to PostgreSQL's own errors.
 	/// </summary>
 	internal static class TSql
@@ -55,35 +63,138 @@ namespace Welririx.Stubs.SqlServer
 		private static readonly string[] Refused = { "NOLOCK", "EXEC", "EXECUTE", "GO", "DECLARE", "PRINT", "RAISERROR", "MERGE", "OUTPUT",
 			"APPLY", "DATEADD", "DATEPART", "DATEDIFF", "CONVERT", "LEN", "CHARINDEX", "IIF", "NEWID", "IDENT_CURRENT", "IDENT_SEED", "IDENT_INCR" };
 		private static readonly string[] Transactions = { "BEGIN", "COMMIT", "ROLLBACK", "SAVE" };
+		/// <summary>Words that begin a statement, so end the one before (but see Begins).</summary>
+		private static readonly string[] Starts = { "SELECT", "INSERT", "UPDATE", "DELETE", "CREATE", "DROP", "ALTER", "TRUNCATE", "DECLARE",
+			"SET", "EXEC", "EXECUTE", "IF", "ELSE", "BEGIN", "END", "DBCC", "PRINT", "RAISERROR", "MERGE", "COMMIT", "ROLLBACK", "SAVE", "WHILE", "RETURN", "GO" };
 
 		public static List<Statement> Translate(string text)
 		{
+			List<Node> nodes = Group(Lex(text));
+			int i = 0;
+			return Block(nodes, ref i, false);
+		}
+
+		/// <summary>The statements up to the END of a BEGIN block (inBlock) or to the end of the text.</summary>
+		private static List<Statement> Block(List<Node> nodes, ref int i, bool inBlock)
+		{
 			List<Statement> statements = new List<Statement>();
-			List<Node> current = new List<Node>();
-			List<Node> tokens = Lex(text);
-			int depth = 0;
-
-			for (int i = 0; i <= tokens.Count; i++)
+			while (true)
 			{
-				Node token = i < tokens.Count ? tokens[i] : null;
-				if (token != null) { depth += token.Kind == Kind.Open ? 1 : token.Kind == Kind.Close ? -1 : 0; }
-				// statements end at ';' and, as the client appends "SET NO_BROWSETABLE OFF;" without one, before SET <option>
-				bool ends = token == null || (depth == 0 && token.Kind == Kind.Symbol && token.Text == ";")
-					|| (depth == 0 && token.Is("SET") && Options.Any(o => Next(tokens, i) is Node n && n.Is(o)));
-				if (!ends) { current.Add(token); continue; }
-				if (current.Any(n => n.Kind != Kind.Space)) { statements.Add(TranslateStatement(Group(current))); }
-				current = new List<Node>();
-				if (token != null && token.Kind != Kind.Symbol) { current.Add(token); }
+				i = Skip(nodes, i);
+				if (i >= nodes.Count)
+				{
+					if (inBlock) { throw new TSqlException(102, "Incorrect syntax: BEGIN without END."); }
+					return statements;
+				}
+				if (inBlock && nodes[i].Is("END")) { i++; return statements; }
+				statements.AddRange(Step(nodes, ref i));
 			}
+		}
 
-			return statements;
+		/// <summary>One statement, IF or BEGIN block at i (not a space); i moves past it.</summary>
+		private static List<Statement> Step(List<Node> nodes, ref int i)
+		{
+			Node first = nodes[i];
+			Node second = Next(nodes, i);
+			if (first.Is("BEGIN") && !(second != null && (second.Is("TRAN") || second.Is("TRANSACTION")))) { i++; return Block(nodes, ref i, true); }
+
+			int start = i;
+			i = End(nodes, i + 1, first.Is("IF") ? null : first);
+			if (!first.Is("IF")) { return TranslateStatement(nodes.GetRange(start, i - start)); }
+
+			Statement statement = new Statement();
+			statement.Sql = "SELECT CASE WHEN " + Render(nodes.GetRange(start + 1, i - start - 1), statement) + " THEN 1 ELSE 0 END";
+			if (i >= nodes.Count) { throw new TSqlException(102, "Incorrect syntax near 'IF': no statement follows the condition."); }
+			statement.Then = Step(nodes, ref i);
+			int next = Skip(nodes, i);
+			if (next < nodes.Count && nodes[next].Is("ELSE"))
+			{
+				i = Skip(nodes, next + 1);
+				statement.Else = Step(nodes, ref i);
+			}
+			return new List<Statement> { statement };
+		}
+
+		/// <summary>
+		/// Where the statement that begins with first (null: an IF condition) ends: at ';' or at a word that begins the
+		/// next statement, but not at the SELECT of INSERT … SELECT or CREATE VIEW … AS SELECT, the SET of UPDATE, the
+		/// ALTER or DROP inside ALTER TABLE, ON DELETE/UPDATE, or the ELSE and END of a CASE.
+		/// </summary>
+		private static int End(List<Node> nodes, int i, Node first)
+		{
+			int cases = 0;
+			Node previous = first;
+			for (; i < nodes.Count; i++)
+			{
+				Node node = nodes[i];
+				if (node.Kind == Kind.Symbol && node.Text == ";") { return i; }
+				if (node.Kind != Kind.Word) { if (node.Kind != Kind.Space) { previous = node; } continue; }
+				if (node.Is("CASE")) { cases++; }
+				else if (node.Is("END") && cases > 0) { cases--; }
+				else if (!(node.Is("ELSE") && cases > 0) && Starts.Any(node.Is) && Begins(node, first, previous)) { return i; }
+				previous = node;
+			}
+			return i;
+		}
+
+		private static bool Begins(Node word, Node first, Node previous)
+		{
+			if (first == null) { return true; }
+			bool after = previous != null && new[] { "UNION", "ALL", "EXCEPT", "INTERSECT", "ON", "FOR", "DELETE", "UPDATE" }.Any(previous.Is);
+			switch (word.Text.ToUpperInvariant())
+			{
+				case "SELECT": return !first.Is("INSERT") && !first.Is("CREATE") && !first.Is("ALTER") && !after;
+				case "SET": return !first.Is("UPDATE") && !after;
+				case "UPDATE": case "DELETE": return !after;
+				case "ALTER": case "DROP": return !first.Is("ALTER");
+				default: return true;
+			}
+		}
+
+		/// <summary>The index of the next node that is not a space or ';'.</summary>
+		private static int Skip(List<Node> nodes, int i)
+		{
+			while (i < nodes.Count && (nodes[i].Kind == Kind.Space || (nodes[i].Kind == Kind.Symbol && nodes[i].Text == ";"))) { i++; }
+			return i;
 		}
 
 		#region statements
-		private static Statement TranslateStatement(List<Node> nodes)
+		private static List<Statement> TranslateStatement(List<Node> nodes)
+		{
+			List<Node> words = nodes.Where(n => n.Kind != Kind.Space).ToList();
+			if (words[0].Is("DECLARE")) { return Declare(words); }
+			return new List<Statement> { TranslateOne(nodes, words) };
+		}
+
+		/// <summary>DECLARE @a type, @b type: one statement a variable.</summary>
+		private static List<Statement> Declare(List<Node> words)
+		{
+			List<Statement> statements = new List<Statement>();
+			foreach (List<Node> part in Split(words.Skip(1).ToList()))
+			{
+				if (part.Count < 2 || part[0].Kind != Kind.Variable) { throw new TSqlException(102, "Incorrect syntax near 'DECLARE': the stand-in takes DECLARE @name type."); }
+				Statement statement = new Statement { Declare = part[0].Text };
+				statement.Sql = "SELECT CAST(NULL AS " + Render(part.Skip(1).ToList(), statement) + ")";
+				statements.Add(statement);
+			}
+			return statements;
+		}
+
+		/// <summary>The nodes between the commas of a list (commas in parentheses are inside their nodes).</summary>
+		private static List<List<Node>> Split(List<Node> nodes)
+		{
+			List<List<Node>> parts = new List<List<Node>> { new List<Node>() };
+			foreach (Node node in nodes)
+			{
+				if (node.Kind == Kind.Symbol && node.Text == ",") { parts.Add(new List<Node>()); }
+				else { parts[parts.Count - 1].Add(node); }
+			}
+			return parts;
+		}
+
+		private static Statement TranslateOne(List<Node> nodes, List<Node> words)
 		{
 			Statement statement = new Statement();
-			List<Node> words = nodes.Where(n => n.Kind != Kind.Space).ToList();
 			Node first = words[0];
 
 			if (first.Is("SET") && words.Count >= 3 && words[1].Kind == Kind.Word)
@@ -107,13 +218,42 @@ namespace Welririx.Stubs.SqlServer
 				return AssigningSelect(words, statement);
 			}
 
-			if (first.Is("IF"))
+			if (first.Is("EXEC") || first.Is("EXECUTE"))
 			{
-				int at = words.FindIndex(1, n => n.Kind == Kind.Word && new[] { "ALTER", "DROP", "CREATE", "INSERT", "UPDATE", "DELETE" }.Contains(n.Text.ToUpperInvariant()));
-				if (at < 0) { throw new TSqlException(102, "Incorrect syntax near 'IF': the stand-in takes IF <condition> <statement>."); }
-				statement.Sql = string.Format("DO $tds$ BEGIN IF {0} THEN {1}; END IF; END $tds$",
-					Render(words.Skip(1).Take(at - 1).ToList(), statement), Render(words.Skip(at).ToList(), statement));
-				if (statement.Variables.Count > 0) { throw new TSqlException(137, "The stand-in takes no variables in IF statements."); }
+				Node procedure = words.Count > 1 ? words[1] : null;
+				if (procedure != null && procedure.Kind == Kind.Open && words.Count == 2)
+				{
+					statement.Exec = true;
+					statement.Sql = "SELECT " + Render(procedure.Items, statement);
+				}
+				else if (procedure != null && procedure.Is("sp_executesql") && words.Count == 3 && words[2].Kind == Kind.Variable)
+				{
+					statement.Exec = true;
+					statement.Sql = "SELECT " + Render(words.Skip(2).ToList(), statement);
+				}
+				else if (procedure != null && procedure.Is("sp_rename"))
+				{
+					statement.Sql = "SELECT dbo.sp_rename(" + Render(words.Skip(2).ToList(), statement) + ")";
+				}
+				else { throw new TSqlException(2812, "Could not find stored procedure '" + (procedure == null ? "" : procedure.Text) + "': the stand-in runs EXEC (…), sp_executesql @v and sp_rename."); }
+				return statement;
+			}
+
+			if (first.Is("DBCC"))
+			{
+				List<List<Node>> arguments = words.Count == 3 && words[1].Is("CHECKIDENT") && words[2].Kind == Kind.Open ? Split(words[2].Items) : null;
+				if (arguments == null || arguments.Count != 3 || !arguments[1].Any(n => n.Is("RESEED")))
+				{
+					throw new TSqlException(2526, "Incorrect DBCC statement: the stand-in takes DBCC CHECKIDENT (table, RESEED, value).");
+				}
+				statement.Sql = "SELECT dbo.checkident(" + Render(arguments[0], statement) + ", " + Render(arguments[2], statement) + ")";
+				return statement;
+			}
+
+			// DROP INDEX owner.table.index: PostgreSQL names an index within its schema
+			if (first.Is("DROP") && words.Count == 7 && words[1].Is("INDEX") && words[3].Text == "." && words[5].Text == ".")
+			{
+				statement.Sql = "DROP INDEX " + Render(new List<Node> { words[2], words[3], words[6] }, statement);
 				return statement;
 			}
 
@@ -223,6 +363,15 @@ namespace Welririx.Stubs.SqlServer
 					if (following != null && IsNoLock(following)) { return next; }
 					break;
 				case "ISNULL": if (call) { sql.Append("COALESCE"); return i; } break;
+				case "CONVERT":
+					List<List<Node>> arguments = call ? Split(following.Items) : null;
+					if (arguments == null || arguments.Count < 2) { break; }
+					// the style (120: yyyy-mm-dd hh:mi:ss) is the form PostgreSQL reads anyway
+					sql.Append("CAST(").Append(Render(arguments[1], statement)).Append(" AS ").Append(Render(arguments[0], statement)).Append(')');
+					return next;
+				case "INFORMATION_SCHEMA": if (following != null && following.Text == ".") { sql.Append("ss_information_schema"); return i; } break;
+				case "SYSNAME": sql.Append("varchar(128)"); return i;
+				case "CLUSTERED": case "NONCLUSTERED": return i;
 				case "COUNT":
 					if (call) { sql.Append("CAST(COUNT(").Append(Render(following.Items, statement)).Append(") AS int)"); return next; }
 					break;
