@@ -23,7 +23,7 @@ namespace Welririx.DataDistribution.Import
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("remarks", new Column("REMARKS", Column.Types.Varchar)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("defaultValue", new Column("DEFAULTVALUE", Column.Types.Varchar)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("length", new Column("LENGTH", Column.Types.Integer)));
-			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("isRequired", new Column("REQUIREDFLAG", Column.Types.Varchar)));
+			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("isRequired", new Column("REQUIREDFLAG", Column.Types.Boolean)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("displayDescription", new Column("DISPLAYDESC", Column.Types.Varchar)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("displayTitle", new Column("DISPLAYTITLE", Column.Types.Varchar)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("displayTitleLong", new Column("DISPLAYTITLELONG", Column.Types.Varchar)));
@@ -31,7 +31,7 @@ namespace Welririx.DataDistribution.Import
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("dataPrecision", new Column("DATAPRECISION", Column.Types.Integer)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("showSearchOrder", new Column("SHOWSEARCHORDER", Column.Types.Varchar)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("useSearchOrder", new Column("USESEARCHORDER", Column.Types.Varchar)));
-			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("isNullable", new Column("NULLABLEFLAG", Column.Types.Varchar)));
+			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("isNullable", new Column("NULLABLEFLAG", Column.Types.Boolean)));
 			// The XML type value is translated through the SqlDatabaseType enumeration before it
 			// is stored in SQLTYPE.
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("type", new Column("SQLTYPE", Column.Types.Varchar), new EnumerationMappingCollection("SqlDatabaseType")));

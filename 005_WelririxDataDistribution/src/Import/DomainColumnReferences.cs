@@ -16,9 +16,9 @@ namespace Welririx.DataDistribution.Import
 		protected override void OnInitialize()
 		{
             this.IdColumns.Add(new Column("COLUMNKEY"));
-            this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("isNullable", new Column("NULLABLEFLAG", Column.Types.Varchar)));
+            this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("isNullable", new Column("NULLABLEFLAG", Column.Types.Boolean)));
             // REQUIREDFLAG falls back to "N" with length 1 when the attribute is absent.
-            this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("isRequired", new Column("REQUIREDFLAG", Column.Types.Varchar, 1, "N", false)));
+            this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("isRequired", new Column("REQUIREDFLAG", Column.Types.Boolean, 1, "N", false)));
             this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("showSearchOrder", new Column("SHOWSEARCHORDER", Column.Types.Integer)));
             this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("useSearchOrder", new Column("USESEARCHORDER", Column.Types.Integer)));
 			// DOMAINKEY takes the COLUMNKEY of the domain column whose name matches this element's

@@ -18,7 +18,7 @@ namespace Welririx.DataDistribution.Import
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("name", new Column("COMMONID", Column.Types.Varchar)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("databaseName", new Column("NAME", Column.Types.Varchar)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("description", new Column("INDEXDESC", Column.Types.Varchar)));
-			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("isUnique", new Column("UNIQUEFLAG", Column.Types.Varchar)));
+			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("isUnique", new Column("UNIQUEFLAG", Column.Types.Boolean)));
 			this.AttributeToColumnMappings.Add(new AttributeToColumnMapping("TABLEKEY", new Column("TABLEKEY", Column.Types.Integer), new ColumnMap("TABLEKEY", Queries.MappingQueries.Tables)));
 			this.IdMappings.MappingQuery = Queries.MappingQueries.Indexes;
 

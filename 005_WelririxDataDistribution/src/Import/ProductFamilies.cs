@@ -31,7 +31,7 @@ namespace Welririx.DataDistribution.Import
             IdColumns.Add(new Column("PRODFAMILYKEY"));
 
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("name",                new Column("NAME",     Column.Types.Varchar)));
-            AttributeToColumnMappings.Add(new AttributeToColumnMapping("isAgencyEnhancable",  new Column("ENHTABLE",  Column.Types.Varchar)));
+            AttributeToColumnMappings.Add(new AttributeToColumnMapping("isAgencyEnhancable",  new Column("ENHTABLE",  Column.Types.Boolean)));
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("owner",               new Column("OWNER",     Column.Types.Varchar)));
             // SYSTEMLICENSENAME has no XML attribute; its value comes from GetOverrideColumnValue.
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("",                    new Column("SYSTEMLICENSENAME", Column.Types.Varchar)));

@@ -24,10 +24,10 @@ namespace Welririx.DataDistribution.Import
             // Here the table's name attribute goes into COMMONID and databaseName goes into NAME.
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("name",                new Column("COMMONID", Column.Types.Varchar)));
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("databaseName",        new Column("NAME", Column.Types.Varchar)));
-            AttributeToColumnMappings.Add(new AttributeToColumnMapping("hasNullRecord",       new Column("NULLRECFLAG", Column.Types.Varchar)));
+            AttributeToColumnMappings.Add(new AttributeToColumnMapping("hasNullRecord",       new Column("NULLRECFLAG", Column.Types.Boolean)));
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("description",         new Column("TABLEDESC", Column.Types.Varchar)));
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("remarks",             new Column("REMARKS", Column.Types.Varchar)));
-            AttributeToColumnMappings.Add(new AttributeToColumnMapping("isLicensed",          new Column("LICENSED", Column.Types.Varchar)));
+            AttributeToColumnMappings.Add(new AttributeToColumnMapping("isLicensed",          new Column("LICENSED", Column.Types.Boolean)));
             // Type and status are mapped through named enumerations, so their values must already
             // exist in those enumerations.
             AttributeToColumnMappings.Add(new AttributeToColumnMapping("type",                new Column("TABLETYPE", Column.Types.Varchar), new EnumerationMappingCollection("TableType")));

@@ -183,6 +183,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
                             break;
 
                         case Column.Types.Varchar:
+                        case Column.Types.Boolean:
                         case Column.Types.LongVarChar:
                         case Column.Types.LongVarCharSrch:
                             value = "'" + EscapeLineFeedCarriageReturn(value) + "'";

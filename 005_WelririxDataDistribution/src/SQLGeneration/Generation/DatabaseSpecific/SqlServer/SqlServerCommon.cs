@@ -172,6 +172,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Sq
                         case Column.Types.Short:
                             break;
                         case Column.Types.Varchar:
+                        case Column.Types.Boolean:
                             value = "'" + value + "'";
                             break;
                         case Column.Types.LongVarChar:
