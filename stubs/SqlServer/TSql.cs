@@ -197,6 +197,13 @@ namespace Welririx.Stubs.SqlServer
 			Statement statement = new Statement();
 			Node first = words[0];
 
+			// SET TRANSACTION ISOLATION LEVEL …: for the session, as in SQL Server (PostgreSQL reads READ UNCOMMITTED as READ COMMITTED)
+			if (first.Is("SET") && words.Count >= 3 && words[1].Is("TRANSACTION"))
+			{
+				statement.Sql = "SET SESSION CHARACTERISTICS AS " + Render(words.Skip(1).ToList(), statement);
+				return statement;
+			}
+
 			if (first.Is("SET") && words.Count >= 3 && words[1].Kind == Kind.Word)
 			{
 				statement.Option = words[1].Text.ToUpperInvariant();
@@ -233,7 +240,7 @@ namespace Welririx.Stubs.SqlServer
 				}
 				else if (procedure != null && procedure.Is("sp_rename"))
 				{
-					statement.Sql = "SELECT dbo.sp_rename(" + Render(words.Skip(2).ToList(), statement) + ")";
+					statement.Sql = "SELECT FROM dbo.sp_rename(" + Render(words.Skip(2).ToList(), statement) + ")";
 				}
 				else { throw new TSqlException(2812, "Could not find stored procedure '" + (procedure == null ? "" : procedure.Text) + "': the stand-in runs EXEC (…), sp_executesql @v and sp_rename."); }
 				return statement;
@@ -246,7 +253,7 @@ namespace Welririx.Stubs.SqlServer
 				{
 					throw new TSqlException(2526, "Incorrect DBCC statement: the stand-in takes DBCC CHECKIDENT (table, RESEED, value).");
 				}
-				statement.Sql = "SELECT dbo.checkident(" + Render(arguments[0], statement) + ", " + Render(arguments[2], statement) + ")";
+				statement.Sql = "SELECT FROM dbo.checkident(" + Render(arguments[0], statement) + ", " + Render(arguments[2], statement) + ")";
 				return statement;
 			}
 

@@ -80,6 +80,15 @@ DO $$ BEGIN
 EXCEPTION WHEN duplicate_function THEN NULL;
 END $$;
 
+-- A catalog name (citext) compared with text ignores case, as under SQL Server's default collation.
+CREATE OR REPLACE FUNCTION dbo.citext_equals_text(a citext, b text) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$ SELECT a = b::citext $$;
+CREATE OR REPLACE FUNCTION dbo.text_equals_citext(a text, b citext) RETURNS boolean LANGUAGE sql IMMUTABLE AS $$ SELECT a::citext = b $$;
+DO $$ BEGIN
+    CREATE OPERATOR dbo.= (LEFTARG = citext, RIGHTARG = text, FUNCTION = dbo.citext_equals_text);
+    CREATE OPERATOR dbo.= (LEFTARG = text, RIGHTARG = citext, FUNCTION = dbo.text_equals_citext);
+EXCEPTION WHEN duplicate_function THEN NULL;
+END $$;
+
 -- SERVERPROPERTY('productversion'): the version @@VERSION names.
 CREATE OR REPLACE FUNCTION dbo.serverproperty(property text) RETURNS text LANGUAGE plpgsql STABLE AS $$
 BEGIN
@@ -97,8 +106,8 @@ BEGIN
     END LOOP;
 END $$;
 
--- EXEC sp_rename 'owner.name', 'new', 'OBJECT' (a table or constraint) or 'owner.table.index', 'new', 'INDEX'.
-CREATE OR REPLACE FUNCTION dbo.sp_rename(name text, newname text, kind text) RETURNS void LANGUAGE plpgsql AS $$
+-- EXEC sp_rename 'owner.name', 'new'[, 'OBJECT'] (a table or constraint) or 'owner.table.index', 'new', 'INDEX'.
+CREATE OR REPLACE FUNCTION dbo.sp_rename(name text, newname text, kind text DEFAULT 'OBJECT') RETURNS void LANGUAGE plpgsql AS $$
 DECLARE part text[] := string_to_array(lower(replace(replace(name, '[', ''), ']', '')), '.'); t regclass;
 BEGIN
     IF lower(kind) = 'index' THEN

@@ -32,14 +32,13 @@ namespace Welririx.Tests.Deployment
         [Fact]
         public void InstallMethodFollowsTheMetadataTable()
         {
-            const string drop = "IF OBJECT_ID(N'METADATA.DBTABLE') IS NOT NULL DROP TABLE METADATA.DBTABLE";
+            // app/database's METADATA.DBTABLE is set aside and back
             Welririx.Deployment.DataProvider provider = new Welririx.Deployment.DataProvider(Welririx.Deployment.Database.Platforms.SqlServer, "standin", ConnectionString);
-            Open(drop).Dispose();
+            Open("EXEC sp_rename 'METADATA.DBTABLE', 'DBTABLE_ASIDE'").Dispose();
             Assert.Equal(InstallMethod.Install, Common.GetInstallMethod(provider));
 
-            Open("IF NOT EXISTS (SELECT 1 FROM sysusers WHERE name = 'METADATA') CREATE SCHEMA METADATA; CREATE TABLE METADATA.DBTABLE (ID int)").Dispose();
+            Open("EXEC sp_rename 'METADATA.DBTABLE_ASIDE', 'DBTABLE'").Dispose();
             Assert.Equal(InstallMethod.Upgrade, Common.GetInstallMethod(provider));
-            Open(drop).Dispose();
         }
 
         [Theory]
