@@ -1,0 +1,171 @@
+using System;
+using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
+using System.Xml;
+using Welririx.DataDistribution.Delta;
+using Welririx.DataDistribution.Export;
+using Welririx.DataDistribution.Import;
+using Welririx.Deployment;
+using Welririx.Deployment.Database;
+using Welririx.Deployment.Logging;
+using Xunit;
+
+namespace Welririx.Tests.DataDistribution
+{
+    /// <summary>
+    /// Part 005's database jobs (export, import, cleanup, script execution) against the SQL Server stand-in that
+    /// test.sh starts, on tables the tests make; app/database's METADATA and CORE tables are the product's.
+    /// </summary>
+    public class DatabaseJobsTests : IDisposable
+    {
+        public DatabaseJobsTests()
+        {
+            // the host's duty: the jobs log their processes and errors
+            Logger.Initialize(Path.Combine(Folder(), "log.xml"));
+            Logger.BeginModule("DataDistribution");
+            Logger.BeginProcess("Tests");
+        }
+
+        public void Dispose()
+        {
+            Logger.Close();
+        }
+
+        private static string ConnectionString
+        {
+            get
+            {
+                string port = Environment.GetEnvironmentVariable("WELRIRIX_SQLSERVER_PORT");
+                Assert.False(string.IsNullOrEmpty(port), "WELRIRIX_SQLSERVER_PORT is not set: run the tests through ./test.sh");
+                return "Data Source=127.0.0.1," + port + ";Initial Catalog=Welririx;User ID=sa;Password=standin";
+            }
+        }
+
+        private static DataProvider Provider
+        {
+            get { return new DataProvider(Platforms.SqlServer, "standin", ConnectionString); }
+        }
+
+        private static void Execute(string sql)
+        {
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            {
+                connection.Open();
+                new SqlCommand(sql, connection).ExecuteNonQuery();
+            }
+        }
+
+        private static string Folder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "welririx-005-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        [Fact]
+        public void TheLiveSchemaOfAProductFamilyIsExported()
+        {
+            Execute(@"IF OBJECT_ID('SHOP.ORDERS') IS NOT NULL DROP TABLE SHOP.ORDERS;
+IF OBJECT_ID('SHOP.CUSTOMER') IS NOT NULL DROP TABLE SHOP.CUSTOMER;
+IF NOT EXISTS (SELECT 1 FROM sysusers WHERE name = 'SHOP') CREATE SCHEMA SHOP;
+DELETE FROM METADATA.PRODUCTFAMILY WHERE NAME = 'SHOP';
+INSERT INTO METADATA.PRODUCTFAMILY (NAME, ENHTABLE, OWNER) VALUES ('SHOP', 'N', 'SHOP');
+CREATE TABLE SHOP.CUSTOMER (CUSTOMERKEY int IDENTITY(5, 2) NOT NULL CONSTRAINT PK_CUSTOMER PRIMARY KEY,
+    NAME nvarchar(50) NOT NULL DEFAULT 'none', AGE int NULL CONSTRAINT CK_CUSTOMER_AGE CHECK (AGE >= 0));
+CREATE TABLE SHOP.ORDERS (ORDERKEY int NOT NULL CONSTRAINT PK_ORDERS PRIMARY KEY, CODE nvarchar(10) NOT NULL CONSTRAINT UQ_ORDERS_CODE UNIQUE,
+    CUSTOMERKEY int NOT NULL CONSTRAINT FK_ORDERS_CUSTOMER REFERENCES SHOP.CUSTOMER (CUSTOMERKEY) ON DELETE CASCADE);
+CREATE INDEX IX_ORDERS_CUSTOMER ON SHOP.ORDERS (CUSTOMERKEY, CODE DESC)");
+            string file = Path.Combine(Folder(), "schema.xml");
+
+            new DatabaseDistribution(file, Provider).Export();
+
+            XmlDocument schema = new XmlDocument();
+            schema.Load(file);
+            Func<string, string> at = path => ((XmlAttribute)schema.SelectSingleNode("//owner[@name='SHOP']/" + path))?.Value.ToUpperInvariant();
+            Assert.Equal(new[] { "5", "2" }, new[] { at("table[@name='CUSTOMER']/identity[@column='CUSTOMERKEY']/@identitySeed"), at("table[@name='CUSTOMER']/identity/@identityIncrement") });
+            Assert.Equal(new[] { "VARCHAR", "50", "FALSE", "('NONE')" }, new[] { "type", "length", "isNullable", "defaultValue" }.Select(a => at("table[@name='CUSTOMER']/column[@name='NAME']/@" + a)));
+            Assert.Equal("SHOP.CUSTOMER.CUSTOMERKEY", at("table[@name='CUSTOMER']/primaryKeyConstraint/localColumnReference/@name"));
+            Assert.Contains("AGE >= 0", at("table[@name='CUSTOMER']/checkConstraint[@name='CK_CUSTOMER_AGE']/@statement"));
+            Assert.Equal(new[] { "C", "SHOP.ORDERS.CUSTOMERKEY", "SHOP.CUSTOMER.CUSTOMERKEY" }, new[] { at("table[@name='ORDERS']/foreignKeyConstraint/@deleteRule"),
+                at("table[@name='ORDERS']/foreignKeyConstraint/localColumnReference/@name"), at("table[@name='ORDERS']/foreignKeyConstraint/foreignColumnReference/@name") });
+            Assert.Equal("SHOP.ORDERS.CODE", at("table[@name='ORDERS']/uniqueConstraint/localColumnReference/@name"));
+            Assert.Equal(new[] { "SHOP.ORDERS.CUSTOMERKEY", "ASC", "SHOP.ORDERS.CODE", "DESC" }, new[] { "1", "2" }.SelectMany(o => new[] {
+                at("table[@name='ORDERS']/index[@name='IX_ORDERS_CUSTOMER']/localColumnReference[@order='" + o + "']/@name"),
+                at("table[@name='ORDERS']/index/localColumnReference[@order='" + o + "']/@direction") }));
+        }
+
+        private static void Write(string folder, string relativePath, string xml)
+        {
+            string path = Path.Combine(folder, relativePath.Replace('/', Path.DirectorySeparatorChar));
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, xml);
+        }
+
+        [Fact]
+        public void MetadataMergedBy015IsImportedAndExportedBack()
+        {
+            // a repository as 015 keeps it, with the enumerations the import maps tables and columns through
+            string folder = Folder(), repository = Path.Combine(folder, "repo");
+            const string attributes = "defaultValue='' isRequired='false' dataScale='0' dataPrecision='0' showSearchOrder='0' useSearchOrder='0' locale=''";
+            Write(repository, "SystemLicenses.slmd", "<systemLicenses><systemLicense name='Tour' description='Tours' effectiveDateTime='2010-03-05 14:07:00' expiredDateTime='' /></systemLicenses>");
+            Write(repository, "Enumerations/TableType.enmd", "<enumeration name='TableType' description='' displayName='Table type'><enumerationValue name='Table' description='' value='U' /></enumeration>");
+            Write(repository, "Enumerations/MetaDataTableStatus.enmd", "<enumeration name='MetaDataTableStatus' description='' displayName='Status'><enumerationValue name='Deploy' description='' value='1' /></enumeration>");
+            Write(repository, "Enumerations/SqlDatabaseType.enmd", "<enumeration name='SqlDatabaseType' description='' displayName='Type'>" +
+                "<enumerationValue name='Integer' description='' value='I' /><enumerationValue name='Varchar' description='' value='V' /></enumeration>");
+            Write(repository, "DomainColumns/Code.dcmd", "<domainColumn name='Code' databaseName='CODE' type='Varchar' isNullable='true' isReleased='true' length='10' " + attributes + " />");
+            Write(repository, "ProductFamilies/Tour/Tour.pfmd", "<productFamily name='Tour' owner='Welririx' isWelririx='true' isAgencyEnhancable='false'><requiredSystemLicense name='Tour' /></productFamily>");
+            Write(repository, "ProductFamilies/Tour/Trip.tblmd", "<table name='Trip' databaseName='TRIP' hasNullRecord='true' type='Table' isReleased='true' description='Trips'>" +
+                "<column name='Id' databaseName='ID' type='Integer' isNullable='false' isReleased='true' length='0' " + attributes + " />" +
+                "<column name='Title' databaseName='TITLE' type='Varchar' isNullable='true' isReleased='true' length='40' " + attributes + " />" +
+                "<domainColumnReference name='Code' isNullable='true' locale='' isReleased='true' isRequired='false' useSearchOrder='0' showSearchOrder='0' />" +
+                "<primaryKeyConstraint commonId='PK_Trip' databaseName='PK_TRIP' description='' identitySeed='1000' identityStep='1'>" +
+                "<localColumnReference name='Tour.Trip.Id' order='1' locale='' /></primaryKeyConstraint>" +
+                "<index name='IX_Trip_Title' commonId='IX_Trip_Title' databaseName='IX_TRIP_TITLE' description='' isUnique='false'><localColumnReference name='Tour.Trip.Title' order='1' locale='' /></index></table>");
+            Welririx.MetaData.Repository.MetaDataRepository.Merge(repository, folder);
+            string merged = Path.Combine(folder, "MetaData.xml"), original = Path.Combine(folder, "original.xml"), delta = Path.Combine(folder, "delta.xml");
+            string exported = Path.Combine(folder, "exported.xml");
+
+            // as the deployment does: the database's metadata, the delta to the merged file, its import
+            new WelririxMetaDataDistribution(original, Provider) { Destination = WelririxMetaDataDistribution.Destinations.Original }.Export();
+            DeltaGenerator.DiffDocuments(merged, original, delta, DeltaGenerator.DeltaTypes.MetaData);
+            File.Copy(original, "/tmp/d12/original.xml", true); File.Copy(delta, "/tmp/d12/delta.xml", true);
+            new WelririxMetadata(Provider, delta, original).Import();
+            new WelririxMetaDataDistribution(exported, Provider) { Destination = WelririxMetaDataDistribution.Destinations.Original }.Export();
+
+            XmlDocument expected = new XmlDocument(), actual = new XmlDocument();
+            expected.Load(merged);
+            actual.Load(exported);
+            Func<XmlDocument, string, string[]> values = (document, xpath) => document.SelectNodes(xpath).Cast<XmlNode>().Select(n => n.Value).OrderBy(v => v).ToArray();
+            foreach (string xpath in new[] { "//productFamily[@name='Tour']//@name", "//table/@hasNullRecord", "//table/@isLicensed", "//column/@length", "//column/@isNullable",
+                "//primaryKeyConstraint/@identitySeed", "//index/@isUnique", "//enumeration/@name", "//enumerationValue/@value", "//systemLicense/@effectiveDateTime" })
+            {
+                Assert.Equal(values(expected, xpath), values(actual, xpath));
+            }
+        }
+
+        [Fact]
+        public void AccessControlIsImportedAndExportedBack()
+        {
+            // the root group (999) with a group of two items, as the export writes them
+            string folder = Folder(), updated = Path.Combine(folder, "AccessControl.xml"), original = Path.Combine(folder, "original.xml");
+            string delta = Path.Combine(folder, "delta.xml"), exported = Path.Combine(folder, "exported.xml");
+            File.WriteAllText(updated, "<welririxDataDistribution><welririxMetadata>" +
+                "<accessGroup id='999' name='Root' isDisplayed='True' isVirtual='False' loVersion='' hiVersion='' sourceId='1'>" +
+                "<accessGroup id='500' name='Trips' isDisplayed='True' isVirtual='True' loVersion='8.0' hiVersion='' sourceId='1'><requiredSystemLicense name='Tour' />" +
+                "<accessItem id='600' name='Book' groupPermission='True' hiVersion='' loVersion='8.0' sourceId='1' />" +
+                "<accessItem id='601' name='Cancel' groupPermission='False' hiVersion='' loVersion='8.0' sourceId='1' /></accessGroup></accessGroup>" +
+                "</welririxMetadata></welririxDataDistribution>");
+
+            new AccessControlDistribution(original, Provider).Export();
+            DeltaGenerator.DiffDocuments(updated, original, delta, DeltaGenerator.DeltaTypes.AccessControl);
+            new Welririx.DataDistribution.Import.AccessControl.AccessControlProcessor(Provider, delta).Process();
+            new AccessControlDistribution(exported, Provider).Export();
+
+            XmlDocument expected = new XmlDocument(), actual = new XmlDocument();
+            expected.Load(updated);
+            actual.Load(exported);
+            Assert.Equal(expected.SelectSingleNode("//accessGroup").OuterXml, actual.SelectSingleNode("//accessGroup").OuterXml);
+        }
+    }
+}
