@@ -448,7 +448,8 @@ namespace Welririx.Stubs.SqlServer
 				int flags = (schema == null || schema[i].AllowDBNull != false ? 0x01 : 0) | (based && !identity ? 0x08 : 0) | (identity ? 0x10 : 0);
 				w.Int(0); w.UShort(flags);
 				types[i].WriteInfo(w);
-				w.BVarChar(reader.GetName(i));
+				// names fold to lower case on the way in (TSql.cs); the product names its objects in upper case
+				w.BVarChar(reader.GetName(i).ToUpperInvariant());
 			}
 
 			if (schema != null) { WriteKeyInfo(schema, w); }

@@ -35,6 +35,7 @@ BEGIN
         WHEN 'isusertable' THEN RETURN (kind IN ('r', 'p') AND NOT system)::int;
         WHEN 'isview' THEN RETURN (kind = 'v')::int;
         WHEN 'ismsshipped', 'issystemtable' THEN RETURN system::int;
+        WHEN 'tablehasidentity' THEN RETURN EXISTS (SELECT 1 FROM pg_attribute WHERE attrelid = id::oid AND attidentity <> '')::int;
         ELSE RAISE EXCEPTION 'OBJECTPROPERTY %: the stand-in does not know this property', property;
     END CASE;
 END $$;

@@ -129,7 +129,6 @@ CREATE INDEX IX_ORDERS_CUSTOMER ON SHOP.ORDERS (CUSTOMERKEY, CODE DESC)");
             // as the deployment does: the database's metadata, the delta to the merged file, its import
             new WelririxMetaDataDistribution(original, Provider) { Destination = WelririxMetaDataDistribution.Destinations.Original }.Export();
             DeltaGenerator.DiffDocuments(merged, original, delta, DeltaGenerator.DeltaTypes.MetaData);
-            File.Copy(original, "/tmp/d12/original.xml", true); File.Copy(delta, "/tmp/d12/delta.xml", true);
             new WelririxMetadata(Provider, delta, original).Import();
             new WelririxMetaDataDistribution(exported, Provider) { Destination = WelririxMetaDataDistribution.Destinations.Original }.Export();
 
@@ -166,6 +165,35 @@ CREATE INDEX IX_ORDERS_CUSTOMER ON SHOP.ORDERS (CUSTOMERKEY, CODE DESC)");
             expected.Load(updated);
             actual.Load(exported);
             Assert.Equal(expected.SelectSingleNode("//accessGroup").OuterXml, actual.SelectSingleNode("//accessGroup").OuterXml);
+        }
+
+        [Fact]
+        public void DefaultDataIsImportedAndExportedBack()
+        {
+            // a product family's table and its default rows, as 015 merges them (no install method: applied on install and upgrade)
+            Execute(@"IF NOT EXISTS (SELECT 1 FROM sysusers WHERE name = 'Tour') CREATE SCHEMA Tour;
+IF OBJECT_ID('Tour.GUIDE') IS NOT NULL DROP TABLE Tour.GUIDE;
+CREATE TABLE Tour.GUIDE (GUIDEKEY int IDENTITY(1, 1) NOT NULL PRIMARY KEY, NAME nvarchar(30) NULL, ADDBY nvarchar(30) NULL, ADDDTTM datetime NULL, MODBY nvarchar(30) NULL, MODDTTM datetime NULL);
+SET IDENTITY_INSERT Tour.GUIDE ON;
+INSERT INTO Tour.GUIDE (GUIDEKEY, NAME) VALUES (1, NULL);
+INSERT INTO Tour.GUIDE (GUIDEKEY, NAME) VALUES (2, 'Anne');
+SET IDENTITY_INSERT Tour.GUIDE OFF");
+            string folder = Folder(), updated = Path.Combine(folder, "DefaultImportData.xml"), original = Path.Combine(folder, "original.xml");
+            string delta = Path.Combine(folder, "delta.xml"), exported = Path.Combine(folder, "exported.xml");
+            File.WriteAllText(updated, "<defaults><defaultData name='Tour.GUIDE' productFamily='Tour' table='GUIDE' criteria='' alternateColumnsUsed='false'>" +
+                "<schema><column name='GUIDEKEY' type='Integer' isPrimaryKeyColumn='true' isIdentity='true' /><column name='NAME' type='Varchar' isPrimaryKeyColumn='false' isIdentity='false' /></schema>" +
+                "<data><record name='2' GUIDEKEY='2' NAME='Ann' /><record name='7' GUIDEKEY='7' NAME='Bob' /></data></defaultData></defaults>");
+
+            new Welririx.DataDistribution.Export.DefaultData.DefaultDataProcessor(Provider, original).Export(updated);
+            DeltaGenerator.DiffDocuments(updated, original, delta, DeltaGenerator.DeltaTypes.DefaultImportData);
+            new Welririx.DataDistribution.Import.DefaultData.DefaultDataProcessor(Provider).Import(delta, updated);
+            new Welririx.DataDistribution.Export.DefaultData.DefaultDataProcessor(Provider, exported).Export(updated);
+
+            // row 2 changed, 7 added, the null record (1) left out
+            XmlDocument expected = new XmlDocument(), actual = new XmlDocument();
+            expected.Load(updated);
+            actual.Load(exported);
+            Assert.Equal(expected.SelectSingleNode("//data").OuterXml, actual.SelectSingleNode("//data").OuterXml);
         }
     }
 }
