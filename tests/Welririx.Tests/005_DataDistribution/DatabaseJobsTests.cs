@@ -3,9 +3,14 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Xml;
+using Welririx.DataDistribution;
 using Welririx.DataDistribution.Delta;
 using Welririx.DataDistribution.Export;
 using Welririx.DataDistribution.Import;
+using Welririx.DataDistribution.SQLExecution;
+using Welririx.DataDistribution.SQLGeneration;
+using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
+using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTableComamnds;
 using Welririx.Deployment;
 using Welririx.Deployment.Database;
 using Welririx.Deployment.Logging;
@@ -19,10 +24,12 @@ namespace Welririx.Tests.DataDistribution
     /// </summary>
     public class DatabaseJobsTests : IDisposable
     {
+        private readonly string _log = Path.Combine(Folder(), "log.hlog");
+
         public DatabaseJobsTests()
         {
             // the host's duty: the jobs log their processes and errors
-            Logger.Initialize(Path.Combine(Folder(), "log.xml"));
+            Logger.Initialize(_log);
             Logger.BeginModule("DataDistribution");
             Logger.BeginProcess("Tests");
         }
@@ -194,6 +201,92 @@ SET IDENTITY_INSERT Tour.GUIDE OFF");
             expected.Load(updated);
             actual.Load(exported);
             Assert.Equal(expected.SelectSingleNode("//data").OuterXml, actual.SelectSingleNode("//data").OuterXml);
+        }
+
+        private static int Count(string sql)
+        {
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            {
+                connection.Open();
+                return (int)new SqlCommand(sql, connection).ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void CleanupRemovesWhatHasLostItsParentOrChildren()
+        {
+            // an agency family not marked as such, an enumeration without values and its check, a constraint
+            // without columns, and an access group under a missing parent with a child group
+            Execute(@"DELETE FROM METADATA.PRODUCTFAMILY WHERE PRODFAMILYKEY = 1000500;
+DELETE FROM METADATA.DBENUMCOLL WHERE ENUMCOLLKEY = 900;
+DELETE FROM METADATA.DBCHECKCONSTRAINT WHERE CHECKCONSTRAINTKEY = 900;
+DELETE FROM METADATA.DBCONSTRAINT WHERE CONSTRAINTKEY = 900;
+DELETE FROM CORE_ACCESSCONTROL.ACCESSGROUPS WHERE GROUPKEY IN (700, 701);
+SET IDENTITY_INSERT METADATA.PRODUCTFAMILY ON;
+INSERT INTO METADATA.PRODUCTFAMILY (PRODFAMILYKEY, NAME, ENHTABLE) VALUES (1000500, 'Agency', 'N');
+SET IDENTITY_INSERT METADATA.PRODUCTFAMILY OFF;
+SET IDENTITY_INSERT METADATA.DBENUMCOLL ON;
+INSERT INTO METADATA.DBENUMCOLL (ENUMCOLLKEY, COMMONID) VALUES (900, 'Empty');
+SET IDENTITY_INSERT METADATA.DBENUMCOLL OFF;
+SET IDENTITY_INSERT METADATA.DBCHECKCONSTRAINT ON;
+INSERT INTO METADATA.DBCHECKCONSTRAINT (CHECKCONSTRAINTKEY, ENUMCOLLKEY, NAME) VALUES (900, 900, 'CK_EMPTY');
+SET IDENTITY_INSERT METADATA.DBCHECKCONSTRAINT OFF;
+SET IDENTITY_INSERT METADATA.DBCONSTRAINT ON;
+INSERT INTO METADATA.DBCONSTRAINT (CONSTRAINTKEY, TYPE, NAME) VALUES (900, 'U', 'UQ_NONE');
+SET IDENTITY_INSERT METADATA.DBCONSTRAINT OFF;
+SET IDENTITY_INSERT CORE_ACCESSCONTROL.ACCESSGROUPS ON;
+INSERT INTO CORE_ACCESSCONTROL.ACCESSGROUPS (GROUPKEY, PARENTKEY, GROUPNAME) VALUES (700, 650, 'Lost');
+INSERT INTO CORE_ACCESSCONTROL.ACCESSGROUPS (GROUPKEY, PARENTKEY, GROUPNAME) VALUES (701, 700, 'Below');
+SET IDENTITY_INSERT CORE_ACCESSCONTROL.ACCESSGROUPS OFF");
+
+            new Welririx.DataDistribution.CleanUp.Database(Provider).Clean();
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM METADATA.PRODUCTFAMILY WHERE PRODFAMILYKEY = 1000500 AND ENHTABLE = 'Y'"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM METADATA.DBENUMCOLL WHERE ENUMCOLLKEY = 900") + Count("SELECT COUNT(*) FROM METADATA.DBCHECKCONSTRAINT WHERE CHECKCONSTRAINTKEY = 900"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM METADATA.DBCONSTRAINT WHERE CONSTRAINTKEY = 900"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM CORE_ACCESSCONTROL.ACCESSGROUPS WHERE GROUPKEY IN (700, 701)"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM METADATA.DBENUMCOLL WHERE ENUMCOLLKEY = 1"));
+        }
+
+        [Fact]
+        public void ScriptStatementsRunByOrderAndAFailingOneIsLoggedAndPassed()
+        {
+            Execute("IF OBJECT_ID('Tour.STOP') IS NOT NULL DROP TABLE Tour.STOP");
+            Column key = new Column("STOPKEY", Column.Types.Integer) { IsNullable = false }, name = new Column("NAME", Column.Types.Varchar, 30, "", true);
+            Func<string, SQLInsert> insert = value =>
+            {
+                SQLInsert row = new SQLInsert("Tour", "STOP", new Column("STOPKEY", Column.Types.Integer));
+                row.LocalColumns.Add(new Column("NAME", Column.Types.Varchar) { Value = value });
+                return row;
+            };
+            SQLCreateTable table = new SQLCreateTable("STOP", "Tour", new SQLIdentity(1, 1, key));
+            table.LocalColumns.Add(key);
+            table.LocalColumns.Add(name);
+            table.LocalColumns.Add(new Column("ADDBY", Column.Types.Varchar, 30, "", true));
+            table.LocalColumns.Add(new Column("ADDDTTM", Column.Types.Timestamp, 0, "", true));
+            SQLCreateIndex index = new SQLCreateIndex("IX_STOP_NAME", "Tour", "STOP");
+            index.LocalColumns.Add(new Column("NAME"));
+            AddPrimaryKey primaryKey = new AddPrimaryKey { Name = "PK_STOP" };
+            primaryKey.LocalColumns.Add(new Column("STOPKEY"));
+            // by order: the table, its keys and index, a row, a row the check refuses, the index renamed, a last row
+            ISQLObject[] statements = { table, new SQLAlterTable("Tour", "STOP", primaryKey), new SQLAlterTable("Tour", "STOP", new AddCheckConstraint("CK_STOP_NAME", "NAME <> 'Closed'")),
+                index, insert("Harbour"), insert("Closed"), new SQLRenameIndex("Tour", "STOP", "IX_STOP_NAME", "IX_STOP_TITLE"), insert("Pier") };
+            IScriptGenerator generator = new ScriptGenerator().Initialize(Platforms.SqlServer);
+            string script = Path.Combine(Folder(), "script.xml");
+            File.WriteAllText(script, "<scripts>" + string.Concat(Enumerable.Range(0, statements.Length).Reverse().Select(i =>
+                string.Format("<statement type='Add' source='test' target='test' order='{0}' description=''>{1}</statement>", (i + 1) * 5, System.Security.SecurityElement.Escape(generator.GetStatements(statements[i])[0])))) + "</scripts>");
+
+            new SqlScriptExectution(Provider).Execute(script);
+
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            {
+                connection.Open();
+                SqlDataReader rows = new SqlCommand("SELECT NAME FROM Tour.STOP ORDER BY STOPKEY", connection).ExecuteReader();
+                Assert.Equal(new[] { "Harbour", "Pier" }, Enumerable.Range(0, 3).Where(_ => rows.Read()).Select(_ => rows.GetString(0)).ToArray());
+            }
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM sys.indexes i JOIN sys.tables t ON t.object_id = i.object_id WHERE t.name = 'STOP' AND i.name = 'IX_STOP_TITLE'"));
+            Logger.Close();
+            Assert.Contains("CHECK CONSTRAINT \"CK_STOP_NAME\"", File.ReadAllText(_log).ToUpperInvariant());
         }
     }
 }
