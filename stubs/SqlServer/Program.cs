@@ -15,6 +15,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Npgsql;
+using NpgsqlTypes;
 
 namespace Welririx.Stubs.SqlServer
 {
@@ -355,7 +356,9 @@ namespace Welririx.Stubs.SqlServer
 			foreach (string name in statement.Variables)
 			{
 				Variable v = Find(variables, name);
-				command.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = v.Type.PgType, Value = v.Value });
+				// an IF condition or EXEC text gives an untyped string nothing to take its type from
+				NpgsqlDbType type = v.Type.PgType == NpgsqlDbType.Unknown && (statement.Then != null || statement.Exec) ? NpgsqlDbType.Text : v.Type.PgType;
+				command.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = type, Value = v.Value });
 			}
 			return command;
 		}
