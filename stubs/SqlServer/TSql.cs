@@ -117,12 +117,13 @@ namespace Welririx.Stubs.SqlServer
 
 		/// <summary>
 		/// Where the statement that begins with first (null: an IF condition) ends: at ';' or at a word that begins the
-		/// next statement, but not at the SELECT of INSERT … SELECT or CREATE VIEW … AS SELECT, the SET of UPDATE, the
+		/// next statement, but not at the SELECT of INSERT … SELECT, WITH … SELECT or … AS SELECT, the SET of UPDATE, the
 		/// ALTER or DROP inside ALTER TABLE, ON DELETE/UPDATE, or the ELSE and END of a CASE.
 		/// </summary>
 		private static int End(List<Node> nodes, int i, Node first)
 		{
 			int cases = 0;
+			bool values = false;
 			Node previous = first;
 			for (; i < nodes.Count; i++)
 			{
@@ -131,19 +132,20 @@ namespace Welririx.Stubs.SqlServer
 				if (node.Kind != Kind.Word) { if (node.Kind != Kind.Space) { previous = node; } continue; }
 				if (node.Is("CASE")) { cases++; }
 				else if (node.Is("END") && cases > 0) { cases--; }
-				else if (!(node.Is("ELSE") && cases > 0) && Starts.Any(node.Is) && Begins(node, first, previous)) { return i; }
+				else if (!(node.Is("ELSE") && cases > 0) && Starts.Any(node.Is) && Begins(node, first, previous, values)) { return i; }
+				values |= node.Is("VALUES");
 				previous = node;
 			}
 			return i;
 		}
 
-		private static bool Begins(Node word, Node first, Node previous)
+		private static bool Begins(Node word, Node first, Node previous, bool values)
 		{
 			if (first == null) { return true; }
-			bool after = previous != null && new[] { "UNION", "ALL", "EXCEPT", "INTERSECT", "ON", "FOR", "DELETE", "UPDATE" }.Any(previous.Is);
+			bool after = previous != null && new[] { "UNION", "ALL", "EXCEPT", "INTERSECT", "AS", "ON", "FOR", "DELETE", "UPDATE" }.Any(previous.Is);
 			switch (word.Text.ToUpperInvariant())
 			{
-				case "SELECT": return !first.Is("INSERT") && !first.Is("CREATE") && !first.Is("ALTER") && !after;
+				case "SELECT": return !(first.Is("INSERT") && !values) && !first.Is("WITH") && !after;
 				case "SET": return !first.Is("UPDATE") && !after;
 				case "UPDATE": case "DELETE": return !after;
 				case "ALTER": case "DROP": return !first.Is("ALTER");
