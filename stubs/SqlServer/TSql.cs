@@ -44,7 +44,7 @@ namespace Welririx.Stubs.SqlServer
 	/// and (NOLOCK), ISNULL, COUNT (int, as in SQL Server), GETDATE, SCOPE_IDENTITY, NVARCHAR/NTEXT/DATETIME/BIT,
 	/// IDENTITY(s, i), CONVERT, + on strings (setup.sql), INFORMATION_SCHEMA views, IF … [ELSE …], BEGIN … END,
 	/// DECLARE, SET @v = …, SELECT @v = …, EXEC (…), EXEC sp_executesql @v, EXEC sp_rename, DBCC CHECKIDENT,
-	/// DROP INDEX owner.table.index, and the SET options the client sends. Statements end at ';' or where the next begins.
+	/// DROP INDEX owner.table.index, ALTER TABLE's ALTER COLUMN and named defaults, and the SET options the client sends. Statements end at ';' or where the next begins.
 	/// Constructs known not to run on PostgreSQL are refused here; the rest is left to PostgreSQL's own errors.
 	/// </summary>
 	internal static class TSql
@@ -118,7 +118,7 @@ namespace Welririx.Stubs.SqlServer
 		/// <summary>
 		/// Where the statement that begins with first (null: an IF condition) ends: at ';' or at a word that begins the
 		/// next statement, but not at the SELECT of INSERT … SELECT, WITH … SELECT or … AS SELECT, the SET of UPDATE, the
-		/// ALTER or DROP inside ALTER TABLE, ON DELETE/UPDATE, or the ELSE and END of a CASE.
+		/// ALTER COLUMN or DROP CONSTRAINT inside ALTER TABLE, ON DELETE/UPDATE, or the ELSE and END of a CASE.
 		/// </summary>
 		private static int End(List<Node> nodes, int i, Node first)
 		{
@@ -132,14 +132,14 @@ namespace Welririx.Stubs.SqlServer
 				if (node.Kind != Kind.Word) { if (node.Kind != Kind.Space) { previous = node; } continue; }
 				if (node.Is("CASE")) { cases++; }
 				else if (node.Is("END") && cases > 0) { cases--; }
-				else if (!(node.Is("ELSE") && cases > 0) && Starts.Any(node.Is) && Begins(node, first, previous, values)) { return i; }
+				else if (!(node.Is("ELSE") && cases > 0) && Starts.Any(node.Is) && Begins(node, first, previous, values, Next(nodes, i))) { return i; }
 				values |= node.Is("VALUES");
 				previous = node;
 			}
 			return i;
 		}
 
-		private static bool Begins(Node word, Node first, Node previous, bool values)
+		private static bool Begins(Node word, Node first, Node previous, bool values, Node next)
 		{
 			if (first == null) { return true; }
 			bool after = previous != null && new[] { "UNION", "ALL", "EXCEPT", "INTERSECT", "AS", "ON", "FOR", "DELETE", "UPDATE" }.Any(previous.Is);
@@ -148,7 +148,7 @@ namespace Welririx.Stubs.SqlServer
 				case "SELECT": return !(first.Is("INSERT") && !values) && !first.Is("WITH") && !after;
 				case "SET": return !first.Is("UPDATE") && !after;
 				case "UPDATE": case "DELETE": return !after;
-				case "ALTER": case "DROP": return !first.Is("ALTER");
+				case "ALTER": case "DROP": return !first.Is("ALTER") || (next != null && (next.Is("TABLE") || next.Is("INDEX")));
 				default: return true;
 			}
 		}
@@ -180,6 +180,39 @@ namespace Welririx.Stubs.SqlServer
 				statements.Add(statement);
 			}
 			return statements;
+		}
+
+		/// <summary>
+		/// ALTER TABLE t ALTER COLUMN c type [NOT] NULL; ADD CONSTRAINT name DEFAULT value FOR c (a default has no name
+		/// in PostgreSQL: sys.default_constraints calls it DF_table_column); DROP CONSTRAINT name (setup.sql's
+		/// drop_constraint, which also drops such a default). False for the forms PostgreSQL runs as they are.
+		/// </summary>
+		private static bool AlterTable(List<Node> words, Statement statement)
+		{
+			int at = words[3].Text == "." ? 5 : 3;
+			string table = Render(words.GetRange(2, at - 2), statement);
+			List<Node> rest = words.Skip(at).ToList();
+			if (rest.Count > 3 && rest[0].Is("ALTER") && rest[1].Is("COLUMN"))
+			{
+				string column = Render(rest.GetRange(2, 1), statement);
+				bool notNull = rest.Count > 5 && rest[rest.Count - 2].Is("NOT") && rest[rest.Count - 1].Is("NULL");
+				int type = rest.Count - (notNull ? 2 : rest[rest.Count - 1].Is("NULL") ? 1 : 0) - 3;
+				statement.Sql = string.Format("ALTER TABLE {0} ALTER COLUMN {1} TYPE {2}", table, column, Render(rest.GetRange(3, type), statement));
+				if (type + 3 < rest.Count) { statement.Sql += string.Format(", ALTER COLUMN {0} {1} NOT NULL", column, notNull ? "SET" : "DROP"); }
+				return true;
+			}
+			int @for = rest.FindIndex(n => n.Is("FOR"));
+			if (rest.Count > 5 && rest[0].Is("ADD") && rest[1].Is("CONSTRAINT") && rest[3].Is("DEFAULT") && @for == rest.Count - 2)
+			{
+				statement.Sql = string.Format("ALTER TABLE {0} ALTER COLUMN {1} SET DEFAULT {2}", table, Render(rest.GetRange(@for + 1, 1), statement), Render(rest.GetRange(4, @for - 4), statement));
+				return true;
+			}
+			if (rest.Count == 3 && rest[0].Is("DROP") && rest[1].Is("CONSTRAINT"))
+			{
+				statement.Sql = string.Format("SELECT FROM dbo.drop_constraint('{0}', '{1}')", table.Replace("'", "''"), rest[2].Text.ToLowerInvariant().Replace("'", "''"));
+				return true;
+			}
+			return false;
 		}
 
 		/// <summary>The nodes between the commas of a list (commas in parentheses are inside their nodes).</summary>
@@ -258,6 +291,8 @@ namespace Welririx.Stubs.SqlServer
 				statement.Sql = "SELECT FROM dbo.checkident(" + Render(arguments[0], statement) + ", " + Render(arguments[2], statement) + ")";
 				return statement;
 			}
+
+			if (first.Is("ALTER") && words.Count > 5 && words[1].Is("TABLE") && AlterTable(words, statement)) { return statement; }
 
 			// DROP INDEX owner.table.index: PostgreSQL names an index within its schema
 			if (first.Is("DROP") && words.Count == 7 && words[1].Is("INDEX") && words[3].Text == "." && words[5].Text == ".")

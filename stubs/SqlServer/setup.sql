@@ -219,3 +219,17 @@ CREATE VIEW ss_information_schema.table_constraints AS
 SELECT k.conname::citext AS constraint_name, n.nspname::citext AS table_schema, c.relname::citext AS table_name,
        (CASE k.contype WHEN 'p' THEN 'PRIMARY KEY' WHEN 'f' THEN 'FOREIGN KEY' WHEN 'u' THEN 'UNIQUE' ELSE 'CHECK' END)::citext AS constraint_type
 FROM pg_constraint k JOIN pg_class c ON c.oid = k.conrelid JOIN pg_namespace n ON n.oid = c.relnamespace WHERE k.contype IN ('p', 'f', 'u', 'c');
+
+-- ALTER TABLE t DROP CONSTRAINT name: a constraint, or a default by the name sys.default_constraints gives it.
+CREATE OR REPLACE FUNCTION dbo.drop_constraint(t text, name text) RETURNS void LANGUAGE plpgsql AS $$
+DECLARE c name;
+BEGIN
+    IF EXISTS (SELECT 1 FROM pg_constraint WHERE conrelid = t::regclass AND conname = name) THEN
+        EXECUTE format('ALTER TABLE %s DROP CONSTRAINT %I', t, name);
+        RETURN;
+    END IF;
+    SELECT a.attname INTO c FROM pg_attrdef d JOIN pg_attribute a ON a.attrelid = d.adrelid AND a.attnum = d.adnum JOIN pg_class r ON r.oid = d.adrelid
+    WHERE d.adrelid = t::regclass AND lower('DF_' || r.relname || '_' || a.attname) = name;
+    IF c IS NULL THEN RAISE EXCEPTION '% is not a constraint.', name; END IF;
+    EXECUTE format('ALTER TABLE %s ALTER COLUMN %I DROP DEFAULT', t, c);
+END $$;

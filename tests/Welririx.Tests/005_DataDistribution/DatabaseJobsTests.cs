@@ -270,9 +270,11 @@ SET IDENTITY_INSERT CORE_ACCESSCONTROL.ACCESSGROUPS OFF");
             index.LocalColumns.Add(new Column("NAME"));
             AddPrimaryKey primaryKey = new AddPrimaryKey { Name = "PK_STOP" };
             primaryKey.LocalColumns.Add(new Column("STOPKEY"));
-            // by order: the table, its keys and index, a row, a row the check refuses, the index renamed, a last row
+            AlterColumn wider = new AlterColumn(new Column("NAME", Column.Types.Varchar, 60, "Quay", true), Welririx.DataDistribution.Database.AlterColumnChangeMethods.DataTypeOrSize);
+            // by order: the table, its keys and index, a row, a row the check refuses, the index renamed, the column widened
+            // with a default, a last row
             ISQLObject[] statements = { table, new SQLAlterTable("Tour", "STOP", primaryKey), new SQLAlterTable("Tour", "STOP", new AddCheckConstraint("CK_STOP_NAME", "NAME <> 'Closed'")),
-                index, insert("Harbour"), insert("Closed"), new SQLRenameIndex("Tour", "STOP", "IX_STOP_NAME", "IX_STOP_TITLE"), insert("Pier") };
+                index, insert("Harbour"), insert("Closed"), new SQLRenameIndex("Tour", "STOP", "IX_STOP_NAME", "IX_STOP_TITLE"), new SQLAlterTable("Tour", "STOP", wider), insert("Pier") };
             IScriptGenerator generator = new ScriptGenerator().Initialize(Platforms.SqlServer);
             string script = Path.Combine(Folder(), "script.xml");
             File.WriteAllText(script, "<scripts>" + string.Concat(Enumerable.Range(0, statements.Length).Reverse().Select(i =>
@@ -287,6 +289,8 @@ SET IDENTITY_INSERT CORE_ACCESSCONTROL.ACCESSGROUPS OFF");
                 Assert.Equal(new[] { "Harbour", "Pier" }, Enumerable.Range(0, 3).Where(_ => rows.Read()).Select(_ => rows.GetString(0)).ToArray());
             }
             Assert.Equal(1, Count("SELECT COUNT(*) FROM sys.indexes i JOIN sys.tables t ON t.object_id = i.object_id WHERE t.name = 'STOP' AND i.name = 'IX_STOP_TITLE'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM sys.columns c JOIN sys.default_constraints d ON d.parent_object_id = c.object_id AND d.parent_column_id = c.column_id " +
+                "WHERE c.object_id = OBJECT_ID('Tour.STOP') AND c.name = 'NAME' AND c.max_length = 120 AND d.definition = '(''Quay'')'"));
             Logger.Close();
             Assert.Contains("CHECK CONSTRAINT \"CK_STOP_NAME\"", File.ReadAllText(_log).ToUpperInvariant());
         }
