@@ -420,7 +420,13 @@ namespace Welririx.Stubs.SqlServer
 		{
 			while (reader.Read())
 			{
-				for (int i = 0; i < names.Count; i++) { Find(variables, names[i]).Value = reader.GetValue(i); }
+				for (int i = 0; i < names.Count; i++)
+				{
+					// a bit variable takes a number as SQL Server converts it (SELECT @exists = COUNT(*) …)
+					Variable v = Find(variables, names[i]);
+					object value = reader.GetValue(i);
+					v.Value = v.Type.PgType == NpgsqlDbType.Boolean && !(value is bool) && !(value is DBNull) ? (object)Convert.ToBoolean(value) : value;
+				}
 			}
 		}
 

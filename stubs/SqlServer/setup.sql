@@ -233,3 +233,10 @@ BEGIN
     IF c IS NULL THEN RAISE EXCEPTION '% is not a constraint.', name; END IF;
     EXECUTE format('ALTER TABLE %s ALTER COLUMN %I DROP DEFAULT', t, c);
 END $$;
+
+-- QUOTENAME(name): [name]; and the role db_owner that a schema is made for (CREATE SCHEMA … AUTHORIZATION db_owner).
+CREATE OR REPLACE FUNCTION dbo.quotename(name text) RETURNS text LANGUAGE sql IMMUTABLE AS $$ SELECT '[' || replace(name, ']', ']]') || ']' $$;
+DO $$ BEGIN
+    CREATE ROLE db_owner;
+EXCEPTION WHEN duplicate_object THEN NULL;
+END $$;

@@ -271,9 +271,9 @@ SET IDENTITY_INSERT CORE_ACCESSCONTROL.ACCESSGROUPS OFF");
             AddPrimaryKey primaryKey = new AddPrimaryKey { Name = "PK_STOP" };
             primaryKey.LocalColumns.Add(new Column("STOPKEY"));
             AlterColumn wider = new AlterColumn(new Column("NAME", Column.Types.Varchar, 60, "Quay", true), Welririx.DataDistribution.Database.AlterColumnChangeMethods.DataTypeOrSize);
-            // by order: the table, its keys and index, a row, a row the check refuses, the index renamed, the column widened
-            // with a default, a last row
-            ISQLObject[] statements = { table, new SQLAlterTable("Tour", "STOP", primaryKey), new SQLAlterTable("Tour", "STOP", new AddCheckConstraint("CK_STOP_NAME", "NAME <> 'Closed'")),
+            // by order: the owner (schema) when missing, the table, its keys and index, a row, a row the check refuses, the
+            // index renamed, the column widened with a default, a last row
+            ISQLObject[] statements = { new SQLCreateOwner("Tour"), table, new SQLAlterTable("Tour", "STOP", primaryKey), new SQLAlterTable("Tour", "STOP", new AddCheckConstraint("CK_STOP_NAME", "NAME <> 'Closed'")),
                 index, insert("Harbour"), insert("Closed"), new SQLRenameIndex("Tour", "STOP", "IX_STOP_NAME", "IX_STOP_TITLE"), new SQLAlterTable("Tour", "STOP", wider), insert("Pier") };
             IScriptGenerator generator = new ScriptGenerator().Initialize(Platforms.SqlServer);
             string script = Path.Combine(Folder(), "script.xml");
