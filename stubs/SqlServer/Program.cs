@@ -15,6 +15,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Npgsql;
+using NpgsqlTypes;
 
 namespace Welririx.Stubs.SqlServer
 {
@@ -293,11 +294,7 @@ namespace Welririx.Stubs.SqlServer
 		{
 			try
 			{
-				foreach (Statement statement in TSql.Translate(text))
-				{
-					if (statement.Option != null) { SetOption(statement); w.Done(doneToken, 0, 0, 0); }
-					else { RunStatement(statement, variables, w, doneToken); }
-				}
+				Run(TSql.Translate(text), variables, w, doneToken);
 				return true;
 			}
 			catch (Exception e) when (e is TSqlException || e is PostgresException || e is NotSupportedException || e is InvalidCastException)
@@ -315,6 +312,57 @@ namespace Welririx.Stubs.SqlServer
 			}
 		}
 
+		/// <summary>Runs statements in order, each answered by a DONE: IF takes its branch, DECLARE adds a variable, EXEC runs its text as a batch of its own scope.</summary>
+		private void Run(List<Statement> statements, List<Variable> variables, TdsWriter w, int doneToken)
+		{
+			foreach (Statement statement in statements)
+			{
+				if (statement.Option != null) { SetOption(statement); w.Done(doneToken, 0, 0, 0); }
+				else if (statement.Then != null)
+				{
+					bool holds = Convert.ToInt32(Scalar(statement, variables)) == 1;
+					w.Done(doneToken, 0, 0, 0);
+					Run(holds ? statement.Then : statement.Else ?? new List<Statement>(), variables, w, doneToken);
+				}
+				else if (statement.Declare != null) { variables.Add(Declared(statement)); w.Done(doneToken, 0, 0, 0); }
+				else if (statement.Exec) { Run(TSql.Translate(Convert.ToString(Scalar(statement, variables))), new List<Variable>(), w, doneToken); }
+				else { RunStatement(statement, variables, w, doneToken); }
+			}
+		}
+
+		private object Scalar(Statement statement, List<Variable> variables)
+		{
+			using (NpgsqlCommand command = Command(statement, variables)) { return Guarded(command.ExecuteScalar); }
+		}
+
+		/// <summary>A NULL variable of the declared type, as PostgreSQL gives the type.</summary>
+		private Variable Declared(Statement statement)
+		{
+			using (NpgsqlCommand command = Command(statement, new List<Variable>()))
+			{
+				return Guarded(() =>
+				{
+					using (NpgsqlDataReader reader = command.ExecuteReader(CommandBehavior.SchemaOnly))
+					{
+						return new Variable { Name = statement.Declare, Type = TdsType.ForColumn(reader.GetFieldType(0), reader.GetDataTypeName(0)), Value = DBNull.Value };
+					}
+				});
+			}
+		}
+
+		private NpgsqlCommand Command(Statement statement, List<Variable> variables)
+		{
+			NpgsqlCommand command = new NpgsqlCommand(statement.Sql, _pg, _transaction);
+			foreach (string name in statement.Variables)
+			{
+				Variable v = Find(variables, name);
+				// an IF condition or EXEC text gives an untyped string nothing to take its type from
+				NpgsqlDbType type = v.Type.PgType == NpgsqlDbType.Unknown && (statement.Then != null || statement.Exec) ? NpgsqlDbType.Text : v.Type.PgType;
+				command.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = type, Value = v.Value });
+			}
+			return command;
+		}
+
 		private void SetOption(Statement statement)
 		{
 			switch (statement.Option)
@@ -329,21 +377,13 @@ namespace Welririx.Stubs.SqlServer
 			}
 		}
 
-		/// <summary>In a transaction each statement runs under a save point, so a failed one leaves the transaction usable, as in SQL Server.</summary>
 		private void RunStatement(Statement statement, List<Variable> variables, TdsWriter w, int doneToken)
 		{
-			if (_transaction != null) { Execute("SAVEPOINT tds_statement"); }
-			try
+			using (NpgsqlCommand command = Command(statement, variables))
 			{
-				using (NpgsqlCommand command = new NpgsqlCommand(statement.Sql, _pg, _transaction))
+				CommandBehavior behavior = (_fmtOnly ? CommandBehavior.SchemaOnly : 0) | (_browse ? CommandBehavior.KeyInfo : 0);
+				Guarded(() =>
 				{
-					foreach (string name in statement.Variables)
-					{
-						Variable v = Find(variables, name);
-						command.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = v.Type.PgType, Value = v.Value });
-					}
-
-					CommandBehavior behavior = (_fmtOnly ? CommandBehavior.SchemaOnly : 0) | (_browse ? CommandBehavior.KeyInfo : 0);
 					using (NpgsqlDataReader reader = command.ExecuteReader(behavior))
 					{
 						if (statement.Assign != null) { Assign(reader, statement.Assign, variables); w.Done(doneToken, 0, 0, 0); }
@@ -354,8 +394,20 @@ namespace Welririx.Stubs.SqlServer
 							w.Done(doneToken, rows >= 0 && !_noCount ? DoneCount : 0, 0, Math.Max(rows, 0));
 						}
 					}
-				}
+					return 0;
+				});
+			}
+		}
+
+		/// <summary>In a transaction the work runs under a save point, so a failed statement leaves the transaction usable, as in SQL Server.</summary>
+		private T Guarded<T>(Func<T> work)
+		{
+			if (_transaction != null) { Execute("SAVEPOINT tds_statement"); }
+			try
+			{
+				T result = work();
 				if (_transaction != null) { Execute("RELEASE SAVEPOINT tds_statement"); }
+				return result;
 			}
 			catch (Exception) when (_transaction != null && _pg.State == ConnectionState.Open)
 			{
@@ -368,7 +420,13 @@ namespace Welririx.Stubs.SqlServer
 		{
 			while (reader.Read())
 			{
-				for (int i = 0; i < names.Count; i++) { Find(variables, names[i]).Value = reader.GetValue(i); }
+				for (int i = 0; i < names.Count; i++)
+				{
+					// a bit variable takes a number as SQL Server converts it (SELECT @exists = COUNT(*) …)
+					Variable v = Find(variables, names[i]);
+					object value = reader.GetValue(i);
+					v.Value = v.Type.PgType == NpgsqlDbType.Boolean && !(value is bool) && !(value is DBNull) ? (object)Convert.ToBoolean(value) : value;
+				}
 			}
 		}
 
@@ -399,7 +457,8 @@ namespace Welririx.Stubs.SqlServer
 				int flags = (schema == null || schema[i].AllowDBNull != false ? 0x01 : 0) | (based && !identity ? 0x08 : 0) | (identity ? 0x10 : 0);
 				w.Int(0); w.UShort(flags);
 				types[i].WriteInfo(w);
-				w.BVarChar(reader.GetName(i));
+				// names fold to lower case on the way in (TSql.cs); the product names its objects in upper case
+				w.BVarChar(reader.GetName(i).ToUpperInvariant());
 			}
 
 			if (schema != null) { WriteKeyInfo(schema, w); }
