@@ -11,7 +11,7 @@ cd "$(dirname "$0")"
 
 exe=003_BatchProcessManager/bin/Release/net48/BatchProcessManager.exe
 
-if [ ! -f "$exe" ] || [ -n "$(find 003_* 014_* 015_* 017_* 001_* 012_* -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name 'App.config' \) -print -quit)" ]; then
+if [ ! -f "$exe" ] || [ -n "$(find 003_* 014_* 015_* 017_* 001_* 012_* 006_* 007_* -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name 'App.config' \) -print -quit)" ]; then
     out=$(dotnet build 003_BatchProcessManager/BatchProcessManager.csproj -c Release -nologo -v:q -clp:ErrorsOnly 2>&1) || { echo "$out" >&2; exit 1; }
 fi
 

@@ -9,6 +9,9 @@ namespace Welririx.MetaData.ViewBridge
         ZeroOrOne = 0,
         OneToOne = 1,
         ZeroOrMany = 2,
-        OneOrMany = 3
+        OneOrMany = 3,
+        // the names the code generator compares with (the same states)
+        OneOnly = OneToOne,
+        ManyOnly = OneOrMany
     }
 }

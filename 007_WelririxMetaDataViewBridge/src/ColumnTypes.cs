@@ -16,6 +16,10 @@ namespace Welririx.MetaData.ViewBridge
         LongVarCharSrch = 6,
         Short = 7,
         Timestamp = 8,
-        Varchar = 9
+        Varchar = 9,
+        NChar = 10,
+        Boolean = 11,
+        Guid = 12,
+        Date = 13
     }
 }

@@ -16,6 +16,14 @@ namespace Welririx.MetaData.ViewBridge
         CompoundAsset = 8,
         LinearAsset = 9,
         AttachementLinkTable = 10,
-        TransactionCore = 11
+        TransactionCore = 11,
+        Resource = 12,
+        AssetType = 13,
+        AssetDefinition = 14,
+        AssetInstance = 15,
+        MeasuredLocationType = 16,
+        LinearLinkType = 17,
+        PointLinkType = 18,
+        LotHistory = 19
     }
 }

@@ -12,9 +12,17 @@ namespace Welririx.Core
 		/// <summary>
 		/// Invariant text of a value; null and DBNull give an empty string.
 		/// </summary>
-		public static string CastToString(object oValue)
+		public static string CastToString(this object oValue)
 		{
 			return Convert.ToString(oValue, CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// The value as an integer (invariant culture); null and DBNull give 0.
+		/// </summary>
+		public static int CastToInt(this object oValue)
+		{
+			return oValue == null || oValue == DBNull.Value ? 0 : Convert.ToInt32(oValue, CultureInfo.InvariantCulture);
 		}
 
 		/// <summary>

@@ -47,6 +47,9 @@ namespace Welririx.Core
 		private static Dictionary<string, string> s_oComponents;
 		private static readonly TraceSource s_oLog = new TraceSource("Welririx");
 
+		/// <summary>The messages of the assemblies' embedded string tables.</summary>
+		public static LocalStrings Strings { get; } = new LocalStrings();
+
 		/// <summary>The application folder given to Initialize.</summary>
 		public static string ApplicationPath { get; private set; }
 

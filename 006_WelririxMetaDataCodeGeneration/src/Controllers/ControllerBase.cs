@@ -1,4 +1,3 @@
-using Welririx.Metadata.CodeGeneration.Core;
 using Welririx.MetaData.CodeGeneration.ViewModels;
 
 namespace Welririx.MetaData.CodeGeneration.Controllers {

@@ -28,41 +28,41 @@ namespace Welririx.MetaData.CodeGeneration.Utilities
 
 			switch (columnType)
 			{
-				case ColumnTypes.VarChar:
-				case ColumnTypes.Text:
+				case ColumnTypes.Varchar:
+				case ColumnTypes.LongVarChar:
 				case ColumnTypes.NChar:
 					type = "string";
 					clrType = typeof(string).FullName;
 					nullDefault = "StringDefault";
 					break;
-				case ColumnTypes.Int:
+				case ColumnTypes.Integer:
 					type = "int";
 					clrType = typeof(int).FullName;
 					nullDefault = "IntDefault";
 					break;
-				// SmallInt maps to long, and Bit maps to short rather than bool.
-				case ColumnTypes.SmallInt:
+				// Long maps to long, and Short to short.
+				case ColumnTypes.Long:
 					type = "long";
 					clrType = typeof(long).FullName;
 					nullDefault = "LongDefault";
 					break;
-				case ColumnTypes.Float:
+				case ColumnTypes.Float8:
 					type = "double";
 					clrType = typeof(double).FullName;
 					nullDefault = "DoubleDefault";
 					break;
-				case ColumnTypes.SmallMoney:
-				case ColumnTypes.Money:
+				case ColumnTypes.Decimal:
+				case ColumnTypes.Currency:
 					type = "decimal";
 					clrType = typeof(decimal).FullName;
 					nullDefault = "DecimalDefault";
 					break;
-				case ColumnTypes.Bit:
+				case ColumnTypes.Short:
 					type = "short";
 					clrType = typeof(short).FullName;
 					nullDefault = "ShortDefault";
 					break;
-				case ColumnTypes.DateTime:
+				case ColumnTypes.Timestamp:
 					type = "System.DateTime";
 					clrType = typeof(DateTime).FullName;
 					nullDefault = "DateTimeDefault";
@@ -92,15 +92,15 @@ namespace Welririx.MetaData.CodeGeneration.Utilities
 
 				switch (columnType)
 				{
-					case ColumnTypes.VarChar:
-					case ColumnTypes.Text:
+					case ColumnTypes.Varchar:
+					case ColumnTypes.LongVarChar:
 					case ColumnTypes.NChar:
 						// Removes the SQL single quotes and wraps the value in C# double quotes; a
 						// quote or backslash inside is not escaped.
 						result = defaultValue.Trim("'".ToCharArray());
 						result = "\"" + result + "\"";
 						break;
-					case ColumnTypes.Int:
+					case ColumnTypes.Integer:
 						int rint;
 						if (int.TryParse(trimmedDefaultValue, out rint))
 						{
@@ -108,7 +108,7 @@ namespace Welririx.MetaData.CodeGeneration.Utilities
 						}
 						else ThrowFormatException(defaultValue, typeof(int));
 						break;
-					case ColumnTypes.SmallInt:
+					case ColumnTypes.Long:
 						long rlong;
 						if (long.TryParse(trimmedDefaultValue, out rlong))
 						{
@@ -118,7 +118,7 @@ namespace Welririx.MetaData.CodeGeneration.Utilities
 						}
 						else ThrowFormatException(defaultValue, typeof(long));
 						break;
-					case ColumnTypes.Float:
+					case ColumnTypes.Float8:
 						double rdouble;
 						if (double.TryParse(trimmedDefaultValue, out rdouble))
 						{
@@ -126,8 +126,8 @@ namespace Welririx.MetaData.CodeGeneration.Utilities
 						}
 						else ThrowFormatException(defaultValue, typeof(double));
 						break;
-					case ColumnTypes.SmallMoney:
-					case ColumnTypes.Money:
+					case ColumnTypes.Decimal:
+					case ColumnTypes.Currency:
 						decimal rdecimal;
 						if (decimal.TryParse(trimmedDefaultValue, out rdecimal))
 						{
@@ -135,7 +135,7 @@ namespace Welririx.MetaData.CodeGeneration.Utilities
 						}
 						else ThrowFormatException(defaultValue, typeof(decimal));
 						break;
-					case ColumnTypes.Bit:
+					case ColumnTypes.Short:
 						short rshort;
 						if (short.TryParse(trimmedDefaultValue, out rshort))
 						{
@@ -143,7 +143,7 @@ namespace Welririx.MetaData.CodeGeneration.Utilities
 						}
 						else ThrowFormatException(defaultValue, typeof(short));
 						break;
-					case ColumnTypes.DateTime:
+					case ColumnTypes.Timestamp:
 						// A getdate() default maps to the generated NullDefault.DateTimeDefault
 						// member instead of a fixed date.
 						if (string.Compare(defaultValue, "getdate()", StringComparison.OrdinalIgnoreCase) == 0)

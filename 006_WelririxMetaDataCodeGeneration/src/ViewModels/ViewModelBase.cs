@@ -1,5 +1,5 @@
 using Welririx.MetaData.CodeGeneration.ViewModels;
-using Metadata.CodeGeneration.Templates.Core;
+using Welririx.MetaData.CodeGeneration.Templates.Core;
 
 namespace Welririx.MetaData.CodeGeneration.ViewModels
 {

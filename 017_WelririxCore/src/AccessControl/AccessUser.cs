@@ -72,6 +72,11 @@ namespace Welririx.Core.AccessControl
 			set { SetDataValue("USRNAME", value ?? NullDefault.StringDefault).Assert(); }
 		}
 
+		public CDBProvider GetProvider()
+		{
+			return UsersDefaultProvider;
+		}
+
 		public CDBProvider UsersDefaultProvider
 		{
 			get { return Provider; }

@@ -13,6 +13,9 @@ namespace Welririx.Core.AccessControl
 		string UserName { get; set; }
 		CDBProvider UsersDefaultProvider { get; set; }
 
+		/// <summary>The user's default provider.</summary>
+		CDBProvider GetProvider();
+
 		/// <summary>Loads the user by UserKey, or by UserName when the key is not set.</summary>
 		Result Load();
 

@@ -62,10 +62,16 @@ namespace Welririx.Core.BatchProcessing
 		/// <summary>A table of CORE_BATCHPROCESSING from "NAME:TYPE" pairs; the first names the generated key.</summary>
 		protected static SchemaTable CreateSchemaTable(string sName, string sColumns)
 		{
-			SchemaTable oTable = new SchemaTable(sName) { Owner = Owner, CommonID = sName, ProductFamily = Family };
+			return CreateSchemaTable(Owner, Family, sName, sName, sColumns);
+		}
+
+		/// <summary>A table of the owner from "NAME:TYPE" or "NAME:TYPE:COMMONID" entries; the first names the generated key.</summary>
+		protected static SchemaTable CreateSchemaTable(string sOwner, string sFamily, string sName, string sCommonID, string sColumns)
+		{
+			SchemaTable oTable = new SchemaTable(sName) { Owner = sOwner, CommonID = sCommonID, ProductFamily = sFamily };
 			foreach (string[] asColumn in sColumns.Split(' ').Select(s => s.Split(':')))
 			{
-				SchemaColumn oColumn = new SchemaColumn { Name = asColumn[0], CommonID = asColumn[0], DataType = asColumn[1], ParentObject = oTable };
+				SchemaColumn oColumn = new SchemaColumn { Name = asColumn[0], CommonID = asColumn.Length > 2 ? asColumn[2] : asColumn[0], DataType = asColumn[1], ParentObject = oTable };
 				if (oTable.Columns.Count == 0)
 				{
 					oColumn.Key = "PRIMARY";
@@ -192,10 +198,10 @@ namespace Welririx.Core.BatchProcessing
 			return Result.Success;
 		}
 
-		/// <summary>Loads the records whose column compares so with the value.</summary>
+		/// <summary>Loads the records whose column (named by its common ID) compares so with the value.</summary>
 		public Result LoadWhere(string sColumn, ComparisonOperator eOperator, object oValue)
 		{
-			Filter.Add(new IDOperativeByCommonID(BatchComponent.Family, m_oSchema.Name + "." + sColumn, eOperator, oValue));
+			Filter.Add(new IDOperativeByCommonID(m_oSchema.ProductFamily, m_oSchema.CommonID + "." + sColumn, eOperator, oValue));
 			return Load();
 		}
 

@@ -8,7 +8,7 @@ namespace Welririx.Core.Business
 	/// <summary>
 	/// A business component: one row of its table, read and written by column name.
 	/// </summary>
-	public interface IComponent
+	public interface IComponent : IReadOnlyComponent
 	{
 		/// <summary>The user the component works for; its provider is the user's default provider.</summary>
 		IAccessUser UserInfo { get; set; }
@@ -21,7 +21,8 @@ namespace Welririx.Core.Business
 		/// <summary>True when the component stands for no row: its key is not set.</summary>
 		bool IsNullRec { get; }
 
-		string MonikerName { get; }
+		/// <summary>True once the row has been read (or saved).</summary>
+		bool IsLoaded { get; set; }
 		bool AutoLoad { get; set; }
 		object PrimaryKey { get; set; }
 		SchemaTable GetTheSchemaTable();

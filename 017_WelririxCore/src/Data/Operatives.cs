@@ -67,7 +67,21 @@ namespace Welririx.Core.Data
 
 		public override string ToWhereSql(SchemaTable oTable, CDBProvider oProvider, DBParameterCollection oParameters)
 		{
-			string sColumn = FindColumn(oTable);
+			string[] asPath = CommonIDPath.Split('.');
+			if (asPath.Length > 2)
+			{
+				// "<table>.<foreign key column>.<path on the table it references>": the rows whose key the column holds
+				SchemaColumn oForeign = FindColumn(oTable, asPath);
+				SchemaTable oReferenced = oForeign.References;
+				if (oReferenced == null)
+				{
+					throw new ResultException(new Result(this, -1, ResultSeverity.Error, "'" + CommonIDPath + "': " + oForeign.CommonID + " references no table"));
+				}
+				IDOperativeByCommonID oInner = new IDOperativeByCommonID(ProductFamily, oReferenced.CommonID + "." + string.Join(".", asPath.Skip(2)), Operator, Value);
+				return oForeign.Name + " IN (SELECT " + oReferenced.PrimaryKeyColl[0] + " FROM " + oProvider.Dialect.CoalesceSchemaAndTable(oReferenced.Owner, oReferenced.Name)
+					+ " WHERE " + oInner.ToWhereSql(oReferenced, oProvider, oParameters) + ")";
+			}
+			string sColumn = FindColumn(oTable, asPath).Name;
 			Func<object, string> oBind = v =>
 			{
 				string sName = oProvider.Dialect.CreateParameterName("op" + oParameters.Count);
@@ -96,23 +110,22 @@ namespace Welririx.Core.Data
 
 		public override string GetOrderByColumn(SchemaTable oTable)
 		{
-			return OrderBy == OrderByDirection.NotSpecified ? null : FindColumn(oTable) + (OrderBy == OrderByDirection.Descending ? " DESC" : " ASC");
+			return OrderBy == OrderByDirection.NotSpecified ? null : FindColumn(oTable, CommonIDPath.Split('.')).Name + (OrderBy == OrderByDirection.Descending ? " DESC" : " ASC");
 		}
 
 		/// <summary>
-		/// The column the path names on the table; a path through related tables is not read here.
+		/// The column that the first two steps of the path ("&lt;table&gt;.&lt;column&gt;") name on the table.
 		/// </summary>
-		private string FindColumn(SchemaTable oTable)
+		private SchemaColumn FindColumn(SchemaTable oTable, string[] asPath)
 		{
-			string[] asPath = CommonIDPath.Split('.');
-			SchemaColumn oColumn = asPath.Length == 2 && asPath[0] == oTable.CommonID
+			SchemaColumn oColumn = asPath.Length >= 2 && asPath[0] == oTable.CommonID
 				? oTable.Columns.FirstOrDefault(c => c.CommonID == asPath[1]) : null;
 			if (oColumn == null)
 			{
 				throw new ResultException(new Result(this, -1, ResultSeverity.Error,
 					"'" + CommonIDPath + "' names no column of " + ProductFamily + "." + oTable.CommonID));
 			}
-			return oColumn.Name;
+			return oColumn;
 		}
 	}
 

@@ -128,6 +128,9 @@ namespace Welririx.Core.Data
 		/// <summary>The sequence (or identity) that gives a key column its values.</summary>
 		public string RefTable { get; set; }
 
+		/// <summary>The table whose key a foreign key column holds, or null.</summary>
+		public SchemaTable References { get; set; }
+
 		public bool IsPrimaryKey
 		{
 			get { return Key == "PRIMARY"; }

@@ -4,10 +4,11 @@ using System.Linq;
 using Welririx.MetaData.CodeGeneration.Utilities;
 using Welririx.MetaData.CodeGeneration.ViewModels;
 using Welririx.MetaData.CodeGeneration.ViewModels.Business;
-using Welririx.MetaData.ViewBridge;
-
 namespace Welririx.MetaData.CodeGeneration.Controllers.Business
 {
+    // inside the namespace, so the view bridge's ITable and IColumn come before the business objects of Welririx.MetaData
+    using Welririx.MetaData.ViewBridge;
+
     /// <summary>
     /// Builds one BusinessObjectViewModel from the metadata of a single table. GetViewModel is the
     /// entry point, and the Set* steps fill the lists that the templates read.
@@ -111,7 +112,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
             TableType type = _table.Type;
             switch (type)
             {
-                case TableType.Attachment:
+                case TableType.AttachementLinkTable:
                     viewModel.Imports.Add("Welririx.Core.Attachments");
                     break;
                 case TableType.AssetType:
@@ -145,18 +146,18 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
             TableType type = _table.Type;
             switch (type)
             {
-                // Only LookupCode changes the data base class. Every other type keeps
+                // Only CodeTable changes the data base class. Every other type keeps
                 // "ComponentData".
-                case TableType.LookupCode:
+                case TableType.CodeTable:
                     baseClass = "ComponentCode";
                     baseDataClass = "ComponentCodeData";
                     collectionBaseClass = "ComponentCodeCollection";
                     break;
-                case TableType.Link:
+                case TableType.LinkTable:
                     baseClass = "LinkComponent";
                     collectionBaseClass = string.Format("{0}Collection", baseClass);
                     break;
-                case TableType.Attachment:
+                case TableType.AttachementLinkTable:
                     string componentName = "AttachmentLink";
                     baseClass = string.Format("{0}", componentName);
                     collectionBaseClass = string.Format("{0}Collection", componentName);
@@ -175,7 +176,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
                     break;
             }
 
-            // For agency-enhancable families, only Default, Resource, LookupCode and Link get the
+            // For agency-enhancable families, only Table, Resource, CodeTable and LinkTable get the
             // "Enhanced" prefix, for example "EnhancedLinkComponent". All agency objects have
             // their interface names cleared.
             if (viewModel.IsAgency)
@@ -183,10 +184,10 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
                 TableType tableType = type;
                 switch (tableType)
                 {
-                    case TableType.Default:
+                    case TableType.Table:
                     case TableType.Resource:
-                    case TableType.LookupCode:
-                    case TableType.Link:
+                    case TableType.CodeTable:
+                    case TableType.LinkTable:
                         baseClass = string.Format("Enhanced{0}", baseClass);
                         collectionBaseClass = "EnhancedComponentCollection";
                         break;
@@ -223,7 +224,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
 
         /// <summary>
         /// A column matches only when its name equals the given name ignoring case and its type is
-        /// DateTime. A Date column with the right name does not count.
+        /// Timestamp. A Date column with the right name does not count.
         /// </summary>
         private bool IsEffectiveProperty(IColumn column, string propertyName)
         {
@@ -233,7 +234,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
                 throw new ArgumentNullException("nameToCompare");
 
             ColumnTypes type = this.GetColumnType(column);
-            return (String.Compare(column.Name, propertyName, StringComparison.OrdinalIgnoreCase) == 0) && (type == ColumnTypes.DateTime);
+            return (String.Compare(column.Name, propertyName, StringComparison.OrdinalIgnoreCase) == 0) && (type == ColumnTypes.Timestamp);
         }
 
         private void SetPrimativeProperties(BusinessObjectViewModel viewModel)
@@ -307,10 +308,10 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
                         }
 
                         viewModel.AllProperties.Add((IPropertyViewModel)property);
-                        // A Clob column gets an extra search copy with ColumnName + "_SEARCH",
+                        // A LongVarCharSrch column gets an extra search copy with ColumnName + "_SEARCH",
                         // length 2000 and column type "V". For example, NOTES gets NOTES_SEARCH.
                         // The copy is marked class-inherited and has both search orders set to 0.
-                        if (this.GetColumnType(column) == ColumnTypes.Clob)
+                        if (this.GetColumnType(column) == ColumnTypes.LongVarCharSrch)
                         {
                             PropertyViewModelBase clonePropertyViewModelBase = property.Clone() as PropertyViewModelBase;
                             clonePropertyViewModelBase.IsClassInherited = true;
@@ -322,7 +323,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
                             clonePropertyViewModelBase.UseSearchOrder = 0;
                             viewModel.AllProperties.Add((IPropertyViewModel)clonePropertyViewModelBase);
                             // The search copy joins PrimativeProperties only when the original was
-                            // primitive. Enumeration-typed Clob copies go to AllProperties alone.
+                            // primitive. Enumeration-typed LongVarCharSrch copies go to AllProperties alone.
                             if (clonePropertyViewModelBase is PrimativePropertyViewModel)
                             {
                                 viewModel.PrimativeProperties.Add(clonePropertyViewModelBase as PrimativePropertyViewModel);
@@ -377,10 +378,10 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
                             // A released primary-key column of an ordinary table produces two
                             // properties. One is the foreign navigation property, named with
                             // "_Reference" (for example CustomerId_Reference). The other is the
-                            // raw key value, which stays under the column's name. Link and
-                            // Attachment tables, and class-inherited keys, get a single foreign
+                            // raw key value, which stays under the column's name. LinkTable and
+                            // AttachementLinkTable tables, and class-inherited keys, get a single foreign
                             // property instead.
-                            if (!property.IsClassInherited && property.IsPrimaryKey && _table.Type != TableType.Link && _table.Type != TableType.Attachment)
+                            if (!property.IsClassInherited && property.IsPrimaryKey && _table.Type != TableType.LinkTable && _table.Type != TableType.AttachementLinkTable)
                             {
                                 ForeignPropertyViewModel propertyMinusId = GetForeignProperty(property, column, foreignKey);
                                 propertyMinusId.Order = localColumnReference.Order;
@@ -473,7 +474,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
         /// </summary>
         private void SetReferencedProperties(BusinessObjectViewModel viewModel)
         {
-            if (_table.Type != TableType.LookupCode)
+            if (_table.Type != TableType.CodeTable)
             {
                 foreach (IForeignKeyConstraint foreignKey in _table.ReferencedForeignKeys)
                 {
@@ -659,7 +660,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
 
         /// <summary>
         /// No cast is needed when the target lives in a core family ("Code", "Resources",
-        /// "Resource", "Property"), in this table's own family, or is a Default table. Family names
+        /// "Resource", "Property"), in this table's own family, or is a Table table. Family names
         /// are compared ignoring case.
         /// </summary>
         private bool GetRequiresCast(ForeignPropertyViewModel foreignProperty, TableType foreignType)
@@ -675,7 +676,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
             {
                 result = false;
             }
-            else if (foreignType == TableType.Default)
+            else if (foreignType == TableType.Table)
             {
                 result = false; 
 
@@ -744,7 +745,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
             property.PropertyDefaultValue = typeInformation.PropertyDefaultValue;
             property.ColumnDefaultValue = typeInformation.ColumnDefaultValue;
             property.NullDefault = typeInformation.NullDefault;
-            property.RequiresRounding = (column.Type == ColumnTypes.Double);
+            property.RequiresRounding = (column.Type == ColumnTypes.Float8);
             property.UseSearchOrder = column.UseSearchOrder;
             property.ShowSearchOrder = column.ShowSearchOrder;
             IColumnText columnText = column.LocalizedText.FirstOrDefault();
@@ -788,7 +789,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
             property.PropertyDefaultValue = typeInformation.PropertyDefaultValue;
             property.ColumnDefaultValue = typeInformation.ColumnDefaultValue;
             property.NullDefault = typeInformation.NullDefault;
-            property.RequiresRounding = (column.Type == ColumnTypes.Double);
+            property.RequiresRounding = (column.Type == ColumnTypes.Float8);
             property.UseSearchOrder = reference.UseSearchOrder;
             property.ShowSearchOrder = reference.ShowSearchOrder;
             IColumnText columnText = column.LocalizedText.FirstOrDefault();
@@ -884,7 +885,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
         }
 
         /// <summary>
-        /// Types without their own entry fall back to the Default entry. That entry has to exist in
+        /// Types without their own entry fall back to the Table entry. That entry has to exist in
         /// the XML, or the dictionary lookup throws.
         /// </summary>
         private string[] GetClassInheritedColumns(TableType tableType)
@@ -896,7 +897,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
             }
             else
             {
-                return _inheritedPropertiesForColumns.ClassTypes[TableType.Default.ToString()].ToArray();
+                return _inheritedPropertiesForColumns.ClassTypes[TableType.Table.ToString()].ToArray();
             }
         }
 
@@ -909,7 +910,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
             }
             else
             {
-                return _inheritedProperties.ClassTypes[TableType.Default.ToString()].ToArray();
+                return _inheritedProperties.ClassTypes[TableType.Table.ToString()].ToArray();
             }
         }
 
@@ -922,7 +923,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
             }
             else
             {
-                return _inheritedPropertiesForColumns.CollectionTypes[TableType.Default.ToString()].ToArray();
+                return _inheritedPropertiesForColumns.CollectionTypes[TableType.Table.ToString()].ToArray();
             }
         }
 
@@ -935,7 +936,7 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
             }
             else
             {
-                return _inheritedProperties.CollectionTypes[TableType.Default.ToString()].ToArray();
+                return _inheritedProperties.CollectionTypes[TableType.Table.ToString()].ToArray();
             }
         }
 
@@ -962,9 +963,9 @@ namespace Welririx.MetaData.CodeGeneration.Controllers.Business
             bool result = true;
             switch (type)
             {
-                case ColumnTypes.Clob:
+                case ColumnTypes.LongVarCharSrch:
                 case ColumnTypes.Date:
-                        case ColumnTypes.DateTime:
+                        case ColumnTypes.Timestamp:
                         case ColumnTypes.Guid:
                     result = false;
                     break;

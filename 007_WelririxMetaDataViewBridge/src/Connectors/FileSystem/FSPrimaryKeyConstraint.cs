@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
-using Welririx.MetaData.ViewBridge.Infrastructure.Mapping.Registrar;
 
 namespace Welririx.MetaData.ViewBridge.Connectors.FileSystem
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using Welririx.MetaData.ViewBridge.Infrastructure.Mapping.Registrar;
 
 namespace Welririx.MetaData.ViewBridge.Connectors.FileSystem
 {

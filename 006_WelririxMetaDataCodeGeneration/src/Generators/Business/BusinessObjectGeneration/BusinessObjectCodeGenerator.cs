@@ -5,10 +5,11 @@ using System.Linq;
 using Welririx.MetaData.CodeGeneration.Controllers.Business;
 using Welririx.MetaData.CodeGeneration.Core;
 using Welririx.MetaData.CodeGeneration.ViewModels.Business;
-using Welririx.MetaData.ViewBridge;
-
 namespace Welririx.MetaData.CodeGeneration.Generators.Business.BusinessObjectGeneration
 {
+	// inside the namespace, so the view bridge's ITable comes before the business object of Welririx.MetaData
+	using Welririx.MetaData.ViewBridge;
+
 	/// <summary>
 	/// Responsible for generation the source-code for a business object.
 	/// </summary>
