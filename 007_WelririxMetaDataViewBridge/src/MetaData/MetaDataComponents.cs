@@ -18,7 +18,7 @@ namespace Welririx.MetaData.Business
 
 		// the METADATA tables; a column's common ID names it in filter paths such as "Column.Table.Key"
 		protected static readonly SchemaTable ProductFamilySchema = Schema("PRODUCTFAMILY", "ProductFamily", "PRODFAMILYKEY:I NAME:V OWNER:V ENHTABLE:V SYSTEMLICENSENAME:V");
-		protected static readonly SchemaTable SystemLicenseSchema = Schema("SYSTEMLICENSE", "SystemLicense", "SYSTEMLICENSEKEY:I CODE:V DESCRIPT:V EFFDATE:T EXPDATE:T");
+		protected static readonly SchemaTable SystemLicenseSchema = Schema("SYSTEMLICENSE", "SystemLicense", "CODE:V DESCRIPT:V EFFDATE:T EXPDATE:T");
 		protected static readonly SchemaTable EnumerationGroupingSchema = Schema("DBENUMCOLL", "EnumerationGrouping", "ENUMCOLLKEY:I COMMONID:V:CommonID NAME:V ENUMCOLLDESC:V");
 		protected static readonly SchemaTable EnumerationItemSchema = Refer(Schema("DBENUM", "EnumerationItem",
 			"ENUMKEY:I ENUMCOLLKEY:I:EnumerationGrouping COMMONID:V ENUMDESC:V ENUMVAL:V"), "ENUMCOLLKEY", EnumerationGroupingSchema);
@@ -28,13 +28,13 @@ namespace Welririx.MetaData.Business
 			"COLUMNKEY:I TABLEKEY:I:Table DOMAINKEY:I COMMONID:V NAME:V COLUMNDESC:V REMARKS:V DEFAULTVALUE:V LENGTH:I REQUIREDFLAG:V SQLTYPE:V DISPLAYDESC:V " +
 			"DISPLAYTITLE:V DISPLAYTITLELONG:V DATASCALE:I DATAPRECISION:I SHOWSEARCHORDER:I USESEARCHORDER:I NULLABLEFLAG:V LOCALE:V READYFORDEPLOYMENT:V"), "TABLEKEY", TableSchema);
 		protected static readonly SchemaTable ConstraintSchema = Schema("DBCONSTRAINT", "Constraint",
-			"CONSTRAINTKEY:I TABLEKEY:I COMMONID:V NAME:V CONSTRAINTDESC:V TYPE:V CARDINALITYCHILD:V CARDINALITYPARENT:V DELETERULE:I CARDINALITYUSEDBYAPP:V IDENTITYSEED:I IDENTITYSTEP:I");
+			"CONSTRAINTKEY:I TABLEKEY:I COMMONID:V NAME:V CONSTRAINTDESC:V TYPE:V CARDINALITYCHILD:V CARDINALITYPARENT:V DELETERULE:V CARDINALITYUSEDBYAPP:V IDENTITYSEED:I IDENTITYSTEP:I");
 		protected static readonly SchemaTable ColumnConstraintLinkSchema = Refer(Schema("DBCOLUMNCONSTRAINTLINK", "ColumnConstraintLink",
-			"COLCONSTLINKKEY:I CONSTRAINTKEY:I COLUMNKEY:I REFCOLUMNKEY:I:ReferencedColumn COLORDER:I"), "REFCOLUMNKEY", ColumnSchema);
+			"CONSTRAINTKEY:I COLUMNKEY:I REFCOLUMNKEY:I:ReferencedColumn COLORDER:I"), "REFCOLUMNKEY", ColumnSchema);
 		protected static readonly SchemaTable IndexSchema = Schema("DBINDEX", "Index", "INDEXKEY:I TABLEKEY:I COMMONID:V NAME:V INDEXDESC:V UNIQUEFLAG:V");
-		protected static readonly SchemaTable ColumnIndexLinkSchema = Schema("DBCOLUMNINDEXLINK", "ColumnIndexLink", "COLINDEXLINKKEY:I INDEXKEY:I COLUMNKEY:I COLORDER:I");
+		protected static readonly SchemaTable ColumnIndexLinkSchema = Schema("DBCOLUMNINDEXLINK", "ColumnIndexLink", "INDEXKEY:I COLUMNKEY:I COLORDER:I");
 		protected static readonly SchemaTable CheckConstraintSchema = Refer(Schema("DBCHECKCONSTRAINT", "CheckConstraint",
-			"CHECKKEY:I TABLEKEY:I COLUMNKEY:I:Column ENUMCOLLKEY:I:EnumerationGrouping COMMONID:V NAME:V CHECKDESC:V CHECKSTATEMENT:V CHECKSTMT_ORACLE:V"), "COLUMNKEY", ColumnSchema);
+			"CHECKCONSTRAINTKEY:I TABLEKEY:I COLUMNKEY:I:Column ENUMCOLLKEY:I:EnumerationGrouping COMMONID:V NAME:V CHECKDESC:V CHECKSTATEMENT:V CHECKSTMT_ORACLE:V"), "COLUMNKEY", ColumnSchema);
 
 		protected MetaDataComponent(SchemaTable oSchema)
 			: base(oSchema)
@@ -59,9 +59,10 @@ namespace Welririx.MetaData.Business
 			get { return base.Key; }
 		}
 
+		/// <summary>The column's text; "" when it is null, as a business object's string field (NullDefault.StringDefault).</summary>
 		protected string Text(string sColumn)
 		{
-			return (string)GetDataValue(sColumn);
+			return (string)GetDataValue(sColumn) ?? NullDefault.StringDefault;
 		}
 
 		protected bool Flag(string sColumn)
@@ -69,10 +70,14 @@ namespace Welririx.MetaData.Business
 			return Text(sColumn) == "Y";
 		}
 
-		/// <summary>The row of type T whose key the column holds; null when the column is null.</summary>
-		protected T Reference<T>(ref T oRelated, string sKeyColumn) where T : MetaDataComponent, new()
+		/// <summary>
+		/// The row of type T whose key the column holds; null when the column is null, or holds the key 1 ("none")
+		/// where that is asked for (a check constraint's column and enumeration; a plain column's domain is the row 1).
+		/// </summary>
+		protected T Reference<T>(ref T oRelated, string sKeyColumn, bool bNoneIsNull = false) where T : MetaDataComponent, new()
 		{
-			return GetDataValue(sKeyColumn) == null ? null : Related(ref oRelated, sKeyColumn);
+			object oKey = GetDataValue(sKeyColumn);
+			return oKey == null || (bNoneIsNull && (int)oKey <= 1) ? null : Related(ref oRelated, sKeyColumn);
 		}
 
 		/// <summary>The rows of type T whose column (named by its common ID) holds this row's key, loaded once.</summary>
@@ -95,15 +100,24 @@ namespace Welririx.MetaData.Business
 			string sValue = Text(sColumn);
 			MetaDataCollection<EnumerationItem> oItems = new MetaDataCollection<EnumerationItem> { Provider = Provider, UserInfo = UserInfo };
 			oItems.LoadWhere("EnumerationGrouping.CommonID", ComparisonOperator.Equal, sEnumeration).Assert();
-			EnumerationItem oItem = oItems.Items.FirstOrDefault(i => (i.EnumItemVal ?? "").Trim('\'') == sValue);
+			EnumerationItem oItem = oItems.Items.FirstOrDefault(i => i.EnumItemVal.Trim('\'') == sValue);
 			return oItem == null ? sValue : oItem.CommonID;
 		}
 	}
 
-	/// <summary>The rows of type T that match the collection's filter.</summary>
+	/// <summary>The rows of type T that match the collection's filter, but for the row of key 1 ("none").</summary>
 	[Serializable]
 	public class MetaDataCollection<T> : BatchCollection<T> where T : MetaDataComponent, new()
 	{
+		public MetaDataCollection()
+		{
+			SchemaTable oSchema = GetTheSchemaTable();
+			SchemaColumn oKey = oSchema.Columns[oSchema.PrimaryKeyColl[0]];
+			if (oKey.DataType == "I")
+			{
+				Filter.Add(new IDOperativeByCommonID(oSchema.ProductFamily, oSchema.CommonID + "." + oKey.CommonID, ComparisonOperator.NotEqual, 1));
+			}
+		}
 	}
 
 	[Serializable]
@@ -116,7 +130,7 @@ namespace Welririx.MetaData.Business
 		public string Name { get { return Text("NAME"); } }
 		public string Owner { get { return Text("OWNER"); } }
 		public bool IsEnhancementFamily { get { return Flag("ENHTABLE"); } }
-		public string SystemLicenseValue { get { return Text("SYSTEMLICENSENAME") ?? ""; } }
+		public string SystemLicenseValue { get { return Text("SYSTEMLICENSENAME"); } }
 		public IComponentCollection Tables { get { return Children(ref m_oTables, "PRODFAMILYKEY"); } }
 	}
 
@@ -221,11 +235,11 @@ namespace Welririx.MetaData.Business
 		public string CommonID { get { return Text("COMMONID"); } }
 		public string Name { get { return Text("NAME"); } }
 		public string Description { get { return Text("CONSTRAINTDESC"); } }
-		public ConstraintType Type { get { return (ConstraintType)(Text("TYPE") ?? " ")[0]; } }
+		public ConstraintType Type { get { return (ConstraintType)Text("TYPE").FirstOrDefault(); } }
 		public string CardinalityChild { get { return Text("CARDINALITYCHILD"); } }
 		public string CardinalityParent { get { return Text("CARDINALITYPARENT"); } }
-		public bool IsCardinalityUsedByTheApplication { get { return Flag("CARDINALITYUSEDBYAPP"); } }
-		public DeleteRule DeleteRule { get { return (DeleteRule)GetInt("DELETERULE"); } }
+		public bool IsCardinalityUsedByTheApplication { get { return Flag("CARDINALITYUSEDBYAPP") || string.Equals(Text("CARDINALITYUSEDBYAPP"), "true", StringComparison.OrdinalIgnoreCase); } }
+		public DeleteRule DeleteRule { get { DeleteRule eRule; return Enum.TryParse(Text("DELETERULE"), true, out eRule) ? eRule : DeleteRule.NoAction; } }
 		public int IdentitySeed { get { return GetInt("IDENTITYSEED"); } }
 		public int IdentityStep { get { return GetInt("IDENTITYSTEP"); } }
 		public IComponentCollection ColumnConstraintLinks { get { return Children(ref m_oLinks, "CONSTRAINTKEY"); } }
@@ -284,8 +298,8 @@ namespace Welririx.MetaData.Business
 		public string Description { get { return Text("CHECKDESC"); } }
 		public string CheckStatement { get { return Text("CHECKSTATEMENT"); } }
 		public string CheckStmt_Oracle { get { return Text("CHECKSTMT_ORACLE"); } }
-		public IColumn Column { get { return Reference(ref m_oColumn, "COLUMNKEY"); } }
-		public IEnumerationGrouping EnumerationGrouping { get { return Reference(ref m_oGrouping, "ENUMCOLLKEY"); } }
+		public IColumn Column { get { return Reference(ref m_oColumn, "COLUMNKEY", true); } }
+		public IEnumerationGrouping EnumerationGrouping { get { return Reference(ref m_oGrouping, "ENUMCOLLKEY", true); } }
 	}
 
 	[Serializable] public class ProductFamilyCollection : MetaDataCollection<ProductFamily>, IProductFamilyCollection { }

@@ -41,6 +41,12 @@ namespace Welririx.Tests.Core
     <component interface=""Welririx.Core.AccessControl.IAccessUser"" type=""Welririx.Core.AccessControl.AccessUser, Welririx.Core"" />
     <component interface=""Welririx.Core.BatchProcessing.ITask"" type=""Welririx.Core.BatchProcessing.Task, Welririx.Core"" />
     <component interface=""Welririx.Core.BatchProcessing.ISchedule"" type=""Welririx.Core.BatchProcessing.Schedule, Welririx.Core"" />
+    <component interface=""Welririx.MetaData.IProductFamilyCollection"" type=""Welririx.MetaData.Business.ProductFamilyCollection, Welririx.MetaData.ViewBridge"" />
+    <component interface=""Welririx.MetaData.ISystemLicenseCollection"" type=""Welririx.MetaData.Business.SystemLicenseCollection, Welririx.MetaData.ViewBridge"" />
+    <component interface=""Welririx.MetaData.IEnumerationGroupingCollection"" type=""Welririx.MetaData.Business.EnumerationGroupingCollection, Welririx.MetaData.ViewBridge"" />
+    <component interface=""Welririx.MetaData.IColumnCollection"" type=""Welririx.MetaData.Business.ColumnCollection, Welririx.MetaData.ViewBridge"" />
+    <component interface=""Welririx.MetaData.ICheckConstraintCollection"" type=""Welririx.MetaData.Business.CheckConstraintCollection, Welririx.MetaData.ViewBridge"" />
+    <component interface=""Welririx.MetaData.IColumnConstraintLinkCollection"" type=""Welririx.MetaData.Business.ColumnConstraintLinkCollection, Welririx.MetaData.ViewBridge"" />
   </components>
   <DATAMANAGEMENT>
     <relativeImportMappingPath>" + Path.Combine(mappings, "import") + @"</relativeImportMappingPath>
