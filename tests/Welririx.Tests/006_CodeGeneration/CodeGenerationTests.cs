@@ -81,6 +81,7 @@ namespace Welririx.Tests.CodeGeneration
             Assert.Contains("public virtual string Name", baseClass);
             Assert.Contains("sNAME.DataType = \"V\";", baseClass);
             Assert.Contains("sNAME.Length = 60;", baseClass);
+            Assert.Contains("case \"NAME\":\n                        iIndex = 2;", baseClass.Replace("\r", ""));
             Assert.Contains("KeyColumns.Add(new DBRef(m_sTableName, \"CUSTOMERKEY\"));", baseClass);
             Assert.Contains("public class CustomerCollectionBase : ComponentCollection, ICustomerCollectionBase", baseClass);
         }
