@@ -1,6 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Welririx.Core;
+using Welririx.Core.BatchManager.BatchTasks;
+using Welririx.Core.BatchProcessing;
+using Welririx.Core.Data;
+using Welririx.Tests.Core;
 using Xunit;
 
 namespace Welririx.Tests.CodeGeneration
@@ -90,6 +96,21 @@ namespace Welririx.Tests.CodeGeneration
         public void FamilyIsGeneratedFromARepositoryFolder()
         {
             AssertShopGenerated(new FileSystemConnector(Path.Combine(_root, "repo")), Path.Combine(_root, "out"));
+        }
+
+        [Theory]
+        [InlineData("Shop", "Generated the code of Welririx.Shop")]
+        [InlineData("", "The product family cannot be null or empty.")]
+        public void TheGenerateCodeTaskRunsTheGeneratorOnItsParameters(string family, string message)
+        {
+            var task = new Task { Provider = TestProviders.Get<CDBProvider>(TestProviders.StandIn) };
+            var parameters = new Dictionary<string, string> { { "owner", "Welririx" }, { "family", family }, { "output", Path.Combine(_root, "out") }, { "repository", Path.Combine(_root, "repo") } };
+            task.Load(null, new TaskOptions { TaskName = "GenerateCode", Parameters = parameters }).Assert();
+            var process = (IBatchProcess)ServerApplication.NewComponent(task.Moniker, null, null);
+
+            Result result = process.Run(new WelririxBatchTask(task, null));
+            Assert.StartsWith(message, result.Description);
+            Assert.Equal(family != "", File.Exists(Path.Combine(_root, "out", "Welririx.Shop", "CustomerBase.cs")));
         }
 
         [Fact]
