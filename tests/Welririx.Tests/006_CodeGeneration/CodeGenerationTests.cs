@@ -117,8 +117,11 @@ namespace Welririx.Tests.CodeGeneration
         public void NestedFamiliesAreFlattenedParentFirst()
         {
             var connector = new FileSystemConnector(Path.Combine(_root, "repo"));
-            Assert.Equal(new[] { "Outlet", "Shop", "Shop.Returns" }, connector.ProductFamilies.Select(f => f.Name));
-            Assert.Equal("Refund", connector.ProductFamilies.Last().Tables.Single().Name);
+            // depth first: a sub-family right after its parent (the folders themselves come in the file system's order)
+            var names = connector.ProductFamilies.Select(f => f.Name).ToList();
+            Assert.Equal(new[] { "Outlet", "Shop", "Shop.Returns" }, names.OrderBy(n => n));
+            Assert.Equal(names.IndexOf("Shop") + 1, names.IndexOf("Shop.Returns"));
+            Assert.Equal("Refund", connector.ProductFamilies.Single(f => f.Name == "Shop.Returns").Tables.Single().Name);
         }
 
         [Fact]
