@@ -1,10 +1,3 @@
 -- generates the business-object code of a product family: -p owner=NAME family=NAME output=DIR [repository=DIR]
--- (Welririx.MetaData.CodeGeneration; without repository= the metadata is read from the METADATA tables); task key 7
-SET IDENTITY_INSERT CORE_BATCHPROCESSING.TASK ON
-GO
-IF NOT EXISTS (SELECT 1 FROM CORE_BATCHPROCESSING.TASK WHERE TASKNAME = 'GenerateCode') INSERT INTO CORE_BATCHPROCESSING.TASK (TASKKEY, TASKNAME, MONIKER) VALUES (7, 'GenerateCode', 'Welririx.MetaData.CodeGeneration.GenerateCodeProcess')
-GO
-SET IDENTITY_INSERT CORE_BATCHPROCESSING.TASK OFF
-GO
--- its schedule on this machine, run when started (-s KEY, --inservice)
-IF NOT EXISTS (SELECT 1 FROM CORE_BATCHPROCESSING.SCHEDULE s JOIN CORE_BATCHPROCESSING.TASK t ON t.TASKKEY = s.TASKKEY WHERE t.TASKNAME = 'GenerateCode') INSERT INTO CORE_BATCHPROCESSING.SCHEDULE (TASKKEY, SERVERKEY) SELECT t.TASKKEY, v.SERVERKEY FROM CORE_BATCHPROCESSING.TASK t, CORE_BATCHPROCESSING.SERVER v WHERE t.TASKNAME = 'GenerateCode' AND v.NAME = '127.0.0.1'
+-- (Welririx.MetaData.CodeGeneration; without repository= the metadata is read from the METADATA tables)
+IF NOT EXISTS (SELECT 1 FROM CORE_BATCHPROCESSING.TASK WHERE TASKNAME = 'GenerateCode') INSERT INTO CORE_BATCHPROCESSING.TASK (TASKNAME, MONIKER) VALUES ('GenerateCode', 'Welririx.MetaData.CodeGeneration.GenerateCodeProcess')
