@@ -72,15 +72,15 @@ namespace Welririx.Core.AccessControl
 			set { SetDataValue("USRNAME", value ?? NullDefault.StringDefault).Assert(); }
 		}
 
-		public CDBProvider GetProvider()
-		{
-			return UsersDefaultProvider;
-		}
-
 		public CDBProvider UsersDefaultProvider
 		{
 			get { return Provider; }
 			set { Provider = value; }
+		}
+
+		public CDBProvider GetProvider()
+		{
+			return Provider;
 		}
 
 		public override IComponentData UnderlyingDataStore

@@ -13,7 +13,7 @@ namespace Welririx.Core.AccessControl
 		string UserName { get; set; }
 		CDBProvider UsersDefaultProvider { get; set; }
 
-		/// <summary>The user's default provider.</summary>
+		/// <summary>The provider the user works through (UsersDefaultProvider).</summary>
 		CDBProvider GetProvider();
 
 		/// <summary>Loads the user by UserKey, or by UserName when the key is not set.</summary>
