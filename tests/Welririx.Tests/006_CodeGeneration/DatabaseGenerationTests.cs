@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using Welririx.Core;
 using Welririx.Core.AccessControl;
 using Welririx.Core.Data;
@@ -59,10 +58,6 @@ namespace Welririx.Tests.CodeGeneration
 
         public DatabaseGenerationTests()
         {
-            // 010's InstallMethodFollowsTheMetadataTable drops METADATA.DBTABLE: made again as app/database makes it
-            string script = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../app/database/005_metadata.sql");
-            Run(File.ReadAllText(script).Split(new[] { "\nGO" }, StringSplitOptions.None).Where(b => b.Contains("METADATA.DBTABLE "))
-                .Select(b => string.Join("\n", b.Split('\n').Where(l => !l.TrimStart().StartsWith("--")))).ToArray());
             Run(Cleanup);
             Run(Rows);
         }
