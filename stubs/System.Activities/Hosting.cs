@@ -1,6 +1,10 @@
 // Stand-in for the workflow host and tracking types of System.Activities. See Activities.cs.
+// WorkflowApplication.Run runs the workflow on a thread of its own and ends with one of the callbacks:
+// Completed, or OnUnhandledException followed by Aborted (Abort) or Completed (Terminate, Cancel).
+// Every tracking participant among the extensions gets the workflow's and each activity's state records.
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Activities.Hosting;
 using System.Activities.Tracking;
 
@@ -18,6 +22,14 @@ namespace System.Activities
         None,
         Unload,
         Persist
+    }
+
+    public enum ActivityInstanceState
+    {
+        Executing,
+        Closed,
+        Canceled,
+        Faulted
     }
 
     public class WorkflowApplication
@@ -49,7 +61,127 @@ namespace System.Activities
 
         public void Run()
         {
-            throw new NotSupportedException("The workflow runtime is not part of this stand-in yet.");
+            var instance = new WorkflowInstance(this.Extensions.Create().ToList());
+            var thread = new Thread(() => this.RunInstance(instance), 64 * 1024 * 1024);
+            thread.IsBackground = true;
+            thread.Start();
+        }
+
+        private void RunInstance(WorkflowInstance instance)
+        {
+            Exception failure = null;
+            try
+            {
+                instance.Track(new WorkflowInstanceRecord { State = "Started" });
+                instance.Run(this.WorkflowDefinition, this.Inputs);
+                instance.Track(new WorkflowInstanceRecord { State = "Completed" });
+            }
+            catch (Exception exception)
+            {
+                failure = exception;
+                instance.Track(new WorkflowInstanceRecord { State = "UnhandledException" });
+            }
+
+            if (failure == null)
+            {
+                this.Completed?.Invoke(new WorkflowApplicationCompletedEventArgs(instance.Extensions, ActivityInstanceState.Closed, null));
+                return;
+            }
+
+            UnhandledExceptionAction action = this.OnUnhandledException == null
+                ? UnhandledExceptionAction.Terminate
+                : this.OnUnhandledException(new WorkflowApplicationUnhandledExceptionEventArgs(instance.Extensions, failure, instance.FaultSource ?? this.WorkflowDefinition));
+            if (action == UnhandledExceptionAction.Abort)
+            {
+                this.Aborted?.Invoke(new WorkflowApplicationAbortedEventArgs(instance.Extensions, failure));
+            }
+            else
+            {
+                this.Completed?.Invoke(new WorkflowApplicationCompletedEventArgs(instance.Extensions, ActivityInstanceState.Faulted, failure));
+            }
+        }
+    }
+
+    /// <summary>One run of a workflow: its extensions, and the execution of each activity.</summary>
+    internal sealed class WorkflowInstance
+    {
+        private readonly List<TrackingParticipant> trackingParticipants;
+
+        internal WorkflowInstance(List<object> extensions)
+        {
+            this.Extensions = extensions;
+            this.trackingParticipants = extensions.OfType<TrackingParticipant>().ToList();
+        }
+
+        internal List<object> Extensions { get; private set; }
+
+        /// <summary>The activity a failure started in, until a TryCatch handles it.</summary>
+        internal Activity FaultSource { get; set; }
+
+        internal void Run(Activity workflow, IDictionary<string, object> inputs)
+        {
+            var context = new ActivityContext(this, workflow, new LocationEnvironment(null, null));
+            foreach (var argument in workflow.GetArgumentTypes())
+            {
+                Location location = Location.Create(argument.Value);
+                object value;
+                if (inputs != null && inputs.TryGetValue(argument.Key, out value))
+                {
+                    location.Value = value;
+                }
+
+                context.BindArgument(argument.Key, location);
+            }
+
+            workflow.EnsureMetadata();
+            this.Track(new ActivityStateRecord(workflow, "Executing", context.ArgumentLocations, null));
+            workflow.InternalExecute(context);
+            this.Track(new ActivityStateRecord(workflow, "Closed", context.ArgumentLocations, null));
+        }
+
+        /// <summary>Binds the activity's arguments in the scope, runs it and tracks its states.</summary>
+        internal void Execute(Activity activity, LocationEnvironment environment, Location result = null)
+        {
+            activity.EnsureMetadata();
+            var context = new CodeActivityContext(this, activity, environment);
+            bool tracked = activity.Tracked;
+            try
+            {
+                context.BindArguments(result);
+                if (tracked)
+                {
+                    this.Track(new ActivityStateRecord(activity, "Executing", null, null));
+                }
+
+                activity.InternalExecute(context);
+            }
+            catch (Exception)
+            {
+                if (this.FaultSource == null)
+                {
+                    this.FaultSource = activity;
+                }
+
+                if (tracked)
+                {
+                    this.Track(new ActivityStateRecord(activity, "Faulted", context.ArgumentLocations, context.Scope));
+                }
+
+                throw;
+            }
+
+            if (tracked)
+            {
+                this.Track(new ActivityStateRecord(activity, "Closed", context.ArgumentLocations, context.Scope));
+            }
+        }
+
+        internal void Track(TrackingRecord record)
+        {
+            foreach (TrackingParticipant participant in this.trackingParticipants)
+            {
+                participant.Track(record, TimeSpan.FromSeconds(30));
+            }
         }
     }
 
@@ -70,9 +202,15 @@ namespace System.Activities
 
     public class WorkflowApplicationCompletedEventArgs : WorkflowApplicationEventArgs
     {
-        internal WorkflowApplicationCompletedEventArgs(IEnumerable<object> extensions) : base(extensions)
+        internal WorkflowApplicationCompletedEventArgs(IEnumerable<object> extensions, ActivityInstanceState state, Exception terminationException) : base(extensions)
         {
+            this.CompletionState = state;
+            this.TerminationException = terminationException;
         }
+
+        public ActivityInstanceState CompletionState { get; private set; }
+
+        public Exception TerminationException { get; private set; }
     }
 
     public class WorkflowApplicationIdleEventArgs : WorkflowApplicationEventArgs
@@ -140,12 +278,28 @@ namespace System.Activities.Tracking
         public string Name { get; set; }
     }
 
+    /// <summary>An activity's state, with the values of its arguments and variables when it closed or faulted.</summary>
     public class ActivityStateRecord : TrackingRecord
     {
         public ActivityStateRecord()
         {
             this.Arguments = new Dictionary<string, object>();
             this.Variables = new Dictionary<string, object>();
+        }
+
+        internal ActivityStateRecord(Activity activity, string state, IEnumerable<KeyValuePair<string, Location>> arguments, LocationEnvironment variables) : this()
+        {
+            this.Activity = new ActivityInfo { Name = activity.DisplayName };
+            this.State = state;
+            foreach (var argument in arguments ?? Enumerable.Empty<KeyValuePair<string, Location>>())
+            {
+                this.Arguments[argument.Key] = argument.Value.Value;
+            }
+
+            foreach (var variable in variables == null ? Enumerable.Empty<KeyValuePair<LocationReference, Location>>() : variables.Entries)
+            {
+                this.Variables[variable.Key.Name] = variable.Value.Value;
+            }
         }
 
         public ActivityInfo Activity { get; set; }
