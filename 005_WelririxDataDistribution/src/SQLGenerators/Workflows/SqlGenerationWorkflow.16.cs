@@ -6,20 +6,28 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
     using System.Linq;
     using Welririx.DataDistribution.Database;
     using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
+    using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTableComamnds;
     using Welririx.DataDistribution.SQLGenerators.Schemas;
     using Welririx.DataDistribution.SQLGenerators.Schemas.Entities;
 
     // The parts of the XAML build task's output for SqlGenerationWorkflow that the other pieces lack: the
     // ICompiledExpressionRoot members over the 264 expressions whose getters survive (each text taken from its
-    // getter; the 50 lost ones are left out) and typed data contexts 0, 1, 2, the start of 2_ForReadOnly, 8_ForReadOnly,
-    // the start of 9_ForReadOnly, 19_ForReadOnly, 29-32 and the start of 32_ForReadOnly. Contexts holding only lost
-    // expressions are not written. Names and types no surviving piece gives, taken from their readers or neighbours:
-    // location 3 of context 8 is `foreignKey` (read by context 9's expressions 21, 23, 27); location 7 of context 19 is
-    // `foreignKeysToRename` as expression 92 reads it (ICollection<ForeignKey>); locations 12-14 (contexts 29-31,
-    // between 23 and 32) are `index`, `indexColumns` and `indexColumn` with the names and types of the parallel index
-    // branch of contexts 45-47. Lost expressions (no text, no getter): 0, 9-18, 20, 22, 62, 86-90, 94-99, 101, 108-112,
-    // 119-123, 142-143, 152-154, 157, 169, 179-181, 241-243, 301; contexts holding only those (5-7, 20, 24-28 and the
-    // non-read-only 8, 9, 19) are not written.
+    // getter) and typed data contexts 0, 1, 2, the start of 2_ForReadOnly, 8_ForReadOnly, the start of 9_ForReadOnly,
+    // 19_ForReadOnly, 29-32 and the start of 32_ForReadOnly. Names and types no surviving piece gives, taken from their
+    // readers or neighbours: location 3 of context 8 is `foreignKey` (read by context 9's expressions 21, 23, 27);
+    // location 7 of context 19 is `foreignKeysToRename` as expression 92 reads it (ICollection<ForeignKey>); locations
+    // 12-14 (contexts 29-31, between 23 and 32) are `index`, `indexColumns` and `indexColumn` as in the parallel index
+    // branch of contexts 45-47, `index` typed IColumnReferenceContainer like the items of expression 151 it loops over.
+    // The lost expressions that SqlGenerationWorkflow.xaml needs are written again after their neighbours, with the
+    // contexts that hold them (5-7, the non-read-only 8 and 9, 24, 25, 28): 0 DroppedConstraints' default; 9-18 the
+    // foreign keys that reference a deleted primary key column (8) are dropped once, as 21-27 do; 20 and 22 the guard
+    // and Assign.To of 21; 62 Assign.To of 61; 86-90 and 94-95 the foreign keys to rename (91-93) and the renamed
+    // constraints go to RenameConstraintsWorkflow; 96, 241-243 and 301 the added or dropped column (Switch 184);
+    // 101 the changed columns of a table; 108-112 the drop of an affected foreign key (the texts of 171-175; the
+    // second loop, 118, has the same texts and context shape, so they serve it too and 119-123 stay unwritten);
+    // 142-143 the drop of an affected unique constraint (as 163-164); 152-154, 157, 169 and 179 the index branch as
+    // 249-251, 254, 266 and 276; 97, 180-181 the drop of an affected index before it is made again (182-183, 222-228).
+    // 43-45, 98, 99, 119-123 and 240 have no place in the XAML.
     public partial class SqlGenerationWorkflow
     {
 
@@ -50,9 +58,19 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 this.dataContextActivities = SqlGenerationWorkflow_TypedDataContext0_ForReadOnly.GetDataContextActivitiesHelper(this.rootActivity, this.forImplementation);
             }
+            if ((expressionId == 0))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[0] == null))
+                {
+                    __implmentationCompiledDataContextCache[0] = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext2_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext2_ForReadOnly)(__implmentationCompiledDataContextCache[0]));
+                return dc__implementation.ValueType___Expr0Get();
+            }
             if ((expressionId == 1))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[0] == null))
                 {
                     __implmentationCompiledDataContextCache[0] = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, activityContext, true);
@@ -62,7 +80,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 2))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext4_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext4_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[1] == null))
                 {
                     __implmentationCompiledDataContextCache[1] = new SqlGenerationWorkflow_TypedDataContext4_ForReadOnly(locations, activityContext, true);
@@ -72,7 +90,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 3))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext4.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext4.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[2] == null))
                 {
                     __implmentationCompiledDataContextCache[2] = new SqlGenerationWorkflow_TypedDataContext4(locations, activityContext, true);
@@ -82,7 +100,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 4))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext4_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext4_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[1] == null))
                 {
                     __implmentationCompiledDataContextCache[1] = new SqlGenerationWorkflow_TypedDataContext4_ForReadOnly(locations, activityContext, true);
@@ -92,7 +110,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 5))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext4_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext4_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[1] == null))
                 {
                     __implmentationCompiledDataContextCache[1] = new SqlGenerationWorkflow_TypedDataContext4_ForReadOnly(locations, activityContext, true);
@@ -102,7 +120,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 6))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext4_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext4_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[1] == null))
                 {
                     __implmentationCompiledDataContextCache[1] = new SqlGenerationWorkflow_TypedDataContext4_ForReadOnly(locations, activityContext, true);
@@ -112,7 +130,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 7))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[0] == null))
                 {
                     __implmentationCompiledDataContextCache[0] = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, activityContext, true);
@@ -122,7 +140,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 8))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[0] == null))
                 {
                     __implmentationCompiledDataContextCache[0] = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, activityContext, true);
@@ -130,9 +148,109 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext2_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext2_ForReadOnly)(__implmentationCompiledDataContextCache[0]));
                 return dc__implementation.ValueType___Expr8Get();
             }
+            if ((expressionId == 9))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext6_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[51] == null))
+                {
+                    __implmentationCompiledDataContextCache[51] = new SqlGenerationWorkflow_TypedDataContext6_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext6_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext6_ForReadOnly)(__implmentationCompiledDataContextCache[51]));
+                return dc__implementation.ValueType___Expr9Get();
+            }
+            if ((expressionId == 10))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext6_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[51] == null))
+                {
+                    __implmentationCompiledDataContextCache[51] = new SqlGenerationWorkflow_TypedDataContext6_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext6_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext6_ForReadOnly)(__implmentationCompiledDataContextCache[51]));
+                return dc__implementation.ValueType___Expr10Get();
+            }
+            if ((expressionId == 11))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext6.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[52] == null))
+                {
+                    __implmentationCompiledDataContextCache[52] = new SqlGenerationWorkflow_TypedDataContext6(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext6 dc__implementation = ((SqlGenerationWorkflow_TypedDataContext6)(__implmentationCompiledDataContextCache[52]));
+                return dc__implementation.GetLocation<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(new System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(dc__implementation.ValueType___Expr11Get), new System.Action<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(dc__implementation.ValueType___Expr11Set), expressionId, rootActivity, activityContext);
+            }
+            if ((expressionId == 12))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext6_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[51] == null))
+                {
+                    __implmentationCompiledDataContextCache[51] = new SqlGenerationWorkflow_TypedDataContext6_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext6_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext6_ForReadOnly)(__implmentationCompiledDataContextCache[51]));
+                return dc__implementation.ValueType___Expr12Get();
+            }
+            if ((expressionId == 13))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[53] == null))
+                {
+                    __implmentationCompiledDataContextCache[53] = new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext7_ForReadOnly)(__implmentationCompiledDataContextCache[53]));
+                return dc__implementation.ValueType___Expr13Get();
+            }
+            if ((expressionId == 14))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[53] == null))
+                {
+                    __implmentationCompiledDataContextCache[53] = new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext7_ForReadOnly)(__implmentationCompiledDataContextCache[53]));
+                return dc__implementation.ValueType___Expr14Get();
+            }
+            if ((expressionId == 15))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[53] == null))
+                {
+                    __implmentationCompiledDataContextCache[53] = new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext7_ForReadOnly)(__implmentationCompiledDataContextCache[53]));
+                return dc__implementation.ValueType___Expr15Get();
+            }
+            if ((expressionId == 16))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[53] == null))
+                {
+                    __implmentationCompiledDataContextCache[53] = new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext7_ForReadOnly)(__implmentationCompiledDataContextCache[53]));
+                return dc__implementation.ValueType___Expr16Get();
+            }
+            if ((expressionId == 17))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[53] == null))
+                {
+                    __implmentationCompiledDataContextCache[53] = new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext7_ForReadOnly)(__implmentationCompiledDataContextCache[53]));
+                return dc__implementation.ValueType___Expr17Get();
+            }
+            if ((expressionId == 18))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[53] == null))
+                {
+                    __implmentationCompiledDataContextCache[53] = new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext7_ForReadOnly)(__implmentationCompiledDataContextCache[53]));
+                return dc__implementation.ValueType___Expr18Get();
+            }
             if ((expressionId == 19))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[0] == null))
                 {
                     __implmentationCompiledDataContextCache[0] = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, activityContext, true);
@@ -140,9 +258,19 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext2_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext2_ForReadOnly)(__implmentationCompiledDataContextCache[0]));
                 return dc__implementation.ValueType___Expr19Get();
             }
+            if ((expressionId == 20))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[3] == null))
+                {
+                    __implmentationCompiledDataContextCache[3] = new SqlGenerationWorkflow_TypedDataContext9_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext9_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext9_ForReadOnly)(__implmentationCompiledDataContextCache[3]));
+                return dc__implementation.ValueType___Expr20Get();
+            }
             if ((expressionId == 21))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[3] == null))
                 {
                     __implmentationCompiledDataContextCache[3] = new SqlGenerationWorkflow_TypedDataContext9_ForReadOnly(locations, activityContext, true);
@@ -150,9 +278,19 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext9_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext9_ForReadOnly)(__implmentationCompiledDataContextCache[3]));
                 return dc__implementation.ValueType___Expr21Get();
             }
+            if ((expressionId == 22))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[54] == null))
+                {
+                    __implmentationCompiledDataContextCache[54] = new SqlGenerationWorkflow_TypedDataContext9(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext9 dc__implementation = ((SqlGenerationWorkflow_TypedDataContext9)(__implmentationCompiledDataContextCache[54]));
+                return dc__implementation.GetLocation<Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable>(new System.Func<Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable>(dc__implementation.ValueType___Expr22Get), new System.Action<Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable>(dc__implementation.ValueType___Expr22Set), expressionId, rootActivity, activityContext);
+            }
             if ((expressionId == 23))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[3] == null))
                 {
                     __implmentationCompiledDataContextCache[3] = new SqlGenerationWorkflow_TypedDataContext9_ForReadOnly(locations, activityContext, true);
@@ -162,7 +300,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 24))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[3] == null))
                 {
                     __implmentationCompiledDataContextCache[3] = new SqlGenerationWorkflow_TypedDataContext9_ForReadOnly(locations, activityContext, true);
@@ -172,7 +310,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 25))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[3] == null))
                 {
                     __implmentationCompiledDataContextCache[3] = new SqlGenerationWorkflow_TypedDataContext9_ForReadOnly(locations, activityContext, true);
@@ -182,7 +320,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 26))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[3] == null))
                 {
                     __implmentationCompiledDataContextCache[3] = new SqlGenerationWorkflow_TypedDataContext9_ForReadOnly(locations, activityContext, true);
@@ -192,7 +330,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 27))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[3] == null))
                 {
                     __implmentationCompiledDataContextCache[3] = new SqlGenerationWorkflow_TypedDataContext9_ForReadOnly(locations, activityContext, true);
@@ -202,7 +340,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 28))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[0] == null))
                 {
                     __implmentationCompiledDataContextCache[0] = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, activityContext, true);
@@ -212,7 +350,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 29))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[4] == null))
                 {
                     __implmentationCompiledDataContextCache[4] = new SqlGenerationWorkflow_TypedDataContext11_ForReadOnly(locations, activityContext, true);
@@ -222,7 +360,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 30))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[4] == null))
                 {
                     __implmentationCompiledDataContextCache[4] = new SqlGenerationWorkflow_TypedDataContext11_ForReadOnly(locations, activityContext, true);
@@ -232,7 +370,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 31))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[5] == null))
                 {
                     __implmentationCompiledDataContextCache[5] = new SqlGenerationWorkflow_TypedDataContext11(locations, activityContext, true);
@@ -242,7 +380,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 32))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[4] == null))
                 {
                     __implmentationCompiledDataContextCache[4] = new SqlGenerationWorkflow_TypedDataContext11_ForReadOnly(locations, activityContext, true);
@@ -252,7 +390,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 33))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[4] == null))
                 {
                     __implmentationCompiledDataContextCache[4] = new SqlGenerationWorkflow_TypedDataContext11_ForReadOnly(locations, activityContext, true);
@@ -262,7 +400,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 34))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[4] == null))
                 {
                     __implmentationCompiledDataContextCache[4] = new SqlGenerationWorkflow_TypedDataContext11_ForReadOnly(locations, activityContext, true);
@@ -272,7 +410,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 35))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[4] == null))
                 {
                     __implmentationCompiledDataContextCache[4] = new SqlGenerationWorkflow_TypedDataContext11_ForReadOnly(locations, activityContext, true);
@@ -282,7 +420,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 36))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext11_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[4] == null))
                 {
                     __implmentationCompiledDataContextCache[4] = new SqlGenerationWorkflow_TypedDataContext11_ForReadOnly(locations, activityContext, true);
@@ -292,7 +430,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 37))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[0] == null))
                 {
                     __implmentationCompiledDataContextCache[0] = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, activityContext, true);
@@ -302,7 +440,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 38))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[6] == null))
                 {
                     __implmentationCompiledDataContextCache[6] = new SqlGenerationWorkflow_TypedDataContext13_ForReadOnly(locations, activityContext, true);
@@ -312,7 +450,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 39))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[7] == null))
                 {
                     __implmentationCompiledDataContextCache[7] = new SqlGenerationWorkflow_TypedDataContext13(locations, activityContext, true);
@@ -322,7 +460,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 40))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[6] == null))
                 {
                     __implmentationCompiledDataContextCache[6] = new SqlGenerationWorkflow_TypedDataContext13_ForReadOnly(locations, activityContext, true);
@@ -332,7 +470,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 41))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[6] == null))
                 {
                     __implmentationCompiledDataContextCache[6] = new SqlGenerationWorkflow_TypedDataContext13_ForReadOnly(locations, activityContext, true);
@@ -342,7 +480,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 42))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[6] == null))
                 {
                     __implmentationCompiledDataContextCache[6] = new SqlGenerationWorkflow_TypedDataContext13_ForReadOnly(locations, activityContext, true);
@@ -352,7 +490,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 43))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[6] == null))
                 {
                     __implmentationCompiledDataContextCache[6] = new SqlGenerationWorkflow_TypedDataContext13_ForReadOnly(locations, activityContext, true);
@@ -362,7 +500,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 44))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[6] == null))
                 {
                     __implmentationCompiledDataContextCache[6] = new SqlGenerationWorkflow_TypedDataContext13_ForReadOnly(locations, activityContext, true);
@@ -372,7 +510,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 45))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[6] == null))
                 {
                     __implmentationCompiledDataContextCache[6] = new SqlGenerationWorkflow_TypedDataContext13_ForReadOnly(locations, activityContext, true);
@@ -382,7 +520,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 46))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[6] == null))
                 {
                     __implmentationCompiledDataContextCache[6] = new SqlGenerationWorkflow_TypedDataContext13_ForReadOnly(locations, activityContext, true);
@@ -392,7 +530,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 47))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext14_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext14_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[8] == null))
                 {
                     __implmentationCompiledDataContextCache[8] = new SqlGenerationWorkflow_TypedDataContext14_ForReadOnly(locations, activityContext, true);
@@ -402,7 +540,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 48))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext14_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext14_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[8] == null))
                 {
                     __implmentationCompiledDataContextCache[8] = new SqlGenerationWorkflow_TypedDataContext14_ForReadOnly(locations, activityContext, true);
@@ -412,7 +550,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 49))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext14_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext14_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[8] == null))
                 {
                     __implmentationCompiledDataContextCache[8] = new SqlGenerationWorkflow_TypedDataContext14_ForReadOnly(locations, activityContext, true);
@@ -422,7 +560,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 50))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext14_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext14_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[8] == null))
                 {
                     __implmentationCompiledDataContextCache[8] = new SqlGenerationWorkflow_TypedDataContext14_ForReadOnly(locations, activityContext, true);
@@ -432,7 +570,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 51))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[6] == null))
                 {
                     __implmentationCompiledDataContextCache[6] = new SqlGenerationWorkflow_TypedDataContext13_ForReadOnly(locations, activityContext, true);
@@ -442,7 +580,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 52))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[6] == null))
                 {
                     __implmentationCompiledDataContextCache[6] = new SqlGenerationWorkflow_TypedDataContext13_ForReadOnly(locations, activityContext, true);
@@ -452,7 +590,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 53))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[6] == null))
                 {
                     __implmentationCompiledDataContextCache[6] = new SqlGenerationWorkflow_TypedDataContext13_ForReadOnly(locations, activityContext, true);
@@ -462,7 +600,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 54))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext15_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext15_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[9] == null))
                 {
                     __implmentationCompiledDataContextCache[9] = new SqlGenerationWorkflow_TypedDataContext15_ForReadOnly(locations, activityContext, true);
@@ -472,7 +610,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 55))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext15_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext15_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[9] == null))
                 {
                     __implmentationCompiledDataContextCache[9] = new SqlGenerationWorkflow_TypedDataContext15_ForReadOnly(locations, activityContext, true);
@@ -482,7 +620,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 56))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext15_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext15_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[9] == null))
                 {
                     __implmentationCompiledDataContextCache[9] = new SqlGenerationWorkflow_TypedDataContext15_ForReadOnly(locations, activityContext, true);
@@ -492,7 +630,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 57))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext13_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[6] == null))
                 {
                     __implmentationCompiledDataContextCache[6] = new SqlGenerationWorkflow_TypedDataContext13_ForReadOnly(locations, activityContext, true);
@@ -502,7 +640,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 58))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext16_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext16_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[10] == null))
                 {
                     __implmentationCompiledDataContextCache[10] = new SqlGenerationWorkflow_TypedDataContext16_ForReadOnly(locations, activityContext, true);
@@ -512,7 +650,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 59))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext16_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext16_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[10] == null))
                 {
                     __implmentationCompiledDataContextCache[10] = new SqlGenerationWorkflow_TypedDataContext16_ForReadOnly(locations, activityContext, true);
@@ -522,7 +660,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 60))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext16_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext16_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[10] == null))
                 {
                     __implmentationCompiledDataContextCache[10] = new SqlGenerationWorkflow_TypedDataContext16_ForReadOnly(locations, activityContext, true);
@@ -532,7 +670,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 61))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[0] == null))
                 {
                     __implmentationCompiledDataContextCache[0] = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, activityContext, true);
@@ -540,9 +678,19 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext2_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext2_ForReadOnly)(__implmentationCompiledDataContextCache[0]));
                 return dc__implementation.ValueType___Expr61Get();
             }
+            if ((expressionId == 62))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[55] == null))
+                {
+                    __implmentationCompiledDataContextCache[55] = new SqlGenerationWorkflow_TypedDataContext2(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext2 dc__implementation = ((SqlGenerationWorkflow_TypedDataContext2)(__implmentationCompiledDataContextCache[55]));
+                return dc__implementation.GetLocation<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>>(new System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>>(dc__implementation.ValueType___Expr62Get), new System.Action<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>>(dc__implementation.ValueType___Expr62Set), expressionId, rootActivity, activityContext);
+            }
             if ((expressionId == 63))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[0] == null))
                 {
                     __implmentationCompiledDataContextCache[0] = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, activityContext, true);
@@ -552,7 +700,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 64))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -562,7 +710,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 65))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[12] == null))
                 {
                     __implmentationCompiledDataContextCache[12] = new SqlGenerationWorkflow_TypedDataContext18(locations, activityContext, true);
@@ -572,7 +720,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 66))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -582,7 +730,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 67))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[12] == null))
                 {
                     __implmentationCompiledDataContextCache[12] = new SqlGenerationWorkflow_TypedDataContext18(locations, activityContext, true);
@@ -592,7 +740,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 68))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -602,7 +750,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 69))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -612,7 +760,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 70))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -622,7 +770,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 71))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -632,7 +780,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 72))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -642,7 +790,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 73))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -652,7 +800,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 74))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[12] == null))
                 {
                     __implmentationCompiledDataContextCache[12] = new SqlGenerationWorkflow_TypedDataContext18(locations, activityContext, true);
@@ -662,7 +810,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 75))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -672,7 +820,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 76))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -682,7 +830,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 77))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -692,7 +840,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 78))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -702,7 +850,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 79))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -712,7 +860,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 80))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -722,7 +870,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 81))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -732,7 +880,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 82))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -742,7 +890,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 83))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -752,7 +900,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 84))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -762,7 +910,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 85))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -770,9 +918,59 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext18_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext18_ForReadOnly)(__implmentationCompiledDataContextCache[11]));
                 return dc__implementation.ValueType___Expr85Get();
             }
+            if ((expressionId == 86))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[56] == null))
+                {
+                    __implmentationCompiledDataContextCache[56] = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext19_ForReadOnly)(__implmentationCompiledDataContextCache[56]));
+                return dc__implementation.ValueType___Expr86Get();
+            }
+            if ((expressionId == 87))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[56] == null))
+                {
+                    __implmentationCompiledDataContextCache[56] = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext19_ForReadOnly)(__implmentationCompiledDataContextCache[56]));
+                return dc__implementation.ValueType___Expr87Get();
+            }
+            if ((expressionId == 88))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[56] == null))
+                {
+                    __implmentationCompiledDataContextCache[56] = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext19_ForReadOnly)(__implmentationCompiledDataContextCache[56]));
+                return dc__implementation.ValueType___Expr88Get();
+            }
+            if ((expressionId == 89))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[56] == null))
+                {
+                    __implmentationCompiledDataContextCache[56] = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext19_ForReadOnly)(__implmentationCompiledDataContextCache[56]));
+                return dc__implementation.ValueType___Expr89Get();
+            }
+            if ((expressionId == 90))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[56] == null))
+                {
+                    __implmentationCompiledDataContextCache[56] = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext19_ForReadOnly)(__implmentationCompiledDataContextCache[56]));
+                return dc__implementation.ValueType___Expr90Get();
+            }
             if ((expressionId == 91))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext20_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext20_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[13] == null))
                 {
                     __implmentationCompiledDataContextCache[13] = new SqlGenerationWorkflow_TypedDataContext20_ForReadOnly(locations, activityContext, true);
@@ -782,7 +980,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 92))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext20_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext20_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[13] == null))
                 {
                     __implmentationCompiledDataContextCache[13] = new SqlGenerationWorkflow_TypedDataContext20_ForReadOnly(locations, activityContext, true);
@@ -792,7 +990,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 93))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext20_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext20_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[13] == null))
                 {
                     __implmentationCompiledDataContextCache[13] = new SqlGenerationWorkflow_TypedDataContext20_ForReadOnly(locations, activityContext, true);
@@ -800,9 +998,49 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext20_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext20_ForReadOnly)(__implmentationCompiledDataContextCache[13]));
                 return dc__implementation.ValueType___Expr93Get();
             }
+            if ((expressionId == 94))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[56] == null))
+                {
+                    __implmentationCompiledDataContextCache[56] = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext19_ForReadOnly)(__implmentationCompiledDataContextCache[56]));
+                return dc__implementation.ValueType___Expr94Get();
+            }
+            if ((expressionId == 95))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[56] == null))
+                {
+                    __implmentationCompiledDataContextCache[56] = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext19_ForReadOnly)(__implmentationCompiledDataContextCache[56]));
+                return dc__implementation.ValueType___Expr95Get();
+            }
+            if ((expressionId == 96))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[19] == null))
+                {
+                    __implmentationCompiledDataContextCache[19] = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext22_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext22_ForReadOnly)(__implmentationCompiledDataContextCache[19]));
+                return dc__implementation.ValueType___Expr96Get();
+            }
+            if ((expressionId == 97))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext30_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[57] == null))
+                {
+                    __implmentationCompiledDataContextCache[57] = new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext30_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext30_ForReadOnly)(__implmentationCompiledDataContextCache[57]));
+                return dc__implementation.ValueType___Expr97Get();
+            }
             if ((expressionId == 100))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[11] == null))
                 {
                     __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
@@ -810,9 +1048,19 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext18_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext18_ForReadOnly)(__implmentationCompiledDataContextCache[11]));
                 return dc__implementation.ValueType___Expr100Get();
             }
+            if ((expressionId == 101))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[11] == null))
+                {
+                    __implmentationCompiledDataContextCache[11] = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext18_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext18_ForReadOnly)(__implmentationCompiledDataContextCache[11]));
+                return dc__implementation.ValueType___Expr101Get();
+            }
             if ((expressionId == 102))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -822,7 +1070,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 103))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[15] == null))
                 {
                     __implmentationCompiledDataContextCache[15] = new SqlGenerationWorkflow_TypedDataContext23(locations, activityContext, true);
@@ -832,7 +1080,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 104))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -842,7 +1090,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 105))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -852,7 +1100,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 106))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[15] == null))
                 {
                     __implmentationCompiledDataContextCache[15] = new SqlGenerationWorkflow_TypedDataContext23(locations, activityContext, true);
@@ -862,7 +1110,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 107))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -870,9 +1118,59 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext23_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext23_ForReadOnly)(__implmentationCompiledDataContextCache[14]));
                 return dc__implementation.ValueType___Expr107Get();
             }
+            if ((expressionId == 108))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[58] == null))
+                {
+                    __implmentationCompiledDataContextCache[58] = new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext25_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext25_ForReadOnly)(__implmentationCompiledDataContextCache[58]));
+                return dc__implementation.ValueType___Expr108Get();
+            }
+            if ((expressionId == 109))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[58] == null))
+                {
+                    __implmentationCompiledDataContextCache[58] = new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext25_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext25_ForReadOnly)(__implmentationCompiledDataContextCache[58]));
+                return dc__implementation.ValueType___Expr109Get();
+            }
+            if ((expressionId == 110))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[58] == null))
+                {
+                    __implmentationCompiledDataContextCache[58] = new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext25_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext25_ForReadOnly)(__implmentationCompiledDataContextCache[58]));
+                return dc__implementation.ValueType___Expr110Get();
+            }
+            if ((expressionId == 111))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[58] == null))
+                {
+                    __implmentationCompiledDataContextCache[58] = new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext25_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext25_ForReadOnly)(__implmentationCompiledDataContextCache[58]));
+                return dc__implementation.ValueType___Expr111Get();
+            }
+            if ((expressionId == 112))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[58] == null))
+                {
+                    __implmentationCompiledDataContextCache[58] = new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext25_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext25_ForReadOnly)(__implmentationCompiledDataContextCache[58]));
+                return dc__implementation.ValueType___Expr112Get();
+            }
             if ((expressionId == 113))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -882,7 +1180,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 114))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[15] == null))
                 {
                     __implmentationCompiledDataContextCache[15] = new SqlGenerationWorkflow_TypedDataContext23(locations, activityContext, true);
@@ -892,7 +1190,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 115))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -902,7 +1200,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 116))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -912,7 +1210,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 117))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -922,7 +1220,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 118))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -932,7 +1230,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 124))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -942,7 +1240,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 125))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[15] == null))
                 {
                     __implmentationCompiledDataContextCache[15] = new SqlGenerationWorkflow_TypedDataContext23(locations, activityContext, true);
@@ -952,7 +1250,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 126))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -962,7 +1260,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 127))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -972,7 +1270,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 128))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -982,7 +1280,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 129))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -992,7 +1290,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 130))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[15] == null))
                 {
                     __implmentationCompiledDataContextCache[15] = new SqlGenerationWorkflow_TypedDataContext23(locations, activityContext, true);
@@ -1002,7 +1300,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 131))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1012,7 +1310,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 132))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1022,7 +1320,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 133))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1032,7 +1330,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 134))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1042,7 +1340,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 135))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[15] == null))
                 {
                     __implmentationCompiledDataContextCache[15] = new SqlGenerationWorkflow_TypedDataContext23(locations, activityContext, true);
@@ -1052,7 +1350,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 136))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1062,7 +1360,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 137))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[15] == null))
                 {
                     __implmentationCompiledDataContextCache[15] = new SqlGenerationWorkflow_TypedDataContext23(locations, activityContext, true);
@@ -1072,7 +1370,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 138))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1082,7 +1380,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 139))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1092,7 +1390,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 140))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1102,7 +1400,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 141))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1110,9 +1408,29 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext23_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext23_ForReadOnly)(__implmentationCompiledDataContextCache[14]));
                 return dc__implementation.ValueType___Expr141Get();
             }
+            if ((expressionId == 142))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext28_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[59] == null))
+                {
+                    __implmentationCompiledDataContextCache[59] = new SqlGenerationWorkflow_TypedDataContext28_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext28_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext28_ForReadOnly)(__implmentationCompiledDataContextCache[59]));
+                return dc__implementation.ValueType___Expr142Get();
+            }
+            if ((expressionId == 143))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext28_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[59] == null))
+                {
+                    __implmentationCompiledDataContextCache[59] = new SqlGenerationWorkflow_TypedDataContext28_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext28_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext28_ForReadOnly)(__implmentationCompiledDataContextCache[59]));
+                return dc__implementation.ValueType___Expr143Get();
+            }
             if ((expressionId == 144))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1122,7 +1440,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 145))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1132,7 +1450,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 146))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1142,7 +1460,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 147))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[15] == null))
                 {
                     __implmentationCompiledDataContextCache[15] = new SqlGenerationWorkflow_TypedDataContext23(locations, activityContext, true);
@@ -1152,7 +1470,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 148))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1162,7 +1480,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 149))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1172,7 +1490,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 150))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1182,7 +1500,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 151))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1190,9 +1508,39 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext23_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext23_ForReadOnly)(__implmentationCompiledDataContextCache[14]));
                 return dc__implementation.ValueType___Expr151Get();
             }
+            if ((expressionId == 152))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext30_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[57] == null))
+                {
+                    __implmentationCompiledDataContextCache[57] = new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext30_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext30_ForReadOnly)(__implmentationCompiledDataContextCache[57]));
+                return dc__implementation.ValueType___Expr152Get();
+            }
+            if ((expressionId == 153))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext30.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[60] == null))
+                {
+                    __implmentationCompiledDataContextCache[60] = new SqlGenerationWorkflow_TypedDataContext30(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext30 dc__implementation = ((SqlGenerationWorkflow_TypedDataContext30)(__implmentationCompiledDataContextCache[60]));
+                return dc__implementation.GetLocation<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>>(new System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>>(dc__implementation.ValueType___Expr153Get), new System.Action<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>>(dc__implementation.ValueType___Expr153Set), expressionId, rootActivity, activityContext);
+            }
+            if ((expressionId == 154))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext30_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[57] == null))
+                {
+                    __implmentationCompiledDataContextCache[57] = new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext30_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext30_ForReadOnly)(__implmentationCompiledDataContextCache[57]));
+                return dc__implementation.ValueType___Expr154Get();
+            }
             if ((expressionId == 155))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[16] == null))
                 {
                     __implmentationCompiledDataContextCache[16] = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, activityContext, true);
@@ -1202,7 +1550,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 156))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[16] == null))
                 {
                     __implmentationCompiledDataContextCache[16] = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, activityContext, true);
@@ -1210,9 +1558,19 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext32_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext32_ForReadOnly)(__implmentationCompiledDataContextCache[16]));
                 return dc__implementation.ValueType___Expr156Get();
             }
+            if ((expressionId == 157))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[61] == null))
+                {
+                    __implmentationCompiledDataContextCache[61] = new SqlGenerationWorkflow_TypedDataContext32(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext32 dc__implementation = ((SqlGenerationWorkflow_TypedDataContext32)(__implmentationCompiledDataContextCache[61]));
+                return dc__implementation.GetLocation<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(new System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(dc__implementation.ValueType___Expr157Get), new System.Action<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(dc__implementation.ValueType___Expr157Set), expressionId, rootActivity, activityContext);
+            }
             if ((expressionId == 158))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[16] == null))
                 {
                     __implmentationCompiledDataContextCache[16] = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, activityContext, true);
@@ -1222,7 +1580,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 159))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[16] == null))
                 {
                     __implmentationCompiledDataContextCache[16] = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, activityContext, true);
@@ -1232,7 +1590,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 160))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[16] == null))
                 {
                     __implmentationCompiledDataContextCache[16] = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, activityContext, true);
@@ -1242,7 +1600,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 161))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[16] == null))
                 {
                     __implmentationCompiledDataContextCache[16] = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, activityContext, true);
@@ -1252,7 +1610,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 162))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[17] == null))
                 {
                     __implmentationCompiledDataContextCache[17] = new SqlGenerationWorkflow_TypedDataContext33_ForReadOnly(locations, activityContext, true);
@@ -1262,7 +1620,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 163))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[17] == null))
                 {
                     __implmentationCompiledDataContextCache[17] = new SqlGenerationWorkflow_TypedDataContext33_ForReadOnly(locations, activityContext, true);
@@ -1272,7 +1630,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 164))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[17] == null))
                 {
                     __implmentationCompiledDataContextCache[17] = new SqlGenerationWorkflow_TypedDataContext33_ForReadOnly(locations, activityContext, true);
@@ -1282,7 +1640,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 165))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[17] == null))
                 {
                     __implmentationCompiledDataContextCache[17] = new SqlGenerationWorkflow_TypedDataContext33_ForReadOnly(locations, activityContext, true);
@@ -1292,7 +1650,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 166))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext33_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[17] == null))
                 {
                     __implmentationCompiledDataContextCache[17] = new SqlGenerationWorkflow_TypedDataContext33_ForReadOnly(locations, activityContext, true);
@@ -1302,7 +1660,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 167))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[16] == null))
                 {
                     __implmentationCompiledDataContextCache[16] = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, activityContext, true);
@@ -1312,7 +1670,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 168))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[16] == null))
                 {
                     __implmentationCompiledDataContextCache[16] = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, activityContext, true);
@@ -1320,9 +1678,19 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext32_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext32_ForReadOnly)(__implmentationCompiledDataContextCache[16]));
                 return dc__implementation.ValueType___Expr168Get();
             }
+            if ((expressionId == 169))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[61] == null))
+                {
+                    __implmentationCompiledDataContextCache[61] = new SqlGenerationWorkflow_TypedDataContext32(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext32 dc__implementation = ((SqlGenerationWorkflow_TypedDataContext32)(__implmentationCompiledDataContextCache[61]));
+                return dc__implementation.GetLocation<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(new System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(dc__implementation.ValueType___Expr169Get), new System.Action<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(dc__implementation.ValueType___Expr169Set), expressionId, rootActivity, activityContext);
+            }
             if ((expressionId == 170))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[16] == null))
                 {
                     __implmentationCompiledDataContextCache[16] = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, activityContext, true);
@@ -1332,7 +1700,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 171))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[18] == null))
                 {
                     __implmentationCompiledDataContextCache[18] = new SqlGenerationWorkflow_TypedDataContext35_ForReadOnly(locations, activityContext, true);
@@ -1342,7 +1710,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 172))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[18] == null))
                 {
                     __implmentationCompiledDataContextCache[18] = new SqlGenerationWorkflow_TypedDataContext35_ForReadOnly(locations, activityContext, true);
@@ -1352,7 +1720,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 173))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[18] == null))
                 {
                     __implmentationCompiledDataContextCache[18] = new SqlGenerationWorkflow_TypedDataContext35_ForReadOnly(locations, activityContext, true);
@@ -1362,7 +1730,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 174))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[18] == null))
                 {
                     __implmentationCompiledDataContextCache[18] = new SqlGenerationWorkflow_TypedDataContext35_ForReadOnly(locations, activityContext, true);
@@ -1372,7 +1740,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 175))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext35_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[18] == null))
                 {
                     __implmentationCompiledDataContextCache[18] = new SqlGenerationWorkflow_TypedDataContext35_ForReadOnly(locations, activityContext, true);
@@ -1382,7 +1750,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 176))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[16] == null))
                 {
                     __implmentationCompiledDataContextCache[16] = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, activityContext, true);
@@ -1392,7 +1760,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 177))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[16] == null))
                 {
                     __implmentationCompiledDataContextCache[16] = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, activityContext, true);
@@ -1402,7 +1770,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 178))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[16] == null))
                 {
                     __implmentationCompiledDataContextCache[16] = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, activityContext, true);
@@ -1410,9 +1778,39 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext32_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext32_ForReadOnly)(__implmentationCompiledDataContextCache[16]));
                 return dc__implementation.ValueType___Expr178Get();
             }
+            if ((expressionId == 179))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext32.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[61] == null))
+                {
+                    __implmentationCompiledDataContextCache[61] = new SqlGenerationWorkflow_TypedDataContext32(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext32 dc__implementation = ((SqlGenerationWorkflow_TypedDataContext32)(__implmentationCompiledDataContextCache[61]));
+                return dc__implementation.GetLocation<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey>(new System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey>(dc__implementation.ValueType___Expr179Get), new System.Action<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey>(dc__implementation.ValueType___Expr179Set), expressionId, rootActivity, activityContext);
+            }
+            if ((expressionId == 180))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext30_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[57] == null))
+                {
+                    __implmentationCompiledDataContextCache[57] = new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext30_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext30_ForReadOnly)(__implmentationCompiledDataContextCache[57]));
+                return dc__implementation.ValueType___Expr180Get();
+            }
+            if ((expressionId == 181))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext30_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[57] == null))
+                {
+                    __implmentationCompiledDataContextCache[57] = new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext30_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext30_ForReadOnly)(__implmentationCompiledDataContextCache[57]));
+                return dc__implementation.ValueType___Expr181Get();
+            }
             if ((expressionId == 182))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1422,7 +1820,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 183))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[14] == null))
                 {
                     __implmentationCompiledDataContextCache[14] = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, activityContext, true);
@@ -1432,7 +1830,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 184))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[19] == null))
                 {
                     __implmentationCompiledDataContextCache[19] = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, activityContext, true);
@@ -1442,7 +1840,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 185))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[19] == null))
                 {
                     __implmentationCompiledDataContextCache[19] = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, activityContext, true);
@@ -1452,7 +1850,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 186))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[20] == null))
                 {
                     __implmentationCompiledDataContextCache[20] = new SqlGenerationWorkflow_TypedDataContext22(locations, activityContext, true);
@@ -1462,7 +1860,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 187))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[19] == null))
                 {
                     __implmentationCompiledDataContextCache[19] = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, activityContext, true);
@@ -1472,7 +1870,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 188))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[21] == null))
                 {
                     __implmentationCompiledDataContextCache[21] = new SqlGenerationWorkflow_TypedDataContext37(locations, activityContext, true);
@@ -1482,7 +1880,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 189))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[22] == null))
                 {
                     __implmentationCompiledDataContextCache[22] = new SqlGenerationWorkflow_TypedDataContext37_ForReadOnly(locations, activityContext, true);
@@ -1492,7 +1890,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 190))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[22] == null))
                 {
                     __implmentationCompiledDataContextCache[22] = new SqlGenerationWorkflow_TypedDataContext37_ForReadOnly(locations, activityContext, true);
@@ -1502,7 +1900,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 191))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[22] == null))
                 {
                     __implmentationCompiledDataContextCache[22] = new SqlGenerationWorkflow_TypedDataContext37_ForReadOnly(locations, activityContext, true);
@@ -1512,7 +1910,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 192))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[21] == null))
                 {
                     __implmentationCompiledDataContextCache[21] = new SqlGenerationWorkflow_TypedDataContext37(locations, activityContext, true);
@@ -1522,7 +1920,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 193))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[22] == null))
                 {
                     __implmentationCompiledDataContextCache[22] = new SqlGenerationWorkflow_TypedDataContext37_ForReadOnly(locations, activityContext, true);
@@ -1532,7 +1930,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 194))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[23] == null))
                 {
                     __implmentationCompiledDataContextCache[23] = new SqlGenerationWorkflow_TypedDataContext38_ForReadOnly(locations, activityContext, true);
@@ -1542,7 +1940,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 195))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[23] == null))
                 {
                     __implmentationCompiledDataContextCache[23] = new SqlGenerationWorkflow_TypedDataContext38_ForReadOnly(locations, activityContext, true);
@@ -1552,7 +1950,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 196))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[23] == null))
                 {
                     __implmentationCompiledDataContextCache[23] = new SqlGenerationWorkflow_TypedDataContext38_ForReadOnly(locations, activityContext, true);
@@ -1562,7 +1960,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 197))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[24] == null))
                 {
                     __implmentationCompiledDataContextCache[24] = new SqlGenerationWorkflow_TypedDataContext38(locations, activityContext, true);
@@ -1572,7 +1970,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 198))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[23] == null))
                 {
                     __implmentationCompiledDataContextCache[23] = new SqlGenerationWorkflow_TypedDataContext38_ForReadOnly(locations, activityContext, true);
@@ -1582,7 +1980,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 199))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[23] == null))
                 {
                     __implmentationCompiledDataContextCache[23] = new SqlGenerationWorkflow_TypedDataContext38_ForReadOnly(locations, activityContext, true);
@@ -1592,7 +1990,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 200))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[23] == null))
                 {
                     __implmentationCompiledDataContextCache[23] = new SqlGenerationWorkflow_TypedDataContext38_ForReadOnly(locations, activityContext, true);
@@ -1602,7 +2000,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 201))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[23] == null))
                 {
                     __implmentationCompiledDataContextCache[23] = new SqlGenerationWorkflow_TypedDataContext38_ForReadOnly(locations, activityContext, true);
@@ -1612,7 +2010,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 202))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[24] == null))
                 {
                     __implmentationCompiledDataContextCache[24] = new SqlGenerationWorkflow_TypedDataContext38(locations, activityContext, true);
@@ -1622,7 +2020,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 203))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[23] == null))
                 {
                     __implmentationCompiledDataContextCache[23] = new SqlGenerationWorkflow_TypedDataContext38_ForReadOnly(locations, activityContext, true);
@@ -1632,7 +2030,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 204))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[23] == null))
                 {
                     __implmentationCompiledDataContextCache[23] = new SqlGenerationWorkflow_TypedDataContext38_ForReadOnly(locations, activityContext, true);
@@ -1642,7 +2040,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 205))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext38_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[23] == null))
                 {
                     __implmentationCompiledDataContextCache[23] = new SqlGenerationWorkflow_TypedDataContext38_ForReadOnly(locations, activityContext, true);
@@ -1652,7 +2050,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 206))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[25] == null))
                 {
                     __implmentationCompiledDataContextCache[25] = new SqlGenerationWorkflow_TypedDataContext39_ForReadOnly(locations, activityContext, true);
@@ -1662,7 +2060,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 207))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[25] == null))
                 {
                     __implmentationCompiledDataContextCache[25] = new SqlGenerationWorkflow_TypedDataContext39_ForReadOnly(locations, activityContext, true);
@@ -1672,7 +2070,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 208))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[26] == null))
                 {
                     __implmentationCompiledDataContextCache[26] = new SqlGenerationWorkflow_TypedDataContext39(locations, activityContext, true);
@@ -1682,7 +2080,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 209))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[25] == null))
                 {
                     __implmentationCompiledDataContextCache[25] = new SqlGenerationWorkflow_TypedDataContext39_ForReadOnly(locations, activityContext, true);
@@ -1692,7 +2090,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 210))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[25] == null))
                 {
                     __implmentationCompiledDataContextCache[25] = new SqlGenerationWorkflow_TypedDataContext39_ForReadOnly(locations, activityContext, true);
@@ -1702,7 +2100,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 211))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[25] == null))
                 {
                     __implmentationCompiledDataContextCache[25] = new SqlGenerationWorkflow_TypedDataContext39_ForReadOnly(locations, activityContext, true);
@@ -1712,7 +2110,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 212))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[25] == null))
                 {
                     __implmentationCompiledDataContextCache[25] = new SqlGenerationWorkflow_TypedDataContext39_ForReadOnly(locations, activityContext, true);
@@ -1722,7 +2120,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 213))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[26] == null))
                 {
                     __implmentationCompiledDataContextCache[26] = new SqlGenerationWorkflow_TypedDataContext39(locations, activityContext, true);
@@ -1732,7 +2130,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 214))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[25] == null))
                 {
                     __implmentationCompiledDataContextCache[25] = new SqlGenerationWorkflow_TypedDataContext39_ForReadOnly(locations, activityContext, true);
@@ -1742,7 +2140,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 215))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[25] == null))
                 {
                     __implmentationCompiledDataContextCache[25] = new SqlGenerationWorkflow_TypedDataContext39_ForReadOnly(locations, activityContext, true);
@@ -1752,7 +2150,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 216))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext39_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[25] == null))
                 {
                     __implmentationCompiledDataContextCache[25] = new SqlGenerationWorkflow_TypedDataContext39_ForReadOnly(locations, activityContext, true);
@@ -1762,7 +2160,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 217))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[22] == null))
                 {
                     __implmentationCompiledDataContextCache[22] = new SqlGenerationWorkflow_TypedDataContext37_ForReadOnly(locations, activityContext, true);
@@ -1772,7 +2170,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 218))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[21] == null))
                 {
                     __implmentationCompiledDataContextCache[21] = new SqlGenerationWorkflow_TypedDataContext37(locations, activityContext, true);
@@ -1782,7 +2180,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 219))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[22] == null))
                 {
                     __implmentationCompiledDataContextCache[22] = new SqlGenerationWorkflow_TypedDataContext37_ForReadOnly(locations, activityContext, true);
@@ -1792,7 +2190,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 220))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[22] == null))
                 {
                     __implmentationCompiledDataContextCache[22] = new SqlGenerationWorkflow_TypedDataContext37_ForReadOnly(locations, activityContext, true);
@@ -1802,7 +2200,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 221))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext37_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[22] == null))
                 {
                     __implmentationCompiledDataContextCache[22] = new SqlGenerationWorkflow_TypedDataContext37_ForReadOnly(locations, activityContext, true);
@@ -1812,7 +2210,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 222))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[27] == null))
                 {
                     __implmentationCompiledDataContextCache[27] = new SqlGenerationWorkflow_TypedDataContext40_ForReadOnly(locations, activityContext, true);
@@ -1822,7 +2220,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 223))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext42_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext42_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[28] == null))
                 {
                     __implmentationCompiledDataContextCache[28] = new SqlGenerationWorkflow_TypedDataContext42_ForReadOnly(locations, activityContext, true);
@@ -1832,7 +2230,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 224))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext42.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext42.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[29] == null))
                 {
                     __implmentationCompiledDataContextCache[29] = new SqlGenerationWorkflow_TypedDataContext42(locations, activityContext, true);
@@ -1842,7 +2240,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 225))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext42_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext42_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[28] == null))
                 {
                     __implmentationCompiledDataContextCache[28] = new SqlGenerationWorkflow_TypedDataContext42_ForReadOnly(locations, activityContext, true);
@@ -1852,7 +2250,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 226))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext42_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext42_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[28] == null))
                 {
                     __implmentationCompiledDataContextCache[28] = new SqlGenerationWorkflow_TypedDataContext42_ForReadOnly(locations, activityContext, true);
@@ -1862,7 +2260,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 227))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext42_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext42_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[28] == null))
                 {
                     __implmentationCompiledDataContextCache[28] = new SqlGenerationWorkflow_TypedDataContext42_ForReadOnly(locations, activityContext, true);
@@ -1872,7 +2270,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 228))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext42_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext42_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[28] == null))
                 {
                     __implmentationCompiledDataContextCache[28] = new SqlGenerationWorkflow_TypedDataContext42_ForReadOnly(locations, activityContext, true);
@@ -1882,7 +2280,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 229))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[27] == null))
                 {
                     __implmentationCompiledDataContextCache[27] = new SqlGenerationWorkflow_TypedDataContext40_ForReadOnly(locations, activityContext, true);
@@ -1892,7 +2290,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 230))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext43_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext43_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[30] == null))
                 {
                     __implmentationCompiledDataContextCache[30] = new SqlGenerationWorkflow_TypedDataContext43_ForReadOnly(locations, activityContext, true);
@@ -1902,7 +2300,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 231))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext43.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext43.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[31] == null))
                 {
                     __implmentationCompiledDataContextCache[31] = new SqlGenerationWorkflow_TypedDataContext43(locations, activityContext, true);
@@ -1912,7 +2310,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 232))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext43_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext43_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[30] == null))
                 {
                     __implmentationCompiledDataContextCache[30] = new SqlGenerationWorkflow_TypedDataContext43_ForReadOnly(locations, activityContext, true);
@@ -1922,7 +2320,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 233))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext43_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext43_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[30] == null))
                 {
                     __implmentationCompiledDataContextCache[30] = new SqlGenerationWorkflow_TypedDataContext43_ForReadOnly(locations, activityContext, true);
@@ -1932,7 +2330,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 234))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext43_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext43_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[30] == null))
                 {
                     __implmentationCompiledDataContextCache[30] = new SqlGenerationWorkflow_TypedDataContext43_ForReadOnly(locations, activityContext, true);
@@ -1942,7 +2340,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 235))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[27] == null))
                 {
                     __implmentationCompiledDataContextCache[27] = new SqlGenerationWorkflow_TypedDataContext40_ForReadOnly(locations, activityContext, true);
@@ -1952,7 +2350,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 236))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[27] == null))
                 {
                     __implmentationCompiledDataContextCache[27] = new SqlGenerationWorkflow_TypedDataContext40_ForReadOnly(locations, activityContext, true);
@@ -1962,7 +2360,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 237))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[32] == null))
                 {
                     __implmentationCompiledDataContextCache[32] = new SqlGenerationWorkflow_TypedDataContext40(locations, activityContext, true);
@@ -1972,7 +2370,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 238))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[27] == null))
                 {
                     __implmentationCompiledDataContextCache[27] = new SqlGenerationWorkflow_TypedDataContext40_ForReadOnly(locations, activityContext, true);
@@ -1982,7 +2380,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 239))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext40_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[27] == null))
                 {
                     __implmentationCompiledDataContextCache[27] = new SqlGenerationWorkflow_TypedDataContext40_ForReadOnly(locations, activityContext, true);
@@ -1992,7 +2390,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 240))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[19] == null))
                 {
                     __implmentationCompiledDataContextCache[19] = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, activityContext, true);
@@ -2000,9 +2398,39 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext22_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext22_ForReadOnly)(__implmentationCompiledDataContextCache[19]));
                 return dc__implementation.ValueType___Expr240Get();
             }
+            if ((expressionId == 241))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[19] == null))
+                {
+                    __implmentationCompiledDataContextCache[19] = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext22_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext22_ForReadOnly)(__implmentationCompiledDataContextCache[19]));
+                return dc__implementation.ValueType___Expr241Get();
+            }
+            if ((expressionId == 242))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[19] == null))
+                {
+                    __implmentationCompiledDataContextCache[19] = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext22_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext22_ForReadOnly)(__implmentationCompiledDataContextCache[19]));
+                return dc__implementation.ValueType___Expr242Get();
+            }
+            if ((expressionId == 243))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[19] == null))
+                {
+                    __implmentationCompiledDataContextCache[19] = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext22_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext22_ForReadOnly)(__implmentationCompiledDataContextCache[19]));
+                return dc__implementation.ValueType___Expr243Get();
+            }
             if ((expressionId == 244))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext44_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext44_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[33] == null))
                 {
                     __implmentationCompiledDataContextCache[33] = new SqlGenerationWorkflow_TypedDataContext44_ForReadOnly(locations, activityContext, true);
@@ -2012,7 +2440,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 245))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext44.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext44.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[34] == null))
                 {
                     __implmentationCompiledDataContextCache[34] = new SqlGenerationWorkflow_TypedDataContext44(locations, activityContext, true);
@@ -2022,7 +2450,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 246))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext44_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext44_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[33] == null))
                 {
                     __implmentationCompiledDataContextCache[33] = new SqlGenerationWorkflow_TypedDataContext44_ForReadOnly(locations, activityContext, true);
@@ -2032,7 +2460,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 247))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[35] == null))
                 {
                     __implmentationCompiledDataContextCache[35] = new SqlGenerationWorkflow_TypedDataContext46_ForReadOnly(locations, activityContext, true);
@@ -2042,7 +2470,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 248))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[36] == null))
                 {
                     __implmentationCompiledDataContextCache[36] = new SqlGenerationWorkflow_TypedDataContext46(locations, activityContext, true);
@@ -2052,7 +2480,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 249))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[35] == null))
                 {
                     __implmentationCompiledDataContextCache[35] = new SqlGenerationWorkflow_TypedDataContext46_ForReadOnly(locations, activityContext, true);
@@ -2062,7 +2490,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 250))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[36] == null))
                 {
                     __implmentationCompiledDataContextCache[36] = new SqlGenerationWorkflow_TypedDataContext46(locations, activityContext, true);
@@ -2072,7 +2500,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 251))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[35] == null))
                 {
                     __implmentationCompiledDataContextCache[35] = new SqlGenerationWorkflow_TypedDataContext46_ForReadOnly(locations, activityContext, true);
@@ -2082,7 +2510,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 252))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[37] == null))
                 {
                     __implmentationCompiledDataContextCache[37] = new SqlGenerationWorkflow_TypedDataContext48_ForReadOnly(locations, activityContext, true);
@@ -2092,7 +2520,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 253))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[37] == null))
                 {
                     __implmentationCompiledDataContextCache[37] = new SqlGenerationWorkflow_TypedDataContext48_ForReadOnly(locations, activityContext, true);
@@ -2102,7 +2530,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 254))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[38] == null))
                 {
                     __implmentationCompiledDataContextCache[38] = new SqlGenerationWorkflow_TypedDataContext48(locations, activityContext, true);
@@ -2112,7 +2540,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 255))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[37] == null))
                 {
                     __implmentationCompiledDataContextCache[37] = new SqlGenerationWorkflow_TypedDataContext48_ForReadOnly(locations, activityContext, true);
@@ -2122,7 +2550,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 256))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[37] == null))
                 {
                     __implmentationCompiledDataContextCache[37] = new SqlGenerationWorkflow_TypedDataContext48_ForReadOnly(locations, activityContext, true);
@@ -2132,7 +2560,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 257))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[37] == null))
                 {
                     __implmentationCompiledDataContextCache[37] = new SqlGenerationWorkflow_TypedDataContext48_ForReadOnly(locations, activityContext, true);
@@ -2142,7 +2570,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 258))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[37] == null))
                 {
                     __implmentationCompiledDataContextCache[37] = new SqlGenerationWorkflow_TypedDataContext48_ForReadOnly(locations, activityContext, true);
@@ -2152,7 +2580,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 259))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext49_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext49_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[39] == null))
                 {
                     __implmentationCompiledDataContextCache[39] = new SqlGenerationWorkflow_TypedDataContext49_ForReadOnly(locations, activityContext, true);
@@ -2162,7 +2590,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 260))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext49_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext49_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[39] == null))
                 {
                     __implmentationCompiledDataContextCache[39] = new SqlGenerationWorkflow_TypedDataContext49_ForReadOnly(locations, activityContext, true);
@@ -2172,7 +2600,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 261))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext49_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext49_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[39] == null))
                 {
                     __implmentationCompiledDataContextCache[39] = new SqlGenerationWorkflow_TypedDataContext49_ForReadOnly(locations, activityContext, true);
@@ -2182,7 +2610,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 262))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext49_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext49_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[39] == null))
                 {
                     __implmentationCompiledDataContextCache[39] = new SqlGenerationWorkflow_TypedDataContext49_ForReadOnly(locations, activityContext, true);
@@ -2192,7 +2620,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 263))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext49_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext49_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[39] == null))
                 {
                     __implmentationCompiledDataContextCache[39] = new SqlGenerationWorkflow_TypedDataContext49_ForReadOnly(locations, activityContext, true);
@@ -2202,7 +2630,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 264))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[37] == null))
                 {
                     __implmentationCompiledDataContextCache[37] = new SqlGenerationWorkflow_TypedDataContext48_ForReadOnly(locations, activityContext, true);
@@ -2212,7 +2640,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 265))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[37] == null))
                 {
                     __implmentationCompiledDataContextCache[37] = new SqlGenerationWorkflow_TypedDataContext48_ForReadOnly(locations, activityContext, true);
@@ -2222,7 +2650,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 266))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[38] == null))
                 {
                     __implmentationCompiledDataContextCache[38] = new SqlGenerationWorkflow_TypedDataContext48(locations, activityContext, true);
@@ -2232,7 +2660,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 267))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[37] == null))
                 {
                     __implmentationCompiledDataContextCache[37] = new SqlGenerationWorkflow_TypedDataContext48_ForReadOnly(locations, activityContext, true);
@@ -2242,7 +2670,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 268))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext51_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext51_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[40] == null))
                 {
                     __implmentationCompiledDataContextCache[40] = new SqlGenerationWorkflow_TypedDataContext51_ForReadOnly(locations, activityContext, true);
@@ -2252,7 +2680,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 269))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext51_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext51_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[40] == null))
                 {
                     __implmentationCompiledDataContextCache[40] = new SqlGenerationWorkflow_TypedDataContext51_ForReadOnly(locations, activityContext, true);
@@ -2262,7 +2690,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 270))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext51_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext51_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[40] == null))
                 {
                     __implmentationCompiledDataContextCache[40] = new SqlGenerationWorkflow_TypedDataContext51_ForReadOnly(locations, activityContext, true);
@@ -2272,7 +2700,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 271))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext51_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext51_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[40] == null))
                 {
                     __implmentationCompiledDataContextCache[40] = new SqlGenerationWorkflow_TypedDataContext51_ForReadOnly(locations, activityContext, true);
@@ -2282,7 +2710,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 272))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext51_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext51_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[40] == null))
                 {
                     __implmentationCompiledDataContextCache[40] = new SqlGenerationWorkflow_TypedDataContext51_ForReadOnly(locations, activityContext, true);
@@ -2292,7 +2720,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 273))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[37] == null))
                 {
                     __implmentationCompiledDataContextCache[37] = new SqlGenerationWorkflow_TypedDataContext48_ForReadOnly(locations, activityContext, true);
@@ -2302,7 +2730,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 274))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[37] == null))
                 {
                     __implmentationCompiledDataContextCache[37] = new SqlGenerationWorkflow_TypedDataContext48_ForReadOnly(locations, activityContext, true);
@@ -2312,7 +2740,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 275))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[37] == null))
                 {
                     __implmentationCompiledDataContextCache[37] = new SqlGenerationWorkflow_TypedDataContext48_ForReadOnly(locations, activityContext, true);
@@ -2322,7 +2750,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 276))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext48.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[38] == null))
                 {
                     __implmentationCompiledDataContextCache[38] = new SqlGenerationWorkflow_TypedDataContext48(locations, activityContext, true);
@@ -2332,7 +2760,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 277))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[35] == null))
                 {
                     __implmentationCompiledDataContextCache[35] = new SqlGenerationWorkflow_TypedDataContext46_ForReadOnly(locations, activityContext, true);
@@ -2342,7 +2770,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 278))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[35] == null))
                 {
                     __implmentationCompiledDataContextCache[35] = new SqlGenerationWorkflow_TypedDataContext46_ForReadOnly(locations, activityContext, true);
@@ -2352,7 +2780,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 279))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[35] == null))
                 {
                     __implmentationCompiledDataContextCache[35] = new SqlGenerationWorkflow_TypedDataContext46_ForReadOnly(locations, activityContext, true);
@@ -2362,7 +2790,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 280))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext46_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[35] == null))
                 {
                     __implmentationCompiledDataContextCache[35] = new SqlGenerationWorkflow_TypedDataContext46_ForReadOnly(locations, activityContext, true);
@@ -2372,7 +2800,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 281))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext52_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext52_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[41] == null))
                 {
                     __implmentationCompiledDataContextCache[41] = new SqlGenerationWorkflow_TypedDataContext52_ForReadOnly(locations, activityContext, true);
@@ -2382,7 +2810,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 282))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext53_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext53_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[42] == null))
                 {
                     __implmentationCompiledDataContextCache[42] = new SqlGenerationWorkflow_TypedDataContext53_ForReadOnly(locations, activityContext, true);
@@ -2392,7 +2820,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 283))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext53.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext53.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[43] == null))
                 {
                     __implmentationCompiledDataContextCache[43] = new SqlGenerationWorkflow_TypedDataContext53(locations, activityContext, true);
@@ -2402,7 +2830,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 284))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext53_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext53_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[42] == null))
                 {
                     __implmentationCompiledDataContextCache[42] = new SqlGenerationWorkflow_TypedDataContext53_ForReadOnly(locations, activityContext, true);
@@ -2412,7 +2840,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 285))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext53_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext53_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[42] == null))
                 {
                     __implmentationCompiledDataContextCache[42] = new SqlGenerationWorkflow_TypedDataContext53_ForReadOnly(locations, activityContext, true);
@@ -2422,7 +2850,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 286))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext53_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext53_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[42] == null))
                 {
                     __implmentationCompiledDataContextCache[42] = new SqlGenerationWorkflow_TypedDataContext53_ForReadOnly(locations, activityContext, true);
@@ -2432,7 +2860,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 287))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext44_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext44_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[33] == null))
                 {
                     __implmentationCompiledDataContextCache[33] = new SqlGenerationWorkflow_TypedDataContext44_ForReadOnly(locations, activityContext, true);
@@ -2442,7 +2870,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 288))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext54_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext54_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[44] == null))
                 {
                     __implmentationCompiledDataContextCache[44] = new SqlGenerationWorkflow_TypedDataContext54_ForReadOnly(locations, activityContext, true);
@@ -2452,7 +2880,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 289))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext54_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext54_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[44] == null))
                 {
                     __implmentationCompiledDataContextCache[44] = new SqlGenerationWorkflow_TypedDataContext54_ForReadOnly(locations, activityContext, true);
@@ -2462,7 +2890,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 290))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext54_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext54_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[44] == null))
                 {
                     __implmentationCompiledDataContextCache[44] = new SqlGenerationWorkflow_TypedDataContext54_ForReadOnly(locations, activityContext, true);
@@ -2472,7 +2900,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 291))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext44_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext44_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[33] == null))
                 {
                     __implmentationCompiledDataContextCache[33] = new SqlGenerationWorkflow_TypedDataContext44_ForReadOnly(locations, activityContext, true);
@@ -2482,7 +2910,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 292))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext55_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext55_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[45] == null))
                 {
                     __implmentationCompiledDataContextCache[45] = new SqlGenerationWorkflow_TypedDataContext55_ForReadOnly(locations, activityContext, true);
@@ -2492,7 +2920,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 293))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext55_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext55_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[45] == null))
                 {
                     __implmentationCompiledDataContextCache[45] = new SqlGenerationWorkflow_TypedDataContext55_ForReadOnly(locations, activityContext, true);
@@ -2502,7 +2930,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 294))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext55_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext55_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[45] == null))
                 {
                     __implmentationCompiledDataContextCache[45] = new SqlGenerationWorkflow_TypedDataContext55_ForReadOnly(locations, activityContext, true);
@@ -2512,7 +2940,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 295))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext56_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext56_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[46] == null))
                 {
                     __implmentationCompiledDataContextCache[46] = new SqlGenerationWorkflow_TypedDataContext56_ForReadOnly(locations, activityContext, true);
@@ -2522,7 +2950,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 296))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext56_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext56_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[46] == null))
                 {
                     __implmentationCompiledDataContextCache[46] = new SqlGenerationWorkflow_TypedDataContext56_ForReadOnly(locations, activityContext, true);
@@ -2532,7 +2960,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 297))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext56_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext56_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[46] == null))
                 {
                     __implmentationCompiledDataContextCache[46] = new SqlGenerationWorkflow_TypedDataContext56_ForReadOnly(locations, activityContext, true);
@@ -2542,7 +2970,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 298))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext56_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext56_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[46] == null))
                 {
                     __implmentationCompiledDataContextCache[46] = new SqlGenerationWorkflow_TypedDataContext56_ForReadOnly(locations, activityContext, true);
@@ -2552,7 +2980,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 299))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext56_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext56_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[46] == null))
                 {
                     __implmentationCompiledDataContextCache[46] = new SqlGenerationWorkflow_TypedDataContext56_ForReadOnly(locations, activityContext, true);
@@ -2562,7 +2990,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 300))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext56_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext56_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[46] == null))
                 {
                     __implmentationCompiledDataContextCache[46] = new SqlGenerationWorkflow_TypedDataContext56_ForReadOnly(locations, activityContext, true);
@@ -2570,9 +2998,19 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext56_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext56_ForReadOnly)(__implmentationCompiledDataContextCache[46]));
                 return dc__implementation.ValueType___Expr300Get();
             }
+            if ((expressionId == 301))
+            {
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
+                if ((__implmentationCompiledDataContextCache[19] == null))
+                {
+                    __implmentationCompiledDataContextCache[19] = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, activityContext, true);
+                }
+                SqlGenerationWorkflow_TypedDataContext22_ForReadOnly dc__implementation = ((SqlGenerationWorkflow_TypedDataContext22_ForReadOnly)(__implmentationCompiledDataContextCache[19]));
+                return dc__implementation.ValueType___Expr301Get();
+            }
             if ((expressionId == 302))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[0] == null))
                 {
                     __implmentationCompiledDataContextCache[0] = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, activityContext, true);
@@ -2582,7 +3020,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 303))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext58_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext58_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[47] == null))
                 {
                     __implmentationCompiledDataContextCache[47] = new SqlGenerationWorkflow_TypedDataContext58_ForReadOnly(locations, activityContext, true);
@@ -2592,7 +3030,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 304))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext58.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext58.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[48] == null))
                 {
                     __implmentationCompiledDataContextCache[48] = new SqlGenerationWorkflow_TypedDataContext58(locations, activityContext, true);
@@ -2602,7 +3040,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 305))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext58_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext58_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[47] == null))
                 {
                     __implmentationCompiledDataContextCache[47] = new SqlGenerationWorkflow_TypedDataContext58_ForReadOnly(locations, activityContext, true);
@@ -2612,7 +3050,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 306))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext58_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext58_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[47] == null))
                 {
                     __implmentationCompiledDataContextCache[47] = new SqlGenerationWorkflow_TypedDataContext58_ForReadOnly(locations, activityContext, true);
@@ -2622,7 +3060,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 307))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext58_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext58_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[47] == null))
                 {
                     __implmentationCompiledDataContextCache[47] = new SqlGenerationWorkflow_TypedDataContext58_ForReadOnly(locations, activityContext, true);
@@ -2632,7 +3070,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 308))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[0] == null))
                 {
                     __implmentationCompiledDataContextCache[0] = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, activityContext, true);
@@ -2642,7 +3080,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 309))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext60_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext60_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[49] == null))
                 {
                     __implmentationCompiledDataContextCache[49] = new SqlGenerationWorkflow_TypedDataContext60_ForReadOnly(locations, activityContext, true);
@@ -2652,7 +3090,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 310))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext60.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext60.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[50] == null))
                 {
                     __implmentationCompiledDataContextCache[50] = new SqlGenerationWorkflow_TypedDataContext60(locations, activityContext, true);
@@ -2662,7 +3100,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 311))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext60_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext60_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[49] == null))
                 {
                     __implmentationCompiledDataContextCache[49] = new SqlGenerationWorkflow_TypedDataContext60_ForReadOnly(locations, activityContext, true);
@@ -2672,7 +3110,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 312))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext60_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext60_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[49] == null))
                 {
                     __implmentationCompiledDataContextCache[49] = new SqlGenerationWorkflow_TypedDataContext60_ForReadOnly(locations, activityContext, true);
@@ -2682,7 +3120,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             }
             if ((expressionId == 313))
             {
-                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 51);
+                System.Activities.XamlIntegration.CompiledDataContext[] __implmentationCompiledDataContextCache = SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.GetCompiledDataContextCacheHelper(this.dataContextActivities, activityContext, this.rootActivity, this.forImplementation, 62);
                 if ((__implmentationCompiledDataContextCache[0] == null))
                 {
                     __implmentationCompiledDataContextCache[0] = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, activityContext, true);
@@ -2701,6 +3139,11 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             if ((this.rootActivity == null))
             {
                 this.rootActivity = this;
+            }
+            if ((expressionId == 0))
+            {
+                SqlGenerationWorkflow_TypedDataContext2_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr0Get();
             }
             if ((expressionId == 1))
             {
@@ -2742,15 +3185,75 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext2_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr8Get();
             }
+            if ((expressionId == 9))
+            {
+                SqlGenerationWorkflow_TypedDataContext6_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext6_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr9Get();
+            }
+            if ((expressionId == 10))
+            {
+                SqlGenerationWorkflow_TypedDataContext6_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext6_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr10Get();
+            }
+            if ((expressionId == 11))
+            {
+                SqlGenerationWorkflow_TypedDataContext6 dc__implementation = new SqlGenerationWorkflow_TypedDataContext6(locations, true);
+                return dc__implementation.GetLocation<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(new System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(dc__implementation.ValueType___Expr11Get), new System.Action<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(dc__implementation.ValueType___Expr11Set));
+            }
+            if ((expressionId == 12))
+            {
+                SqlGenerationWorkflow_TypedDataContext6_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext6_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr12Get();
+            }
+            if ((expressionId == 13))
+            {
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr13Get();
+            }
+            if ((expressionId == 14))
+            {
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr14Get();
+            }
+            if ((expressionId == 15))
+            {
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr15Get();
+            }
+            if ((expressionId == 16))
+            {
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr16Get();
+            }
+            if ((expressionId == 17))
+            {
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr17Get();
+            }
+            if ((expressionId == 18))
+            {
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr18Get();
+            }
             if ((expressionId == 19))
             {
                 SqlGenerationWorkflow_TypedDataContext2_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr19Get();
             }
+            if ((expressionId == 20))
+            {
+                SqlGenerationWorkflow_TypedDataContext9_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext9_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr20Get();
+            }
             if ((expressionId == 21))
             {
                 SqlGenerationWorkflow_TypedDataContext9_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext9_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr21Get();
+            }
+            if ((expressionId == 22))
+            {
+                SqlGenerationWorkflow_TypedDataContext9 dc__implementation = new SqlGenerationWorkflow_TypedDataContext9(locations, true);
+                return dc__implementation.GetLocation<Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable>(new System.Func<Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable>(dc__implementation.ValueType___Expr22Get), new System.Action<Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable>(dc__implementation.ValueType___Expr22Set));
             }
             if ((expressionId == 23))
             {
@@ -2947,6 +3450,11 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext2_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr61Get();
             }
+            if ((expressionId == 62))
+            {
+                SqlGenerationWorkflow_TypedDataContext2 dc__implementation = new SqlGenerationWorkflow_TypedDataContext2(locations, true);
+                return dc__implementation.GetLocation<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>>(new System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>>(dc__implementation.ValueType___Expr62Get), new System.Action<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>>(dc__implementation.ValueType___Expr62Set));
+            }
             if ((expressionId == 63))
             {
                 SqlGenerationWorkflow_TypedDataContext2_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, true);
@@ -3062,6 +3570,31 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext18_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr85Get();
             }
+            if ((expressionId == 86))
+            {
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr86Get();
+            }
+            if ((expressionId == 87))
+            {
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr87Get();
+            }
+            if ((expressionId == 88))
+            {
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr88Get();
+            }
+            if ((expressionId == 89))
+            {
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr89Get();
+            }
+            if ((expressionId == 90))
+            {
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr90Get();
+            }
             if ((expressionId == 91))
             {
                 SqlGenerationWorkflow_TypedDataContext20_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext20_ForReadOnly(locations, true);
@@ -3077,10 +3610,35 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext20_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext20_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr93Get();
             }
+            if ((expressionId == 94))
+            {
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr94Get();
+            }
+            if ((expressionId == 95))
+            {
+                SqlGenerationWorkflow_TypedDataContext19_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr95Get();
+            }
+            if ((expressionId == 96))
+            {
+                SqlGenerationWorkflow_TypedDataContext22_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr96Get();
+            }
+            if ((expressionId == 97))
+            {
+                SqlGenerationWorkflow_TypedDataContext30_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr97Get();
+            }
             if ((expressionId == 100))
             {
                 SqlGenerationWorkflow_TypedDataContext18_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr100Get();
+            }
+            if ((expressionId == 101))
+            {
+                SqlGenerationWorkflow_TypedDataContext18_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr101Get();
             }
             if ((expressionId == 102))
             {
@@ -3111,6 +3669,31 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 SqlGenerationWorkflow_TypedDataContext23_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr107Get();
+            }
+            if ((expressionId == 108))
+            {
+                SqlGenerationWorkflow_TypedDataContext25_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr108Get();
+            }
+            if ((expressionId == 109))
+            {
+                SqlGenerationWorkflow_TypedDataContext25_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr109Get();
+            }
+            if ((expressionId == 110))
+            {
+                SqlGenerationWorkflow_TypedDataContext25_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr110Get();
+            }
+            if ((expressionId == 111))
+            {
+                SqlGenerationWorkflow_TypedDataContext25_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr111Get();
+            }
+            if ((expressionId == 112))
+            {
+                SqlGenerationWorkflow_TypedDataContext25_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr112Get();
             }
             if ((expressionId == 113))
             {
@@ -3232,6 +3815,16 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext23_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr141Get();
             }
+            if ((expressionId == 142))
+            {
+                SqlGenerationWorkflow_TypedDataContext28_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext28_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr142Get();
+            }
+            if ((expressionId == 143))
+            {
+                SqlGenerationWorkflow_TypedDataContext28_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext28_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr143Get();
+            }
             if ((expressionId == 144))
             {
                 SqlGenerationWorkflow_TypedDataContext23_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, true);
@@ -3272,6 +3865,21 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext23_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr151Get();
             }
+            if ((expressionId == 152))
+            {
+                SqlGenerationWorkflow_TypedDataContext30_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr152Get();
+            }
+            if ((expressionId == 153))
+            {
+                SqlGenerationWorkflow_TypedDataContext30 dc__implementation = new SqlGenerationWorkflow_TypedDataContext30(locations, true);
+                return dc__implementation.GetLocation<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>>(new System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>>(dc__implementation.ValueType___Expr153Get), new System.Action<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>>(dc__implementation.ValueType___Expr153Set));
+            }
+            if ((expressionId == 154))
+            {
+                SqlGenerationWorkflow_TypedDataContext30_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr154Get();
+            }
             if ((expressionId == 155))
             {
                 SqlGenerationWorkflow_TypedDataContext32_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, true);
@@ -3281,6 +3889,11 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 SqlGenerationWorkflow_TypedDataContext32_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr156Get();
+            }
+            if ((expressionId == 157))
+            {
+                SqlGenerationWorkflow_TypedDataContext32 dc__implementation = new SqlGenerationWorkflow_TypedDataContext32(locations, true);
+                return dc__implementation.GetLocation<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(new System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(dc__implementation.ValueType___Expr157Get), new System.Action<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(dc__implementation.ValueType___Expr157Set));
             }
             if ((expressionId == 158))
             {
@@ -3337,6 +3950,11 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext32_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr168Get();
             }
+            if ((expressionId == 169))
+            {
+                SqlGenerationWorkflow_TypedDataContext32 dc__implementation = new SqlGenerationWorkflow_TypedDataContext32(locations, true);
+                return dc__implementation.GetLocation<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(new System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(dc__implementation.ValueType___Expr169Get), new System.Action<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>(dc__implementation.ValueType___Expr169Set));
+            }
             if ((expressionId == 170))
             {
                 SqlGenerationWorkflow_TypedDataContext32_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, true);
@@ -3381,6 +3999,21 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 SqlGenerationWorkflow_TypedDataContext32_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr178Get();
+            }
+            if ((expressionId == 179))
+            {
+                SqlGenerationWorkflow_TypedDataContext32 dc__implementation = new SqlGenerationWorkflow_TypedDataContext32(locations, true);
+                return dc__implementation.GetLocation<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey>(new System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey>(dc__implementation.ValueType___Expr179Get), new System.Action<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey>(dc__implementation.ValueType___Expr179Set));
+            }
+            if ((expressionId == 180))
+            {
+                SqlGenerationWorkflow_TypedDataContext30_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr180Get();
+            }
+            if ((expressionId == 181))
+            {
+                SqlGenerationWorkflow_TypedDataContext30_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr181Get();
             }
             if ((expressionId == 182))
             {
@@ -3677,6 +4310,21 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext22_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr240Get();
             }
+            if ((expressionId == 241))
+            {
+                SqlGenerationWorkflow_TypedDataContext22_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr241Get();
+            }
+            if ((expressionId == 242))
+            {
+                SqlGenerationWorkflow_TypedDataContext22_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr242Get();
+            }
+            if ((expressionId == 243))
+            {
+                SqlGenerationWorkflow_TypedDataContext22_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr243Get();
+            }
             if ((expressionId == 244))
             {
                 SqlGenerationWorkflow_TypedDataContext44_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext44_ForReadOnly(locations, true);
@@ -3962,6 +4610,11 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 SqlGenerationWorkflow_TypedDataContext56_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext56_ForReadOnly(locations, true);
                 return dc__implementation.ValueType___Expr300Get();
             }
+            if ((expressionId == 301))
+            {
+                SqlGenerationWorkflow_TypedDataContext22_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locations, true);
+                return dc__implementation.ValueType___Expr301Get();
+            }
             if ((expressionId == 302))
             {
                 SqlGenerationWorkflow_TypedDataContext2_ForReadOnly dc__implementation = new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locations, true);
@@ -4030,6 +4683,13 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
         public bool CanExecuteExpression(string expressionText, bool isReference, System.Collections.Generic.IList<System.Activities.LocationReference> locations, out int expressionId)
         {
+            if ((((expressionText == "new List<string>()") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 0;
+                return true;
+            }
             if ((((expressionText == "System.Linq.Enumerable.Cast<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Owner>(System.Linq.Enumerable.Select<System.Collections.Generic.KeyValuePair<Welririx.DataDistribution.SQLGenerators.Schemas.SchemaId, Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ISchemaEntity>, Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ISchemaEntity>(System.Linq.Enumerable.Where<System.Collections.Generic.KeyValuePair<Welririx.DataDistribution.SQLGenerators.Schemas.SchemaId, Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ISchemaEntity>>(((System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<Welririx.DataDistribution.SQLGenerators.Schemas.SchemaId, Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ISchemaEntity>>)(Schema.Entities)), ((System.Func<System.Collections.Generic.KeyValuePair<Welririx.DataDistribution.SQLGenerators.Schemas.SchemaId, Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ISchemaEntity>, bool>)((System.Collections.Generic.KeyValuePair<Welririx.DataDistribution.SQLGenerators.Schemas.SchemaId, Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ISchemaEntity> kvp) => (((kvp.Key.Change == Welririx.DataDistribution.SQLGenerators.Schemas.DeltaChange.Add) && (kvp.Key.From == Welririx.DataDistribution.SQLGenerators.Schemas.Source.Delta)) && (kvp.Key.Type == typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Owner)))))), ((System.Func<System.Collections.Generic.KeyValuePair<Welririx.DataDistribution.SQLGenerators.Schemas.SchemaId, Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ISchemaEntity>, Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ISchemaEntity>)((System.Collections.Generic.KeyValuePair<Welririx.DataDistribution.SQLGenerators.Schemas.SchemaId, Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ISchemaEntity> kvp) => kvp.Value))))") 
                         && (isReference == false)) 
                         && (SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.Validate(locations, true, 0) == true)))
@@ -4086,6 +4746,76 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 expressionId = 8;
                 return true;
             }
+            if ((((expressionText == "localColumnReference.Column") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext6_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 9;
+                return true;
+            }
+            if ((((expressionText == "Schema") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext6_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 10;
+                return true;
+            }
+            if ((((expressionText == "referencingForeignKeys") 
+                        && (isReference == true)) 
+                        && (SqlGenerationWorkflow_TypedDataContext6.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 11;
+                return true;
+            }
+            if ((((expressionText == "referencingForeignKeys.Cast<ForeignKey>()") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext6_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 12;
+                return true;
+            }
+            if ((((expressionText == "!DroppedConstraints.Contains(foreignKey.Id.Name)") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 13;
+                return true;
+            }
+            if ((((expressionText == "foreignKey.Parent.Id.Name") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 14;
+                return true;
+            }
+            if ((((expressionText == "new SQLAlterTable(foreignKey.Parent.Parent.Name, foreignKey.Parent.Name, new DropConstraint(foreignKey.Name))") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 15;
+                return true;
+            }
+            if ((((expressionText == "ModificationTypes.Delete") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 16;
+                return true;
+            }
+            if ((((expressionText == "DroppedConstraints") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 17;
+                return true;
+            }
+            if ((((expressionText == "foreignKey.Id.Name") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 18;
+                return true;
+            }
             if ((((expressionText == "System.Linq.Enumerable.Select(System.Linq.Enumerable.Where( Schema.Entities, e => (e.Key.From == Source.Delta ) && (e.Key.Type == typeof(ForeignKey)) && (e.Value.Cast<ForeignKey>().Parent.Id.Change == DeltaChange.Delete)), e => e.Value.Cast<ForeignKey>())") 
                         && (isReference == false)) 
                         && (SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.Validate(locations, true, 0) == true)))
@@ -4093,11 +4823,25 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 expressionId = 19;
                 return true;
             }
+            if ((((expressionText == "!DroppedConstraints.Contains(foreignKey.Id.Name)") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 20;
+                return true;
+            }
             if ((((expressionText == "new SQLAlterTable(foreignKey.Parent.Parent.Name, foreignKey.Parent.Name, new DropConstraint(foreignKey.Name))") 
                         && (isReference == false)) 
                         && (SqlGenerationWorkflow_TypedDataContext9_ForReadOnly.Validate(locations, true, 0) == true)))
             {
                 expressionId = 21;
+                return true;
+            }
+            if ((((expressionText == "dropForeignKeySql") 
+                        && (isReference == true)) 
+                        && (SqlGenerationWorkflow_TypedDataContext9.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 22;
                 return true;
             }
             if ((((expressionText == "foreignKey.Parent.Id.Name") 
@@ -4373,6 +5117,13 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 expressionId = 61;
                 return true;
             }
+            if ((((expressionText == "temporarilyDroppedForeignKeys") 
+                        && (isReference == true)) 
+                        && (SqlGenerationWorkflow_TypedDataContext2.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 62;
+                return true;
+            }
             if ((((expressionText == "Enumerable.Select(Enumerable.Where((System.Collections.Generic.IEnumerable<System.Collections.Generic.KeyValuePair<Welririx.DataDistribution.SQLGenerators.Schemas.SchemaId, Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ISchemaEntity>>)Schema.Entities, new Func<KeyValuePair<SchemaId, ISchemaEntity>, bool>((KeyValuePair<SchemaId, ISchemaEntity> e) => e.Key.From == Source.Delta && e.Key.Type == typeof(Table) && (e.Value.Id.Change == DeltaChange.Change || e.Value.Id.Change == DeltaChange.NoChange || e.Value.Id.Change == DeltaChange.None))), new Func<KeyValuePair<SchemaId, ISchemaEntity>, Table>((KeyValuePair<SchemaId, ISchemaEntity> e) => e.Value.Cast<Table>()))") 
                         && (isReference == false)) 
                         && (SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.Validate(locations, true, 0) == true)))
@@ -4534,6 +5285,41 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 expressionId = 85;
                 return true;
             }
+            if ((((expressionText == "new List<ForeignKey>()") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 86;
+                return true;
+            }
+            if ((((expressionText == "deltaTable.ForiengKeys") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 87;
+                return true;
+            }
+            if ((((expressionText == "deltaTable") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 88;
+                return true;
+            }
+            if ((((expressionText == "foreignKeysToRename") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 89;
+                return true;
+            }
+            if ((((expressionText == "deltaTable.PrimaryKeys") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 90;
+                return true;
+            }
             if ((((expressionText == "!temporarilyDroppedForeignKeys.Any<ForeignKey>(fk => fk.Id.Name == deltaForeignKey.Id.Name)") 
                         && (isReference == false)) 
                         && (SqlGenerationWorkflow_TypedDataContext20_ForReadOnly.Validate(locations, true, 0) == true)))
@@ -4555,11 +5341,46 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 expressionId = 93;
                 return true;
             }
+            if ((((expressionText == "deltaTable.UniqueConstraints") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 94;
+                return true;
+            }
+            if ((((expressionText == "deltaTable.CheckConstraints") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext19_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 95;
+                return true;
+            }
+            if ((((expressionText == "ModificationTypes.Delete") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 96;
+                return true;
+            }
+            if ((((expressionText == "ModificationTypes.Delete") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext30_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 97;
+                return true;
+            }
             if ((((expressionText == "deltaTable") 
                         && (isReference == false)) 
                         && (SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.Validate(locations, true, 0) == true)))
             {
                 expressionId = 100;
+                return true;
+            }
+            if ((((expressionText == "deltaTable.Columns.Values.Where(c => c.Change == DeltaChange.Add || c.Change == DeltaChange.Delete || c.Change == DeltaChange.Change)") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 101;
                 return true;
             }
             if ((((expressionText == "new System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>()") 
@@ -4602,6 +5423,41 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                         && (SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.Validate(locations, true, 0) == true)))
             {
                 expressionId = 107;
+                return true;
+            }
+            if ((((expressionText == "!(global::System.Linq.Enumerable.Any<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>(temporarilyDroppedForeignKeys, ((global::System.Func<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey, bool>)((global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey fk) => (fk.Id.Name == foreignKey.Id.Name)))))") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 108;
+                return true;
+            }
+            if ((((expressionText == "foreignKey.Parent") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 109;
+                return true;
+            }
+            if ((((expressionText == "(foreignKey as global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint)") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 110;
+                return true;
+            }
+            if ((((expressionText == "temporarilyDroppedForeignKeys") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 111;
+                return true;
+            }
+            if ((((expressionText == "(((object)(foreignKey)) as Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey)") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 112;
                 return true;
             }
             if ((((expressionText == "deltaTable.ForiengKeys") 
@@ -4772,6 +5628,20 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 expressionId = 141;
                 return true;
             }
+            if ((((expressionText == "uniqueConstraint.Parent") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext28_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 142;
+                return true;
+            }
+            if ((((expressionText == "(uniqueConstraint as Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint)") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext28_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 143;
+                return true;
+            }
             if ((((expressionText == "affectedItems") 
                         && (isReference == false)) 
                         && (SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.Validate(locations, true, 0) == true)))
@@ -4828,6 +5698,27 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 expressionId = 151;
                 return true;
             }
+            if ((((expressionText == "new System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>(System.Linq.Enumerable.Select(index.LocalColumns, (System.Collections.Generic.KeyValuePair<int, LocalColumnReference> lcr) => lcr.Value.Column))") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext30_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 152;
+                return true;
+            }
+            if ((((expressionText == "indexColumns") 
+                        && (isReference == true)) 
+                        && (SqlGenerationWorkflow_TypedDataContext30.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 153;
+                return true;
+            }
+            if ((((expressionText == "indexColumns") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext30_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 154;
+                return true;
+            }
             if ((((expressionText == "((primaryKey == null && droppedPrimaryKey == null && originalTable.Primarykey != null && updatedTable.Primarykey != null && updatedTable.Primarykey.LocalColumns.Any<System.Collections.Generic.KeyValuePair<Int32, Welririx.DataDistribution.SQLGenerators.Schemas.Entities.LocalColumnReference>>((System.Collections.Generic.KeyValuePair<Int32, Welririx.DataDistribution.SQLGenerators.Schemas.Entities.LocalColumnReference> lcr) => ((indexColumn.Id.Name == lcr.Value.Column.Id.Name)))))") 
                         && (isReference == false)) 
                         && (SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.Validate(locations, true, 0) == true)))
@@ -4840,6 +5731,13 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                         && (SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.Validate(locations, true, 0) == true)))
             {
                 expressionId = 156;
+                return true;
+            }
+            if ((((expressionText == "affectedIndexItems") 
+                        && (isReference == true)) 
+                        && (SqlGenerationWorkflow_TypedDataContext32.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 157;
                 return true;
             }
             if ((((expressionText == "((indexColumn))") 
@@ -4919,6 +5817,13 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 expressionId = 168;
                 return true;
             }
+            if ((((expressionText == "affectedIndexItems") 
+                        && (isReference == true)) 
+                        && (SqlGenerationWorkflow_TypedDataContext32.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 169;
+                return true;
+            }
             if ((((expressionText == "((affectedIndexItems))") 
                         && (isReference == false)) 
                         && (SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.Validate(locations, true, 0) == true)))
@@ -4980,6 +5885,27 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                         && (SqlGenerationWorkflow_TypedDataContext32_ForReadOnly.Validate(locations, true, 0) == true)))
             {
                 expressionId = 178;
+                return true;
+            }
+            if ((((expressionText == "droppedPrimaryKey") 
+                        && (isReference == true)) 
+                        && (SqlGenerationWorkflow_TypedDataContext32.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 179;
+                return true;
+            }
+            if ((((expressionText == "index.Parent.Id.Name") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext30_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 180;
+                return true;
+            }
+            if ((((expressionText == "new SQLDropIndex(index.Name, index.Parent.Parent.Name, index.Parent.Name)") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext30_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 181;
                 return true;
             }
             if ((((expressionText == "affectedItems") 
@@ -5395,6 +6321,27 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 expressionId = 240;
                 return true;
             }
+            if ((((expressionText == "deltaTable.Id.Name") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 241;
+                return true;
+            }
+            if ((((expressionText == "new SQLAlterTable(deltaTable.Parent.Name, deltaTable.Name, new AddColumn(new Welririx.DataDistribution.Column(changedColumn.Name, changedColumn.Type, changedColumn.Length, changedColumn.DefaultValue, changedColumn.IsNullable, changedColumn.Scale, changedColumn.Precision)))") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 242;
+                return true;
+            }
+            if ((((expressionText == "ModificationTypes.Add") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 243;
+                return true;
+            }
             if ((((expressionText == "updatedTable") 
                         && (isReference == false)) 
                         && (SqlGenerationWorkflow_TypedDataContext44_ForReadOnly.Validate(locations, true, 0) == true)))
@@ -5794,6 +6741,13 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 expressionId = 300;
                 return true;
             }
+            if ((((expressionText == "new SQLAlterTable(deltaTable.Parent.Name, deltaTable.Name, new DropColumn(new Welririx.DataDistribution.Column(changedColumn.Name, changedColumn.Type, changedColumn.Length, changedColumn.DefaultValue, changedColumn.IsNullable, changedColumn.Scale, changedColumn.Precision)))") 
+                        && (isReference == false)) 
+                        && (SqlGenerationWorkflow_TypedDataContext22_ForReadOnly.Validate(locations, true, 0) == true)))
+            {
+                expressionId = 301;
+                return true;
+            }
             if ((((expressionText == "temporarilyDroppedForeignKeys") 
                         && (isReference == false)) 
                         && (SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.Validate(locations, true, 0) == true)))
@@ -5895,6 +6849,10 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
         public System.Linq.Expressions.Expression GetExpressionTreeForExpression(int expressionId, System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences)
         {
+            if ((expressionId == 0))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locationReferences).__Expr0GetTree();
+            }
             if ((expressionId == 1))
             {
                 return new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locationReferences).__Expr1GetTree();
@@ -5927,13 +6885,61 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 return new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locationReferences).__Expr8GetTree();
             }
+            if ((expressionId == 9))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext6_ForReadOnly(locationReferences).__Expr9GetTree();
+            }
+            if ((expressionId == 10))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext6_ForReadOnly(locationReferences).__Expr10GetTree();
+            }
+            if ((expressionId == 11))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext6(locationReferences).__Expr11GetTree();
+            }
+            if ((expressionId == 12))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext6_ForReadOnly(locationReferences).__Expr12GetTree();
+            }
+            if ((expressionId == 13))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locationReferences).__Expr13GetTree();
+            }
+            if ((expressionId == 14))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locationReferences).__Expr14GetTree();
+            }
+            if ((expressionId == 15))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locationReferences).__Expr15GetTree();
+            }
+            if ((expressionId == 16))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locationReferences).__Expr16GetTree();
+            }
+            if ((expressionId == 17))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locationReferences).__Expr17GetTree();
+            }
+            if ((expressionId == 18))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(locationReferences).__Expr18GetTree();
+            }
             if ((expressionId == 19))
             {
                 return new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locationReferences).__Expr19GetTree();
             }
+            if ((expressionId == 20))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext9_ForReadOnly(locationReferences).__Expr20GetTree();
+            }
             if ((expressionId == 21))
             {
                 return new SqlGenerationWorkflow_TypedDataContext9_ForReadOnly(locationReferences).__Expr21GetTree();
+            }
+            if ((expressionId == 22))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext9(locationReferences).__Expr22GetTree();
             }
             if ((expressionId == 23))
             {
@@ -6091,6 +7097,10 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 return new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locationReferences).__Expr61GetTree();
             }
+            if ((expressionId == 62))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext2(locationReferences).__Expr62GetTree();
+            }
             if ((expressionId == 63))
             {
                 return new SqlGenerationWorkflow_TypedDataContext2_ForReadOnly(locationReferences).__Expr63GetTree();
@@ -6183,6 +7193,26 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 return new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locationReferences).__Expr85GetTree();
             }
+            if ((expressionId == 86))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locationReferences).__Expr86GetTree();
+            }
+            if ((expressionId == 87))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locationReferences).__Expr87GetTree();
+            }
+            if ((expressionId == 88))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locationReferences).__Expr88GetTree();
+            }
+            if ((expressionId == 89))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locationReferences).__Expr89GetTree();
+            }
+            if ((expressionId == 90))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locationReferences).__Expr90GetTree();
+            }
             if ((expressionId == 91))
             {
                 return new SqlGenerationWorkflow_TypedDataContext20_ForReadOnly(locationReferences).__Expr91GetTree();
@@ -6195,9 +7225,29 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 return new SqlGenerationWorkflow_TypedDataContext20_ForReadOnly(locationReferences).__Expr93GetTree();
             }
+            if ((expressionId == 94))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locationReferences).__Expr94GetTree();
+            }
+            if ((expressionId == 95))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext19_ForReadOnly(locationReferences).__Expr95GetTree();
+            }
+            if ((expressionId == 96))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locationReferences).__Expr96GetTree();
+            }
+            if ((expressionId == 97))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locationReferences).__Expr97GetTree();
+            }
             if ((expressionId == 100))
             {
                 return new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locationReferences).__Expr100GetTree();
+            }
+            if ((expressionId == 101))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext18_ForReadOnly(locationReferences).__Expr101GetTree();
             }
             if ((expressionId == 102))
             {
@@ -6222,6 +7272,26 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             if ((expressionId == 107))
             {
                 return new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locationReferences).__Expr107GetTree();
+            }
+            if ((expressionId == 108))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locationReferences).__Expr108GetTree();
+            }
+            if ((expressionId == 109))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locationReferences).__Expr109GetTree();
+            }
+            if ((expressionId == 110))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locationReferences).__Expr110GetTree();
+            }
+            if ((expressionId == 111))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locationReferences).__Expr111GetTree();
+            }
+            if ((expressionId == 112))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(locationReferences).__Expr112GetTree();
             }
             if ((expressionId == 113))
             {
@@ -6319,6 +7389,14 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 return new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locationReferences).__Expr141GetTree();
             }
+            if ((expressionId == 142))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext28_ForReadOnly(locationReferences).__Expr142GetTree();
+            }
+            if ((expressionId == 143))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext28_ForReadOnly(locationReferences).__Expr143GetTree();
+            }
             if ((expressionId == 144))
             {
                 return new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locationReferences).__Expr144GetTree();
@@ -6351,6 +7429,18 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 return new SqlGenerationWorkflow_TypedDataContext23_ForReadOnly(locationReferences).__Expr151GetTree();
             }
+            if ((expressionId == 152))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locationReferences).__Expr152GetTree();
+            }
+            if ((expressionId == 153))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext30(locationReferences).__Expr153GetTree();
+            }
+            if ((expressionId == 154))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locationReferences).__Expr154GetTree();
+            }
             if ((expressionId == 155))
             {
                 return new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locationReferences).__Expr155GetTree();
@@ -6358,6 +7448,10 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             if ((expressionId == 156))
             {
                 return new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locationReferences).__Expr156GetTree();
+            }
+            if ((expressionId == 157))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext32(locationReferences).__Expr157GetTree();
             }
             if ((expressionId == 158))
             {
@@ -6403,6 +7497,10 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 return new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locationReferences).__Expr168GetTree();
             }
+            if ((expressionId == 169))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext32(locationReferences).__Expr169GetTree();
+            }
             if ((expressionId == 170))
             {
                 return new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locationReferences).__Expr170GetTree();
@@ -6438,6 +7536,18 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             if ((expressionId == 178))
             {
                 return new SqlGenerationWorkflow_TypedDataContext32_ForReadOnly(locationReferences).__Expr178GetTree();
+            }
+            if ((expressionId == 179))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext32(locationReferences).__Expr179GetTree();
+            }
+            if ((expressionId == 180))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locationReferences).__Expr180GetTree();
+            }
+            if ((expressionId == 181))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext30_ForReadOnly(locationReferences).__Expr181GetTree();
             }
             if ((expressionId == 182))
             {
@@ -6675,6 +7785,18 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 return new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locationReferences).__Expr240GetTree();
             }
+            if ((expressionId == 241))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locationReferences).__Expr241GetTree();
+            }
+            if ((expressionId == 242))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locationReferences).__Expr242GetTree();
+            }
+            if ((expressionId == 243))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locationReferences).__Expr243GetTree();
+            }
             if ((expressionId == 244))
             {
                 return new SqlGenerationWorkflow_TypedDataContext44_ForReadOnly(locationReferences).__Expr244GetTree();
@@ -6898,6 +8020,10 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             if ((expressionId == 300))
             {
                 return new SqlGenerationWorkflow_TypedDataContext56_ForReadOnly(locationReferences).__Expr300GetTree();
+            }
+            if ((expressionId == 301))
+            {
+                return new SqlGenerationWorkflow_TypedDataContext22_ForReadOnly(locationReferences).__Expr301GetTree();
             }
             if ((expressionId == 302))
             {
@@ -7223,7 +8349,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
         [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
         [System.ComponentModel.BrowsableAttribute(false)]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
-        private class SqlGenerationWorkflow_TypedDataContext2 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext1
+        private partial class SqlGenerationWorkflow_TypedDataContext2 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext1
         {
 
             private int locationsOffset;
@@ -7498,7 +8624,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
         [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
         [System.ComponentModel.BrowsableAttribute(false)]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
-        private class SqlGenerationWorkflow_TypedDataContext19_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext18_ForReadOnly
+        private partial class SqlGenerationWorkflow_TypedDataContext19_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext18_ForReadOnly
         {
 
             private int locationsOffset;
@@ -7571,7 +8697,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
         [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
         [System.ComponentModel.BrowsableAttribute(false)]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
-        private class SqlGenerationWorkflow_TypedDataContext29 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext23
+        private partial class SqlGenerationWorkflow_TypedDataContext29 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext23
         {
 
             private int locationsOffset;
@@ -7601,11 +8727,11 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
             }
 
-            protected Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Index index
+            protected Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer index
             {
                 get
                 {
-                    return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Index)(this.GetVariableValue((12 + this.locationsOffset))));
+                    return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer)(this.GetVariableValue((12 + this.locationsOffset))));
                 }
                 set
                 {
@@ -7637,7 +8763,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 }
                 SqlGenerationWorkflow_TypedDataContext29.expectedLocationsCount = 13;
                 if (((locationReferences[(offset + 12)].Name != "index") 
-                            || (locationReferences[(offset + 12)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Index))))
+                            || (locationReferences[(offset + 12)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer))))
                 {
                     return false;
                 }
@@ -7648,7 +8774,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
         [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
         [System.ComponentModel.BrowsableAttribute(false)]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
-        private class SqlGenerationWorkflow_TypedDataContext29_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext23_ForReadOnly
+        private partial class SqlGenerationWorkflow_TypedDataContext29_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext23_ForReadOnly
         {
 
             private int locationsOffset;
@@ -7678,11 +8804,11 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
             }
 
-            protected Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Index index
+            protected Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer index
             {
                 get
                 {
-                    return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Index)(this.GetVariableValue((12 + this.locationsOffset))));
+                    return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer)(this.GetVariableValue((12 + this.locationsOffset))));
                 }
             }
 
@@ -7710,7 +8836,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
                 }
                 SqlGenerationWorkflow_TypedDataContext29_ForReadOnly.expectedLocationsCount = 13;
                 if (((locationReferences[(offset + 12)].Name != "index") 
-                            || (locationReferences[(offset + 12)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Index))))
+                            || (locationReferences[(offset + 12)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer))))
                 {
                     return false;
                 }
@@ -7721,7 +8847,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
         [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
         [System.ComponentModel.BrowsableAttribute(false)]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
-        private class SqlGenerationWorkflow_TypedDataContext30 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext29
+        private partial class SqlGenerationWorkflow_TypedDataContext30 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext29
         {
 
             private int locationsOffset;
@@ -7798,7 +8924,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
         [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
         [System.ComponentModel.BrowsableAttribute(false)]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
-        private class SqlGenerationWorkflow_TypedDataContext30_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext29_ForReadOnly
+        private partial class SqlGenerationWorkflow_TypedDataContext30_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext29_ForReadOnly
         {
 
             private int locationsOffset;
@@ -8021,7 +9147,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
         [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
         [System.ComponentModel.BrowsableAttribute(false)]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
-        private class SqlGenerationWorkflow_TypedDataContext32 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext31
+        private partial class SqlGenerationWorkflow_TypedDataContext32 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext31
         {
 
             private int locationsOffset;
@@ -8142,6 +9268,1652 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 this.locationsOffset = locationsOffsetValue;
                 base.SetLocationsOffset(this.locationsOffset);
+            }
+        }
+        [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        [System.ComponentModel.BrowsableAttribute(false)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
+        private class SqlGenerationWorkflow_TypedDataContext5 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext2
+        {
+
+            private int locationsOffset;
+
+            private static int expectedLocationsCount;
+
+            public SqlGenerationWorkflow_TypedDataContext5(System.Collections.Generic.IList<System.Activities.LocationReference> locations, System.Activities.ActivityContext activityContext, bool computelocationsOffset) : 
+                    base(locations, activityContext, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext5.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext5(System.Collections.Generic.IList<System.Activities.Location> locations, bool computelocationsOffset) : 
+                    base(locations, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext5.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext5(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences) : 
+                    base(locationReferences)
+            {
+            }
+
+            protected Welririx.DataDistribution.SQLGenerators.Schemas.Entities.LocalColumnReference localColumnReference
+            {
+                get
+                {
+                    return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.LocalColumnReference)(this.GetVariableValue((3 + this.locationsOffset))));
+                }
+                set
+                {
+                    this.SetVariableValue((3 + this.locationsOffset), value);
+                }
+            }
+
+            internal static System.Activities.XamlIntegration.CompiledDataContext[] GetCompiledDataContextCacheHelper(object dataContextActivities, System.Activities.ActivityContext activityContext, System.Activities.Activity compiledRoot, bool forImplementation, int compiledDataContextCount)
+            {
+                return System.Activities.XamlIntegration.CompiledDataContext.GetCompiledDataContextCache(dataContextActivities, activityContext, compiledRoot, forImplementation, compiledDataContextCount);
+            }
+
+            public virtual void SetLocationsOffset(int locationsOffsetValue)
+            {
+                this.locationsOffset = locationsOffsetValue;
+                base.SetLocationsOffset(this.locationsOffset);
+            }
+
+            public static bool Validate(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences, bool validateLocationCount, int offset)
+            {
+                if (((validateLocationCount == true) 
+                            && (locationReferences.Count < 4)))
+                {
+                    return false;
+                }
+                if ((validateLocationCount == true))
+                {
+                    offset = (locationReferences.Count - 4);
+                }
+                SqlGenerationWorkflow_TypedDataContext5.expectedLocationsCount = 4;
+                if (((locationReferences[(offset + 3)].Name != "localColumnReference") 
+                            || (locationReferences[(offset + 3)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.LocalColumnReference))))
+                {
+                    return false;
+                }
+                return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext2.Validate(locationReferences, false, offset);
+            }
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        [System.ComponentModel.BrowsableAttribute(false)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
+        private class SqlGenerationWorkflow_TypedDataContext5_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext2_ForReadOnly
+        {
+
+            private int locationsOffset;
+
+            private static int expectedLocationsCount;
+
+            public SqlGenerationWorkflow_TypedDataContext5_ForReadOnly(System.Collections.Generic.IList<System.Activities.LocationReference> locations, System.Activities.ActivityContext activityContext, bool computelocationsOffset) : 
+                    base(locations, activityContext, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext5_ForReadOnly.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext5_ForReadOnly(System.Collections.Generic.IList<System.Activities.Location> locations, bool computelocationsOffset) : 
+                    base(locations, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext5_ForReadOnly.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext5_ForReadOnly(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences) : 
+                    base(locationReferences)
+            {
+            }
+
+            protected Welririx.DataDistribution.SQLGenerators.Schemas.Entities.LocalColumnReference localColumnReference
+            {
+                get
+                {
+                    return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.LocalColumnReference)(this.GetVariableValue((3 + this.locationsOffset))));
+                }
+            }
+
+            internal static System.Activities.XamlIntegration.CompiledDataContext[] GetCompiledDataContextCacheHelper(object dataContextActivities, System.Activities.ActivityContext activityContext, System.Activities.Activity compiledRoot, bool forImplementation, int compiledDataContextCount)
+            {
+                return System.Activities.XamlIntegration.CompiledDataContext.GetCompiledDataContextCache(dataContextActivities, activityContext, compiledRoot, forImplementation, compiledDataContextCount);
+            }
+
+            public virtual void SetLocationsOffset(int locationsOffsetValue)
+            {
+                this.locationsOffset = locationsOffsetValue;
+                base.SetLocationsOffset(this.locationsOffset);
+            }
+
+            public static bool Validate(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences, bool validateLocationCount, int offset)
+            {
+                if (((validateLocationCount == true) 
+                            && (locationReferences.Count < 4)))
+                {
+                    return false;
+                }
+                if ((validateLocationCount == true))
+                {
+                    offset = (locationReferences.Count - 4);
+                }
+                SqlGenerationWorkflow_TypedDataContext5_ForReadOnly.expectedLocationsCount = 4;
+                if (((locationReferences[(offset + 3)].Name != "localColumnReference") 
+                            || (locationReferences[(offset + 3)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.LocalColumnReference))))
+                {
+                    return false;
+                }
+                return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext2_ForReadOnly.Validate(locationReferences, false, offset);
+            }
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        [System.ComponentModel.BrowsableAttribute(false)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
+        private class SqlGenerationWorkflow_TypedDataContext6 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext5
+        {
+
+            private int locationsOffset;
+
+            private static int expectedLocationsCount;
+
+            public SqlGenerationWorkflow_TypedDataContext6(System.Collections.Generic.IList<System.Activities.LocationReference> locations, System.Activities.ActivityContext activityContext, bool computelocationsOffset) : 
+                    base(locations, activityContext, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext6.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext6(System.Collections.Generic.IList<System.Activities.Location> locations, bool computelocationsOffset) : 
+                    base(locations, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext6.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext6(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences) : 
+                    base(locationReferences)
+            {
+            }
+
+            protected System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> referencingForeignKeys
+            {
+                get
+                {
+                    return ((System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>)(this.GetVariableValue((4 + this.locationsOffset))));
+                }
+                set
+                {
+                    this.SetVariableValue((4 + this.locationsOffset), value);
+                }
+            }
+
+            internal System.Linq.Expressions.Expression __Expr11GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>> expression = () => referencingForeignKeys;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> __Expr11Get()
+            {
+                return referencingForeignKeys;
+            }
+
+            public System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> ValueType___Expr11Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr11Get();
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public void __Expr11Set(System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> value)
+            {
+                referencingForeignKeys = value;
+            }
+
+            public void ValueType___Expr11Set(System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> value)
+            {
+                this.GetValueTypeValues();
+                this.__Expr11Set(value);
+                this.SetValueTypeValues();
+            }
+
+            internal static System.Activities.XamlIntegration.CompiledDataContext[] GetCompiledDataContextCacheHelper(object dataContextActivities, System.Activities.ActivityContext activityContext, System.Activities.Activity compiledRoot, bool forImplementation, int compiledDataContextCount)
+            {
+                return System.Activities.XamlIntegration.CompiledDataContext.GetCompiledDataContextCache(dataContextActivities, activityContext, compiledRoot, forImplementation, compiledDataContextCount);
+            }
+
+            public virtual void SetLocationsOffset(int locationsOffsetValue)
+            {
+                this.locationsOffset = locationsOffsetValue;
+                base.SetLocationsOffset(this.locationsOffset);
+            }
+
+            public static bool Validate(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences, bool validateLocationCount, int offset)
+            {
+                if (((validateLocationCount == true) 
+                            && (locationReferences.Count < 5)))
+                {
+                    return false;
+                }
+                if ((validateLocationCount == true))
+                {
+                    offset = (locationReferences.Count - 5);
+                }
+                SqlGenerationWorkflow_TypedDataContext6.expectedLocationsCount = 5;
+                if (((locationReferences[(offset + 4)].Name != "referencingForeignKeys") 
+                            || (locationReferences[(offset + 4)].Type != typeof(System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>))))
+                {
+                    return false;
+                }
+                return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext5.Validate(locationReferences, false, offset);
+            }
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        [System.ComponentModel.BrowsableAttribute(false)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
+        private class SqlGenerationWorkflow_TypedDataContext6_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext5_ForReadOnly
+        {
+
+            private int locationsOffset;
+
+            private static int expectedLocationsCount;
+
+            public SqlGenerationWorkflow_TypedDataContext6_ForReadOnly(System.Collections.Generic.IList<System.Activities.LocationReference> locations, System.Activities.ActivityContext activityContext, bool computelocationsOffset) : 
+                    base(locations, activityContext, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext6_ForReadOnly.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext6_ForReadOnly(System.Collections.Generic.IList<System.Activities.Location> locations, bool computelocationsOffset) : 
+                    base(locations, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext6_ForReadOnly.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext6_ForReadOnly(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences) : 
+                    base(locationReferences)
+            {
+            }
+
+            protected System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> referencingForeignKeys
+            {
+                get
+                {
+                    return ((System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>)(this.GetVariableValue((4 + this.locationsOffset))));
+                }
+            }
+
+            internal System.Linq.Expressions.Expression __Expr9GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>> expression = () => localColumnReference.Column;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column __Expr9Get()
+            {
+                return localColumnReference.Column;
+            }
+
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column ValueType___Expr9Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr9Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr10GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.ISchemaInformation>> expression = () => Schema;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGenerators.Schemas.ISchemaInformation __Expr10Get()
+            {
+                return Schema;
+            }
+
+            public Welririx.DataDistribution.SQLGenerators.Schemas.ISchemaInformation ValueType___Expr10Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr10Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr12GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>>> expression = () => referencingForeignKeys.Cast<ForeignKey>();
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey> __Expr12Get()
+            {
+                return referencingForeignKeys.Cast<ForeignKey>();
+            }
+
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey> ValueType___Expr12Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr12Get();
+            }
+
+            internal static System.Activities.XamlIntegration.CompiledDataContext[] GetCompiledDataContextCacheHelper(object dataContextActivities, System.Activities.ActivityContext activityContext, System.Activities.Activity compiledRoot, bool forImplementation, int compiledDataContextCount)
+            {
+                return System.Activities.XamlIntegration.CompiledDataContext.GetCompiledDataContextCache(dataContextActivities, activityContext, compiledRoot, forImplementation, compiledDataContextCount);
+            }
+
+            public virtual void SetLocationsOffset(int locationsOffsetValue)
+            {
+                this.locationsOffset = locationsOffsetValue;
+                base.SetLocationsOffset(this.locationsOffset);
+            }
+
+            public static bool Validate(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences, bool validateLocationCount, int offset)
+            {
+                if (((validateLocationCount == true) 
+                            && (locationReferences.Count < 5)))
+                {
+                    return false;
+                }
+                if ((validateLocationCount == true))
+                {
+                    offset = (locationReferences.Count - 5);
+                }
+                SqlGenerationWorkflow_TypedDataContext6_ForReadOnly.expectedLocationsCount = 5;
+                if (((locationReferences[(offset + 4)].Name != "referencingForeignKeys") 
+                            || (locationReferences[(offset + 4)].Type != typeof(System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>))))
+                {
+                    return false;
+                }
+                return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext5_ForReadOnly.Validate(locationReferences, false, offset);
+            }
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        [System.ComponentModel.BrowsableAttribute(false)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
+        private class SqlGenerationWorkflow_TypedDataContext7_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext6_ForReadOnly
+        {
+
+            private int locationsOffset;
+
+            private static int expectedLocationsCount;
+
+            public SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(System.Collections.Generic.IList<System.Activities.LocationReference> locations, System.Activities.ActivityContext activityContext, bool computelocationsOffset) : 
+                    base(locations, activityContext, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(System.Collections.Generic.IList<System.Activities.Location> locations, bool computelocationsOffset) : 
+                    base(locations, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext7_ForReadOnly(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences) : 
+                    base(locationReferences)
+            {
+            }
+
+            protected Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey foreignKey
+            {
+                get
+                {
+                    return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey)(this.GetVariableValue((5 + this.locationsOffset))));
+                }
+            }
+
+            internal System.Linq.Expressions.Expression __Expr13GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<bool>> expression = () => !DroppedConstraints.Contains(foreignKey.Id.Name);
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public bool __Expr13Get()
+            {
+                return !DroppedConstraints.Contains(foreignKey.Id.Name);
+            }
+
+            public bool ValueType___Expr13Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr13Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr14GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<string>> expression = () => foreignKey.Parent.Id.Name;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public string __Expr14Get()
+            {
+                return foreignKey.Parent.Id.Name;
+            }
+
+            public string ValueType___Expr14Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr14Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr15GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.ISQLObject>> expression = () => new SQLAlterTable(foreignKey.Parent.Parent.Name, foreignKey.Parent.Name, new DropConstraint(foreignKey.Name));
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.ISQLObject __Expr15Get()
+            {
+                return new SQLAlterTable(foreignKey.Parent.Parent.Name, foreignKey.Parent.Name, new DropConstraint(foreignKey.Name));
+            }
+
+            public Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.ISQLObject ValueType___Expr15Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr15Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr16GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.Database.ModificationTypes>> expression = () => ModificationTypes.Delete;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.Database.ModificationTypes __Expr16Get()
+            {
+                return ModificationTypes.Delete;
+            }
+
+            public Welririx.DataDistribution.Database.ModificationTypes ValueType___Expr16Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr16Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr17GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.ICollection<string>>> expression = () => DroppedConstraints;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.ICollection<string> __Expr17Get()
+            {
+                return DroppedConstraints;
+            }
+
+            public System.Collections.Generic.ICollection<string> ValueType___Expr17Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr17Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr18GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<string>> expression = () => foreignKey.Id.Name;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public string __Expr18Get()
+            {
+                return foreignKey.Id.Name;
+            }
+
+            public string ValueType___Expr18Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr18Get();
+            }
+
+            internal static System.Activities.XamlIntegration.CompiledDataContext[] GetCompiledDataContextCacheHelper(object dataContextActivities, System.Activities.ActivityContext activityContext, System.Activities.Activity compiledRoot, bool forImplementation, int compiledDataContextCount)
+            {
+                return System.Activities.XamlIntegration.CompiledDataContext.GetCompiledDataContextCache(dataContextActivities, activityContext, compiledRoot, forImplementation, compiledDataContextCount);
+            }
+
+            public virtual void SetLocationsOffset(int locationsOffsetValue)
+            {
+                this.locationsOffset = locationsOffsetValue;
+                base.SetLocationsOffset(this.locationsOffset);
+            }
+
+            public static bool Validate(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences, bool validateLocationCount, int offset)
+            {
+                if (((validateLocationCount == true) 
+                            && (locationReferences.Count < 6)))
+                {
+                    return false;
+                }
+                if ((validateLocationCount == true))
+                {
+                    offset = (locationReferences.Count - 6);
+                }
+                SqlGenerationWorkflow_TypedDataContext7_ForReadOnly.expectedLocationsCount = 6;
+                if (((locationReferences[(offset + 5)].Name != "foreignKey") 
+                            || (locationReferences[(offset + 5)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey))))
+                {
+                    return false;
+                }
+                return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext6_ForReadOnly.Validate(locationReferences, false, offset);
+            }
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        [System.ComponentModel.BrowsableAttribute(false)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
+        private class SqlGenerationWorkflow_TypedDataContext8 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext2
+        {
+
+            private int locationsOffset;
+
+            private static int expectedLocationsCount;
+
+            public SqlGenerationWorkflow_TypedDataContext8(System.Collections.Generic.IList<System.Activities.LocationReference> locations, System.Activities.ActivityContext activityContext, bool computelocationsOffset) : 
+                    base(locations, activityContext, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext8.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext8(System.Collections.Generic.IList<System.Activities.Location> locations, bool computelocationsOffset) : 
+                    base(locations, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext8.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext8(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences) : 
+                    base(locationReferences)
+            {
+            }
+
+            protected Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey foreignKey
+            {
+                get
+                {
+                    return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey)(this.GetVariableValue((3 + this.locationsOffset))));
+                }
+                set
+                {
+                    this.SetVariableValue((3 + this.locationsOffset), value);
+                }
+            }
+
+            internal static System.Activities.XamlIntegration.CompiledDataContext[] GetCompiledDataContextCacheHelper(object dataContextActivities, System.Activities.ActivityContext activityContext, System.Activities.Activity compiledRoot, bool forImplementation, int compiledDataContextCount)
+            {
+                return System.Activities.XamlIntegration.CompiledDataContext.GetCompiledDataContextCache(dataContextActivities, activityContext, compiledRoot, forImplementation, compiledDataContextCount);
+            }
+
+            public virtual void SetLocationsOffset(int locationsOffsetValue)
+            {
+                this.locationsOffset = locationsOffsetValue;
+                base.SetLocationsOffset(this.locationsOffset);
+            }
+
+            public static bool Validate(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences, bool validateLocationCount, int offset)
+            {
+                if (((validateLocationCount == true) 
+                            && (locationReferences.Count < 4)))
+                {
+                    return false;
+                }
+                if ((validateLocationCount == true))
+                {
+                    offset = (locationReferences.Count - 4);
+                }
+                SqlGenerationWorkflow_TypedDataContext8.expectedLocationsCount = 4;
+                if (((locationReferences[(offset + 3)].Name != "foreignKey") 
+                            || (locationReferences[(offset + 3)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey))))
+                {
+                    return false;
+                }
+                return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext2.Validate(locationReferences, false, offset);
+            }
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        [System.ComponentModel.BrowsableAttribute(false)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
+        private class SqlGenerationWorkflow_TypedDataContext9 : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext8
+        {
+
+            private int locationsOffset;
+
+            private static int expectedLocationsCount;
+
+            public SqlGenerationWorkflow_TypedDataContext9(System.Collections.Generic.IList<System.Activities.LocationReference> locations, System.Activities.ActivityContext activityContext, bool computelocationsOffset) : 
+                    base(locations, activityContext, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext9.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext9(System.Collections.Generic.IList<System.Activities.Location> locations, bool computelocationsOffset) : 
+                    base(locations, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext9.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext9(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences) : 
+                    base(locationReferences)
+            {
+            }
+
+            protected Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable dropForeignKeySql
+            {
+                get
+                {
+                    return ((Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable)(this.GetVariableValue((4 + this.locationsOffset))));
+                }
+                set
+                {
+                    this.SetVariableValue((4 + this.locationsOffset), value);
+                }
+            }
+
+            internal System.Linq.Expressions.Expression __Expr22GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable>> expression = () => dropForeignKeySql;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable __Expr22Get()
+            {
+                return dropForeignKeySql;
+            }
+
+            public Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable ValueType___Expr22Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr22Get();
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public void __Expr22Set(Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable value)
+            {
+                dropForeignKeySql = value;
+            }
+
+            public void ValueType___Expr22Set(Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable value)
+            {
+                this.GetValueTypeValues();
+                this.__Expr22Set(value);
+                this.SetValueTypeValues();
+            }
+
+            internal static System.Activities.XamlIntegration.CompiledDataContext[] GetCompiledDataContextCacheHelper(object dataContextActivities, System.Activities.ActivityContext activityContext, System.Activities.Activity compiledRoot, bool forImplementation, int compiledDataContextCount)
+            {
+                return System.Activities.XamlIntegration.CompiledDataContext.GetCompiledDataContextCache(dataContextActivities, activityContext, compiledRoot, forImplementation, compiledDataContextCount);
+            }
+
+            public virtual void SetLocationsOffset(int locationsOffsetValue)
+            {
+                this.locationsOffset = locationsOffsetValue;
+                base.SetLocationsOffset(this.locationsOffset);
+            }
+
+            public static bool Validate(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences, bool validateLocationCount, int offset)
+            {
+                if (((validateLocationCount == true) 
+                            && (locationReferences.Count < 5)))
+                {
+                    return false;
+                }
+                if ((validateLocationCount == true))
+                {
+                    offset = (locationReferences.Count - 5);
+                }
+                SqlGenerationWorkflow_TypedDataContext9.expectedLocationsCount = 5;
+                if (((locationReferences[(offset + 4)].Name != "dropForeignKeySql") 
+                            || (locationReferences[(offset + 4)].Type != typeof(Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable))))
+                {
+                    return false;
+                }
+                return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext8.Validate(locationReferences, false, offset);
+            }
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        [System.ComponentModel.BrowsableAttribute(false)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
+        private class SqlGenerationWorkflow_TypedDataContext24_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext23_ForReadOnly
+        {
+
+            private int locationsOffset;
+
+            private static int expectedLocationsCount;
+
+            public SqlGenerationWorkflow_TypedDataContext24_ForReadOnly(System.Collections.Generic.IList<System.Activities.LocationReference> locations, System.Activities.ActivityContext activityContext, bool computelocationsOffset) : 
+                    base(locations, activityContext, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext24_ForReadOnly.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext24_ForReadOnly(System.Collections.Generic.IList<System.Activities.Location> locations, bool computelocationsOffset) : 
+                    base(locations, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext24_ForReadOnly.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext24_ForReadOnly(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences) : 
+                    base(locationReferences)
+            {
+            }
+
+            protected Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer foreignKey
+            {
+                get
+                {
+                    return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer)(this.GetVariableValue((12 + this.locationsOffset))));
+                }
+            }
+
+            internal static System.Activities.XamlIntegration.CompiledDataContext[] GetCompiledDataContextCacheHelper(object dataContextActivities, System.Activities.ActivityContext activityContext, System.Activities.Activity compiledRoot, bool forImplementation, int compiledDataContextCount)
+            {
+                return System.Activities.XamlIntegration.CompiledDataContext.GetCompiledDataContextCache(dataContextActivities, activityContext, compiledRoot, forImplementation, compiledDataContextCount);
+            }
+
+            public virtual void SetLocationsOffset(int locationsOffsetValue)
+            {
+                this.locationsOffset = locationsOffsetValue;
+                base.SetLocationsOffset(this.locationsOffset);
+            }
+
+            public static bool Validate(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences, bool validateLocationCount, int offset)
+            {
+                if (((validateLocationCount == true) 
+                            && (locationReferences.Count < 13)))
+                {
+                    return false;
+                }
+                if ((validateLocationCount == true))
+                {
+                    offset = (locationReferences.Count - 13);
+                }
+                SqlGenerationWorkflow_TypedDataContext24_ForReadOnly.expectedLocationsCount = 13;
+                if (((locationReferences[(offset + 12)].Name != "foreignKey") 
+                            || (locationReferences[(offset + 12)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer))))
+                {
+                    return false;
+                }
+                return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.Validate(locationReferences, false, offset);
+            }
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        [System.ComponentModel.BrowsableAttribute(false)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
+        private class SqlGenerationWorkflow_TypedDataContext25_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext24_ForReadOnly
+        {
+
+            private int locationsOffset;
+
+            private static int expectedLocationsCount;
+
+            public SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(System.Collections.Generic.IList<System.Activities.LocationReference> locations, System.Activities.ActivityContext activityContext, bool computelocationsOffset) : 
+                    base(locations, activityContext, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(System.Collections.Generic.IList<System.Activities.Location> locations, bool computelocationsOffset) : 
+                    base(locations, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext25_ForReadOnly(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences) : 
+                    base(locationReferences)
+            {
+            }
+
+            protected Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable dropFroeignKeySql
+            {
+                get
+                {
+                    return ((Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable)(this.GetVariableValue((13 + this.locationsOffset))));
+                }
+            }
+
+            internal System.Linq.Expressions.Expression __Expr108GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<bool>> expression = () => !(global::System.Linq.Enumerable.Any<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>(temporarilyDroppedForeignKeys, ((global::System.Func<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey, bool>)((global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey fk) => (fk.Id.Name == foreignKey.Id.Name)))));
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public bool __Expr108Get()
+            {
+                return !(global::System.Linq.Enumerable.Any<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>(temporarilyDroppedForeignKeys, ((global::System.Func<global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey, bool>)((global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey fk) => (fk.Id.Name == foreignKey.Id.Name)))));
+            }
+
+            public bool ValueType___Expr108Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr108Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr109GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table>> expression = () => foreignKey.Parent;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table __Expr109Get()
+            {
+                return foreignKey.Parent;
+            }
+
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table ValueType___Expr109Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr109Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr110GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint>> expression = () => (foreignKey as global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint);
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint __Expr110Get()
+            {
+                return (foreignKey as global::Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint);
+            }
+
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint ValueType___Expr110Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr110Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr111GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.ICollection<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>>> expression = () => temporarilyDroppedForeignKeys;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.ICollection<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey> __Expr111Get()
+            {
+                return temporarilyDroppedForeignKeys;
+            }
+
+            public System.Collections.Generic.ICollection<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey> ValueType___Expr111Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr111Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr112GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>> expression = () => (((object)(foreignKey)) as Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey);
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey __Expr112Get()
+            {
+                return (((object)(foreignKey)) as Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey);
+            }
+
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey ValueType___Expr112Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr112Get();
+            }
+
+            internal static System.Activities.XamlIntegration.CompiledDataContext[] GetCompiledDataContextCacheHelper(object dataContextActivities, System.Activities.ActivityContext activityContext, System.Activities.Activity compiledRoot, bool forImplementation, int compiledDataContextCount)
+            {
+                return System.Activities.XamlIntegration.CompiledDataContext.GetCompiledDataContextCache(dataContextActivities, activityContext, compiledRoot, forImplementation, compiledDataContextCount);
+            }
+
+            public virtual void SetLocationsOffset(int locationsOffsetValue)
+            {
+                this.locationsOffset = locationsOffsetValue;
+                base.SetLocationsOffset(this.locationsOffset);
+            }
+
+            public static bool Validate(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences, bool validateLocationCount, int offset)
+            {
+                if (((validateLocationCount == true) 
+                            && (locationReferences.Count < 14)))
+                {
+                    return false;
+                }
+                if ((validateLocationCount == true))
+                {
+                    offset = (locationReferences.Count - 14);
+                }
+                SqlGenerationWorkflow_TypedDataContext25_ForReadOnly.expectedLocationsCount = 14;
+                if (((locationReferences[(offset + 13)].Name != "dropFroeignKeySql") 
+                            || (locationReferences[(offset + 13)].Type != typeof(Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTable))))
+                {
+                    return false;
+                }
+                return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext24_ForReadOnly.Validate(locationReferences, false, offset);
+            }
+        }
+
+        [System.ComponentModel.EditorBrowsableAttribute(EditorBrowsableState.Never)]
+        [System.ComponentModel.BrowsableAttribute(false)]
+        [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Activities", "4.0.0.0")]
+        private class SqlGenerationWorkflow_TypedDataContext28_ForReadOnly : SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext23_ForReadOnly
+        {
+
+            private int locationsOffset;
+
+            private static int expectedLocationsCount;
+
+            public SqlGenerationWorkflow_TypedDataContext28_ForReadOnly(System.Collections.Generic.IList<System.Activities.LocationReference> locations, System.Activities.ActivityContext activityContext, bool computelocationsOffset) : 
+                    base(locations, activityContext, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext28_ForReadOnly.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext28_ForReadOnly(System.Collections.Generic.IList<System.Activities.Location> locations, bool computelocationsOffset) : 
+                    base(locations, false)
+            {
+                if ((computelocationsOffset == true))
+                {
+                    this.SetLocationsOffset((locations.Count - SqlGenerationWorkflow_TypedDataContext28_ForReadOnly.expectedLocationsCount));
+                }
+            }
+
+            public SqlGenerationWorkflow_TypedDataContext28_ForReadOnly(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences) : 
+                    base(locationReferences)
+            {
+            }
+
+            protected Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer uniqueConstraint
+            {
+                get
+                {
+                    return ((Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer)(this.GetVariableValue((12 + this.locationsOffset))));
+                }
+            }
+
+            internal System.Linq.Expressions.Expression __Expr142GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table>> expression = () => uniqueConstraint.Parent;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table __Expr142Get()
+            {
+                return uniqueConstraint.Parent;
+            }
+
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table ValueType___Expr142Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr142Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr143GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint>> expression = () => (uniqueConstraint as Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint);
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint __Expr143Get()
+            {
+                return (uniqueConstraint as Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint);
+            }
+
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint ValueType___Expr143Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr143Get();
+            }
+
+            internal static System.Activities.XamlIntegration.CompiledDataContext[] GetCompiledDataContextCacheHelper(object dataContextActivities, System.Activities.ActivityContext activityContext, System.Activities.Activity compiledRoot, bool forImplementation, int compiledDataContextCount)
+            {
+                return System.Activities.XamlIntegration.CompiledDataContext.GetCompiledDataContextCache(dataContextActivities, activityContext, compiledRoot, forImplementation, compiledDataContextCount);
+            }
+
+            public virtual void SetLocationsOffset(int locationsOffsetValue)
+            {
+                this.locationsOffset = locationsOffsetValue;
+                base.SetLocationsOffset(this.locationsOffset);
+            }
+
+            public static bool Validate(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences, bool validateLocationCount, int offset)
+            {
+                if (((validateLocationCount == true) 
+                            && (locationReferences.Count < 13)))
+                {
+                    return false;
+                }
+                if ((validateLocationCount == true))
+                {
+                    offset = (locationReferences.Count - 13);
+                }
+                SqlGenerationWorkflow_TypedDataContext28_ForReadOnly.expectedLocationsCount = 13;
+                if (((locationReferences[(offset + 12)].Name != "uniqueConstraint") 
+                            || (locationReferences[(offset + 12)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer))))
+                {
+                    return false;
+                }
+                return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext23_ForReadOnly.Validate(locationReferences, false, offset);
+            }
+        }
+
+        private partial class SqlGenerationWorkflow_TypedDataContext2_ForReadOnly
+        {
+
+            internal System.Linq.Expressions.Expression __Expr0GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.List<string>>> expression = () => new List<string>();
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.List<string> __Expr0Get()
+            {
+                return new List<string>();
+            }
+
+            public System.Collections.Generic.List<string> ValueType___Expr0Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr0Get();
+            }
+        }
+
+        private partial class SqlGenerationWorkflow_TypedDataContext9_ForReadOnly
+        {
+
+            internal System.Linq.Expressions.Expression __Expr20GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<bool>> expression = () => !DroppedConstraints.Contains(foreignKey.Id.Name);
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public bool __Expr20Get()
+            {
+                return !DroppedConstraints.Contains(foreignKey.Id.Name);
+            }
+
+            public bool ValueType___Expr20Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr20Get();
+            }
+        }
+
+        private partial class SqlGenerationWorkflow_TypedDataContext2
+        {
+
+            internal System.Linq.Expressions.Expression __Expr62GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>>> expression = () => temporarilyDroppedForeignKeys;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey> __Expr62Get()
+            {
+                return temporarilyDroppedForeignKeys;
+            }
+
+            public System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey> ValueType___Expr62Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr62Get();
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public void __Expr62Set(System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey> value)
+            {
+                temporarilyDroppedForeignKeys = value;
+            }
+
+            public void ValueType___Expr62Set(System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey> value)
+            {
+                this.GetValueTypeValues();
+                this.__Expr62Set(value);
+                this.SetValueTypeValues();
+            }
+        }
+
+        private partial class SqlGenerationWorkflow_TypedDataContext19_ForReadOnly
+        {
+
+            internal System.Linq.Expressions.Expression __Expr86GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.ICollection<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>>> expression = () => new List<ForeignKey>();
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.ICollection<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey> __Expr86Get()
+            {
+                return new List<ForeignKey>();
+            }
+
+            public System.Collections.Generic.ICollection<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey> ValueType___Expr86Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr86Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr87GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey>>> expression = () => deltaTable.ForiengKeys;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey> __Expr87Get()
+            {
+                return deltaTable.ForiengKeys;
+            }
+
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.ForeignKey> ValueType___Expr87Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr87Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr88GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table>> expression = () => deltaTable;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table __Expr88Get()
+            {
+                return deltaTable;
+            }
+
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table ValueType___Expr88Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr88Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr89GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint>>> expression = () => foreignKeysToRename;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint> __Expr89Get()
+            {
+                return foreignKeysToRename;
+            }
+
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint> ValueType___Expr89Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr89Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr90GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint>>> expression = () => deltaTable.PrimaryKeys;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint> __Expr90Get()
+            {
+                return deltaTable.PrimaryKeys;
+            }
+
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint> ValueType___Expr90Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr90Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr94GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint>>> expression = () => deltaTable.UniqueConstraints;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint> __Expr94Get()
+            {
+                return deltaTable.UniqueConstraints;
+            }
+
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint> ValueType___Expr94Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr94Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr95GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint>>> expression = () => deltaTable.CheckConstraints;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint> __Expr95Get()
+            {
+                return deltaTable.CheckConstraints;
+            }
+
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IConstraint> ValueType___Expr95Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr95Get();
+            }
+        }
+
+        private partial class SqlGenerationWorkflow_TypedDataContext22_ForReadOnly
+        {
+
+            internal System.Linq.Expressions.Expression __Expr96GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.Database.ModificationTypes>> expression = () => ModificationTypes.Delete;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.Database.ModificationTypes __Expr96Get()
+            {
+                return ModificationTypes.Delete;
+            }
+
+            public Welririx.DataDistribution.Database.ModificationTypes ValueType___Expr96Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr96Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr241GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<string>> expression = () => deltaTable.Id.Name;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public string __Expr241Get()
+            {
+                return deltaTable.Id.Name;
+            }
+
+            public string ValueType___Expr241Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr241Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr242GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.ISQLObject>> expression = () => new SQLAlterTable(deltaTable.Parent.Name, deltaTable.Name, new AddColumn(new Welririx.DataDistribution.Column(changedColumn.Name, changedColumn.Type, changedColumn.Length, changedColumn.DefaultValue, changedColumn.IsNullable, changedColumn.Scale, changedColumn.Precision)));
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.ISQLObject __Expr242Get()
+            {
+                return new SQLAlterTable(deltaTable.Parent.Name, deltaTable.Name, new AddColumn(new Welririx.DataDistribution.Column(changedColumn.Name, changedColumn.Type, changedColumn.Length, changedColumn.DefaultValue, changedColumn.IsNullable, changedColumn.Scale, changedColumn.Precision)));
+            }
+
+            public Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.ISQLObject ValueType___Expr242Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr242Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr243GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.Database.ModificationTypes>> expression = () => ModificationTypes.Add;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.Database.ModificationTypes __Expr243Get()
+            {
+                return ModificationTypes.Add;
+            }
+
+            public Welririx.DataDistribution.Database.ModificationTypes ValueType___Expr243Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr243Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr301GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.ISQLObject>> expression = () => new SQLAlterTable(deltaTable.Parent.Name, deltaTable.Name, new DropColumn(new Welririx.DataDistribution.Column(changedColumn.Name, changedColumn.Type, changedColumn.Length, changedColumn.DefaultValue, changedColumn.IsNullable, changedColumn.Scale, changedColumn.Precision)));
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.ISQLObject __Expr301Get()
+            {
+                return new SQLAlterTable(deltaTable.Parent.Name, deltaTable.Name, new DropColumn(new Welririx.DataDistribution.Column(changedColumn.Name, changedColumn.Type, changedColumn.Length, changedColumn.DefaultValue, changedColumn.IsNullable, changedColumn.Scale, changedColumn.Precision)));
+            }
+
+            public Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.ISQLObject ValueType___Expr301Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr301Get();
+            }
+        }
+
+        private partial class SqlGenerationWorkflow_TypedDataContext30_ForReadOnly
+        {
+
+            internal System.Linq.Expressions.Expression __Expr97GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.Database.ModificationTypes>> expression = () => ModificationTypes.Delete;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.Database.ModificationTypes __Expr97Get()
+            {
+                return ModificationTypes.Delete;
+            }
+
+            public Welririx.DataDistribution.Database.ModificationTypes ValueType___Expr97Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr97Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr152GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>>> expression = () => new System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>(System.Linq.Enumerable.Select(index.LocalColumns, (System.Collections.Generic.KeyValuePair<int, LocalColumnReference> lcr) => lcr.Value.Column));
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column> __Expr152Get()
+            {
+                return new System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>(System.Linq.Enumerable.Select(index.LocalColumns, (System.Collections.Generic.KeyValuePair<int, LocalColumnReference> lcr) => lcr.Value.Column));
+            }
+
+            public System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column> ValueType___Expr152Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr152Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr154GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>>> expression = () => indexColumns;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column> __Expr154Get()
+            {
+                return indexColumns;
+            }
+
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column> ValueType___Expr154Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr154Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr180GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<string>> expression = () => index.Parent.Id.Name;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public string __Expr180Get()
+            {
+                return index.Parent.Id.Name;
+            }
+
+            public string ValueType___Expr180Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr180Get();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr181GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.ISQLObject>> expression = () => new SQLDropIndex(index.Name, index.Parent.Parent.Name, index.Parent.Name);
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.ISQLObject __Expr181Get()
+            {
+                return new SQLDropIndex(index.Name, index.Parent.Parent.Name, index.Parent.Name);
+            }
+
+            public Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.ISQLObject ValueType___Expr181Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr181Get();
+            }
+        }
+
+        private partial class SqlGenerationWorkflow_TypedDataContext18_ForReadOnly
+        {
+
+            internal System.Linq.Expressions.Expression __Expr101GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>>> expression = () => deltaTable.Columns.Values.Where(c => c.Change == DeltaChange.Add || c.Change == DeltaChange.Delete || c.Change == DeltaChange.Change);
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column> __Expr101Get()
+            {
+                return deltaTable.Columns.Values.Where(c => c.Change == DeltaChange.Add || c.Change == DeltaChange.Delete || c.Change == DeltaChange.Change);
+            }
+
+            public System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column> ValueType___Expr101Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr101Get();
+            }
+        }
+
+        private partial class SqlGenerationWorkflow_TypedDataContext30
+        {
+
+            internal System.Linq.Expressions.Expression __Expr153GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>>> expression = () => indexColumns;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column> __Expr153Get()
+            {
+                return indexColumns;
+            }
+
+            public System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column> ValueType___Expr153Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr153Get();
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public void __Expr153Set(System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column> value)
+            {
+                indexColumns = value;
+            }
+
+            public void ValueType___Expr153Set(System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column> value)
+            {
+                this.GetValueTypeValues();
+                this.__Expr153Set(value);
+                this.SetValueTypeValues();
+            }
+        }
+
+        private partial class SqlGenerationWorkflow_TypedDataContext32
+        {
+
+            internal System.Linq.Expressions.Expression __Expr157GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>> expression = () => affectedIndexItems;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> __Expr157Get()
+            {
+                return affectedIndexItems;
+            }
+
+            public System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> ValueType___Expr157Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr157Get();
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public void __Expr157Set(System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> value)
+            {
+                affectedIndexItems = value;
+            }
+
+            public void ValueType___Expr157Set(System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> value)
+            {
+                this.GetValueTypeValues();
+                this.__Expr157Set(value);
+                this.SetValueTypeValues();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr169GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer>>> expression = () => affectedIndexItems;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> __Expr169Get()
+            {
+                return affectedIndexItems;
+            }
+
+            public System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> ValueType___Expr169Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr169Get();
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public void __Expr169Set(System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> value)
+            {
+                affectedIndexItems = value;
+            }
+
+            public void ValueType___Expr169Set(System.Collections.Generic.List<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.IColumnReferenceContainer> value)
+            {
+                this.GetValueTypeValues();
+                this.__Expr169Set(value);
+                this.SetValueTypeValues();
+            }
+
+            internal System.Linq.Expressions.Expression __Expr179GetTree()
+            {
+                System.Linq.Expressions.Expression<System.Func<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey>> expression = () => droppedPrimaryKey;
+                return base.RewriteExpressionTree(expression);
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey __Expr179Get()
+            {
+                return droppedPrimaryKey;
+            }
+
+            public Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey ValueType___Expr179Get()
+            {
+                this.GetValueTypeValues();
+                return this.__Expr179Get();
+            }
+
+            [System.Diagnostics.DebuggerHiddenAttribute()]
+            public void __Expr179Set(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey value)
+            {
+                droppedPrimaryKey = value;
+            }
+
+            public void ValueType___Expr179Set(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey value)
+            {
+                this.GetValueTypeValues();
+                this.__Expr179Set(value);
+                this.SetValueTypeValues();
             }
         }
     }

@@ -385,7 +385,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
         }
 
         [EditorBrowsable(EditorBrowsableState.Never), Browsable(false), GeneratedCode("System.Activities", "4.0.0.0")]
-        private class SqlGenerationWorkflow_TypedDataContext22_ForReadOnly : SqlGenerationWorkflow_TypedDataContext21_ForReadOnly
+        private partial class SqlGenerationWorkflow_TypedDataContext22_ForReadOnly : SqlGenerationWorkflow_TypedDataContext21_ForReadOnly
         {
             private int locationsOffset;
             private static int expectedLocationsCount;
