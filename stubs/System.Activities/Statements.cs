@@ -8,7 +8,7 @@ using System.Windows.Markup;
 
 namespace System.Activities.Statements
 {
-    /// <summary>Opens a scope holding the variables (their defaults evaluated in it, in order).</summary>
+    /// <summary>Opens a scope holding the variables; their defaults are then evaluated in it, in order.</summary>
     internal static class Scopes
     {
         internal static LocationEnvironment Open(ActivityContext context, IEnumerable<Variable> variables)
@@ -16,12 +16,12 @@ namespace System.Activities.Statements
             var scope = new LocationEnvironment(context.Environment, null);
             foreach (Variable variable in variables)
             {
-                Location location = Location.Create(variable.Type);
-                scope.Add(variable, location);
-                if (variable.DefaultActivity != null)
-                {
-                    location.Value = variable.DefaultActivity.Evaluate(context.Instance, scope);
-                }
+                scope.Add(variable, Location.Create(variable.Type));
+            }
+
+            foreach (Variable variable in variables.Where(variable => variable.DefaultActivity != null))
+            {
+                scope.Find(variable).Value = variable.DefaultActivity.Evaluate(context.Instance, scope);
             }
 
             context.Scope = scope;

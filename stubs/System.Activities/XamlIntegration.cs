@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Text.RegularExpressions;
 using System.Xaml;
 using System.Xml;
 using System.Xml.Linq;
@@ -116,11 +117,12 @@ namespace System.Activities.XamlIntegration
     }
 
     /// <summary>
-    /// Loads a workflow class's XAML (the embedded resource "X.g.xaml" of class X) into the instance, with Mono's
+    /// Loads a workflow class's XAML (the embedded resource "X.g.xaml" whose x:Class names it) into the instance, with Mono's
     /// System.Xaml: the root element's content becomes its Implementation. x:Members gives the order of the
     /// class's arguments in the scope its expressions see (without it, the order the class declares them);
     /// x:Class, the TextExpression settings (namespaces and assemblies for a compiler; the expressions here are
     /// compiled already) and the markup-compatibility namespaces named in mc:Ignorable are left out before loading,
+    /// a clr-namespace without an assembly names the class's own (Mono's reader does not look in LocalAssembly for it),
     /// and the elements of the activities namespace are named by their clr-namespace (Mono's System.Xaml finds
     /// no generic type, such as ForEach(T), through an XmlnsDefinition).
     /// </summary>
@@ -133,22 +135,23 @@ namespace System.Activities.XamlIntegration
             .Where(type => type.Namespace.StartsWith("System.Activities"))
             .GroupBy(type => type.Name.Split('`')[0])
             .ToDictionary(types => types.Key, types => (XNamespace)("clr-namespace:" + types.First().Namespace + ";assembly=System.Activities"));
+        private static readonly Regex LocalNamespace = new Regex("([\"'])(clr-namespace:[^\"';]*)\\1");
+        private static readonly Dictionary<System.Reflection.Assembly, Dictionary<string, string>> ResourcesByClass = new Dictionary<System.Reflection.Assembly, Dictionary<string, string>>();
         private static readonly Dictionary<Type, string[]> MemberOrders = new Dictionary<Type, string[]>();
         private static XamlSchemaContext schemaContext;
 
         public static void InitializeComponent(Type componentType, object componentInstance)
         {
-            string resourceName = componentType.Assembly.GetManifestResourceNames()
-                .FirstOrDefault(resource => resource.Contains("." + componentType.Name + ".g.xaml") || resource.Equals(componentType.Name + ".g.xaml"));
-            if (resourceName == null)
+            string resourceName;
+            if (!XamlResources(componentType.Assembly).TryGetValue(componentType.FullName, out resourceName))
             {
-                throw new InvalidOperationException("Resource not found: " + componentType.Name + ".g.xaml");
+                throw new InvalidOperationException("Resource not found: no .g.xaml of " + componentType.Assembly.GetName().Name + " has x:Class " + componentType.FullName);
             }
 
             XDocument document;
-            using (Stream stream = componentType.Assembly.GetManifestResourceStream(resourceName))
+            using (var reader = new StreamReader(componentType.Assembly.GetManifestResourceStream(resourceName)))
             {
-                document = XDocument.Load(stream);
+                document = XDocument.Parse(LocalNamespace.Replace(reader.ReadToEnd(), "$1$2;assembly=" + componentType.Assembly.GetName().Name + "$1"));
             }
 
             XElement members = document.Root.Element(Xaml + "Members");
@@ -192,6 +195,35 @@ namespace System.Activities.XamlIntegration
             using (var xamlReader = new XamlXmlReader(xmlReader, context, readerSettings))
             {
                 XamlServices.Transform(xamlReader, new XamlObjectWriter(context, new XamlObjectWriterSettings { RootObjectInstance = componentInstance }));
+            }
+        }
+
+        /// <summary>The assembly's "X.g.xaml" resources by the x:Class of their root (a XAML file may be named other than its class).</summary>
+        private static Dictionary<string, string> XamlResources(System.Reflection.Assembly assembly)
+        {
+            lock (ResourcesByClass)
+            {
+                Dictionary<string, string> resources;
+                if (!ResourcesByClass.TryGetValue(assembly, out resources))
+                {
+                    resources = new Dictionary<string, string>();
+                    foreach (string name in assembly.GetManifestResourceNames().Where(name => name.EndsWith(".g.xaml")))
+                    {
+                        using (XmlReader reader = XmlReader.Create(assembly.GetManifestResourceStream(name)))
+                        {
+                            reader.MoveToContent();
+                            string className = reader.GetAttribute("Class", Xaml.NamespaceName);
+                            if (className != null)
+                            {
+                                resources[className] = name;
+                            }
+                        }
+                    }
+
+                    ResourcesByClass[assembly] = resources;
+                }
+
+                return resources;
             }
         }
 

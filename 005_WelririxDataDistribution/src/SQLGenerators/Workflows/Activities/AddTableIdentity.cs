@@ -46,7 +46,9 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows.Activities
                     throw new Exception(string.Format("DataProvider is not found as a workflow extension."));
                 }
                 
-                if (provider.Platform == Welririx.Deployment.Database.Platforms.SqlServer)
+                // A sequence is added only on Oracle: SQL Server's generation has no AddIdentity (its
+                // identity is part of the created column).
+                if (provider.Platform == Welririx.Deployment.Database.Platforms.Oracle)
                 {
                     var generator = context.GetExtension<IScriptGenerator>();
 
