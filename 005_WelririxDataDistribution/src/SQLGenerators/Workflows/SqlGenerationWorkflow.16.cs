@@ -13,7 +13,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
     // The parts of the XAML build task's output for SqlGenerationWorkflow that the other pieces lack: the
     // ICompiledExpressionRoot members over the 264 expressions whose getters survive (each text taken from its
     // getter) and typed data contexts 0, 1, 2, the start of 2_ForReadOnly, 8_ForReadOnly, the start of 9_ForReadOnly,
-    // 19_ForReadOnly, 29-32 and the start of 32_ForReadOnly. Names and types no surviving piece gives, taken from their
+    // 18_ForReadOnly's Validate, 19_ForReadOnly, 29-32 and the start of 32_ForReadOnly. Names and types no surviving piece gives, taken from their
     // readers or neighbours: location 3 of context 8 is `foreignKey` (read by context 9's expressions 21, 23, 27);
     // location 7 of context 19 is `foreignKeysToRename` as expression 92 reads it (ICollection<ForeignKey>); locations
     // 12-14 (contexts 29-31, between 23 and 32) are `index`, `indexColumns` and `indexColumn` as in the parallel index
@@ -10782,6 +10782,36 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             {
                 this.GetValueTypeValues();
                 return this.__Expr101Get();
+            }
+
+            public static bool Validate(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences, bool validateLocationCount, int offset)
+            {
+                if (((validateLocationCount == true) 
+                            && (locationReferences.Count < 7)))
+                {
+                    return false;
+                }
+                if ((validateLocationCount == true))
+                {
+                    offset = (locationReferences.Count - 7);
+                }
+                SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.expectedLocationsCount = 7;
+                if (((locationReferences[(offset + 4)].Name != "originalTable") 
+                            || (locationReferences[(offset + 4)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table))))
+                {
+                    return false;
+                }
+                if (((locationReferences[(offset + 5)].Name != "updatedTable") 
+                            || (locationReferences[(offset + 5)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table))))
+                {
+                    return false;
+                }
+                if (((locationReferences[(offset + 6)].Name != "droppedPrimaryKey") 
+                            || (locationReferences[(offset + 6)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey))))
+                {
+                    return false;
+                }
+                return SqlGenerationWorkflow.SqlGenerationWorkflow_TypedDataContext17_ForReadOnly.Validate(locationReferences, false, offset);
             }
         }
 
