@@ -294,7 +294,7 @@ public partial class SqlGenerationWorkflow : System.Activities.Activity, System.
                     return false;
                 }
                 if (((locationReferences[(offset + 13)].Name != "columnSql") 
-                            || (locationReferences[(offset + 13)].Type != typeof(Column)))) {
+                            || (locationReferences[(offset + 13)].Type != typeof(Welririx.DataDistribution.Column)))) {
                     return false;
                 }
                 if (((locationReferences[(offset + 11)].Name != "propertyChange") 
@@ -484,7 +484,7 @@ public partial class SqlGenerationWorkflow : System.Activities.Activity, System.
                     return false;
                 }
                 if (((locationReferences[(offset + 13)].Name != "columnSql") 
-                            || (locationReferences[(offset + 13)].Type != typeof(Column)))) {
+                            || (locationReferences[(offset + 13)].Type != typeof(Welririx.DataDistribution.Column)))) {
                     return false;
                 }
                 if (((locationReferences[(offset + 11)].Name != "propertyChange") 
