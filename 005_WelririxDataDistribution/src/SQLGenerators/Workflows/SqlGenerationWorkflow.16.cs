@@ -10766,36 +10766,6 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
         private partial class SqlGenerationWorkflow_TypedDataContext18_ForReadOnly
         {
 
-            public static bool Validate(System.Collections.Generic.IList<System.Activities.LocationReference> locationReferences, bool validateLocationCount, int offset)
-            {
-                if (((validateLocationCount == true) 
-                            && (locationReferences.Count < 7)))
-                {
-                    return false;
-                }
-                if ((validateLocationCount == true))
-                {
-                    offset = (locationReferences.Count - 7);
-                }
-                SqlGenerationWorkflow_TypedDataContext18_ForReadOnly.expectedLocationsCount = 7;
-                if (((locationReferences[(offset + 4)].Name != "originalTable") 
-                            || (locationReferences[(offset + 4)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table))))
-                {
-                    return false;
-                }
-                if (((locationReferences[(offset + 5)].Name != "updatedTable") 
-                            || (locationReferences[(offset + 5)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Table))))
-                {
-                    return false;
-                }
-                if (((locationReferences[(offset + 6)].Name != "droppedPrimaryKey") 
-                            || (locationReferences[(offset + 6)].Type != typeof(Welririx.DataDistribution.SQLGenerators.Schemas.Entities.PrimaryKey))))
-                {
-                    return false;
-                }
-                return SqlGenerationWorkflow_TypedDataContext17_ForReadOnly.Validate(locationReferences, false, offset);
-            }
-
             internal System.Linq.Expressions.Expression __Expr101GetTree()
             {
                 System.Linq.Expressions.Expression<System.Func<System.Collections.Generic.IEnumerable<Welririx.DataDistribution.SQLGenerators.Schemas.Entities.Column>>> expression = () => deltaTable.Columns.Values.Where(c => c.Change == DeltaChange.Add || c.Change == DeltaChange.Delete || c.Change == DeltaChange.Change);
