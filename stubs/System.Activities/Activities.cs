@@ -7,7 +7,6 @@
 // the workflow class's own compiled expressions (XamlIntegration.cs).
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Markup;

@@ -1,5 +1,4 @@
 // Stand-in for the statements of System.Activities that the workflows' XAML names. See Activities.cs.
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
