@@ -130,8 +130,8 @@ namespace System.Activities.Statements
     }
 
     /// <summary>
-    /// Calls the public method MethodName on TargetObject (or the static one of TargetType) with the
-    /// Parameters' values, chosen by their count and types; Result takes its return value.
+    /// Calls the public method MethodName of TargetObject with the Parameters' values, chosen by their count
+    /// and types; Result takes its return value.
     /// </summary>
     [ContentProperty("Parameters")]
     public sealed class InvokeMethod : Activity
@@ -139,20 +139,13 @@ namespace System.Activities.Statements
         public InvokeMethod()
         {
             this.Parameters = new Collection<Argument>();
-            this.GenericTypeArguments = new Collection<Type>();
         }
 
         public string MethodName { get; set; }
 
-        public Type TargetType { get; set; }
-
         public InArgument TargetObject { get; set; }
 
         public OutArgument Result { get; set; }
-
-        public bool RunAsynchronously { get; set; }
-
-        public Collection<Type> GenericTypeArguments { get; private set; }
 
         public Collection<Argument> Parameters { get; private set; }
 
@@ -163,42 +156,29 @@ namespace System.Activities.Statements
 
         internal override void InternalExecute(ActivityContext context)
         {
-            object target = this.TargetObject == null ? null : context.GetValue(this.TargetObject);
-            Type type = this.TargetType ?? (target == null ? this.TargetObject?.ArgumentType : target.GetType());
-            if (type == null || (target == null && this.TargetType == null))
+            object target = context.GetValue(this.TargetObject);
+            if (target == null)
             {
                 throw new InvalidOperationException(string.Format("InvokeMethod '{0}': the target of {1} is null.", this.DisplayName, this.MethodName));
             }
 
             Type[] parameterTypes = this.Parameters.Select(parameter => parameter.ArgumentType).ToArray();
-            MethodInfo method = type.GetMethods(BindingFlags.Public | (target == null ? BindingFlags.Static : BindingFlags.Instance) | BindingFlags.FlattenHierarchy)
-                .Where(candidate => candidate.Name == this.MethodName && candidate.GetGenericArguments().Length == this.GenericTypeArguments.Count)
-                .Select(candidate => candidate.IsGenericMethodDefinition ? candidate.MakeGenericMethod(this.GenericTypeArguments.ToArray()) : candidate)
-                .FirstOrDefault(candidate => Matches(candidate.GetParameters(), parameterTypes));
+            MethodInfo method = target.GetType().GetMethods()
+                .FirstOrDefault(candidate => candidate.Name == this.MethodName && !candidate.IsStatic && Matches(candidate.GetParameters(), parameterTypes));
             if (method == null)
             {
-                throw new InvalidOperationException(string.Format("InvokeMethod '{0}': {1} has no public method {2}({3}).", this.DisplayName, type, this.MethodName, string.Join(", ", parameterTypes.Select(parameter => parameter.Name))));
+                throw new InvalidOperationException(string.Format("InvokeMethod '{0}': {1} has no public method {2}({3}).", this.DisplayName, target.GetType(), this.MethodName, string.Join(", ", parameterTypes.Select(parameter => parameter.Name))));
             }
 
-            object[] values = this.Parameters.Select(parameter => context.GetValue(parameter)).ToArray();
             object result;
             try
             {
-                result = method.Invoke(target, values);
+                result = method.Invoke(target, this.Parameters.Select(parameter => context.GetValue(parameter)).ToArray());
             }
             catch (TargetInvocationException exception)
             {
                 System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(exception.InnerException).Throw();
                 throw;
-            }
-
-            ParameterInfo[] parameters = method.GetParameters();
-            for (int i = 0; i < parameters.Length; i++)
-            {
-                if (parameters[i].ParameterType.IsByRef)
-                {
-                    context.SetValue(this.Parameters[i], values[i]);
-                }
             }
 
             if (this.Result != null)
@@ -207,10 +187,9 @@ namespace System.Activities.Statements
             }
         }
 
-        private static bool Matches(ParameterInfo[] parameters, Type[] types)
+        private static bool Matches(ParameterInfo[] parameters, Type[] argumentTypes)
         {
-            return parameters.Length == types.Length
-                && parameters.Select((parameter, i) => (parameter.ParameterType.IsByRef ? parameter.ParameterType.GetElementType() : parameter.ParameterType).IsAssignableFrom(types[i])).All(match => match);
+            return parameters.Length == argumentTypes.Length && parameters.Select((parameter, i) => parameter.ParameterType.IsAssignableFrom(argumentTypes[i])).All(match => match);
         }
     }
 
