@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Linq.Expressions;
+using System.Text.RegularExpressions;
 using System.Xaml;
 using System.Xml;
 using System.Xml.Linq;
@@ -121,6 +122,7 @@ namespace System.Activities.XamlIntegration
     /// class's arguments in the scope its expressions see (without it, the order the class declares them);
     /// x:Class, the TextExpression settings (namespaces and assemblies for a compiler; the expressions here are
     /// compiled already) and the markup-compatibility namespaces named in mc:Ignorable are left out before loading,
+    /// a clr-namespace without an assembly names the class's own (Mono's reader does not look in LocalAssembly for it),
     /// and the elements of the activities namespace are named by their clr-namespace (Mono's System.Xaml finds
     /// no generic type, such as ForEach(T), through an XmlnsDefinition).
     /// </summary>
@@ -133,6 +135,7 @@ namespace System.Activities.XamlIntegration
             .Where(type => type.Namespace.StartsWith("System.Activities"))
             .GroupBy(type => type.Name.Split('`')[0])
             .ToDictionary(types => types.Key, types => (XNamespace)("clr-namespace:" + types.First().Namespace + ";assembly=System.Activities"));
+        private static readonly Regex LocalNamespace = new Regex("([\"'])(clr-namespace:[^\"';]*)\\1");
         private static readonly Dictionary<System.Reflection.Assembly, Dictionary<string, string>> ResourcesByClass = new Dictionary<System.Reflection.Assembly, Dictionary<string, string>>();
         private static readonly Dictionary<Type, string[]> MemberOrders = new Dictionary<Type, string[]>();
         private static XamlSchemaContext schemaContext;
@@ -146,9 +149,9 @@ namespace System.Activities.XamlIntegration
             }
 
             XDocument document;
-            using (Stream stream = componentType.Assembly.GetManifestResourceStream(resourceName))
+            using (var reader = new StreamReader(componentType.Assembly.GetManifestResourceStream(resourceName)))
             {
-                document = XDocument.Load(stream);
+                document = XDocument.Parse(LocalNamespace.Replace(reader.ReadToEnd(), "$1$2;assembly=" + componentType.Assembly.GetName().Name + "$1"));
             }
 
             XElement members = document.Root.Element(Xaml + "Members");
