@@ -235,12 +235,7 @@ namespace System.Activities
             return (T)this.GetValue((Argument)argument);
         }
 
-        public T GetValue<T>(OutArgument<T> argument)
-        {
-            return (T)this.GetValue((Argument)argument);
-        }
-
-        public object GetValue(Argument argument)
+        internal object GetValue(Argument argument)
         {
             Location location;
             if (argument != null && this.arguments.TryGetValue(argument, out location))
@@ -251,12 +246,7 @@ namespace System.Activities
             return argument == null ? null : Location.Create(argument.ArgumentType).Value;
         }
 
-        public void SetValue<T>(OutArgument<T> argument, T value)
-        {
-            this.SetValue((Argument)argument, value);
-        }
-
-        public void SetValue(Argument argument, object value)
+        internal void SetValue(Argument argument, object value)
         {
             Location location;
             if (argument != null && this.arguments.TryGetValue(argument, out location))
@@ -392,15 +382,6 @@ namespace System.Activities
     [ContentProperty("Expression")]
     public sealed class InArgument<T> : InArgument
     {
-        public InArgument()
-        {
-        }
-
-        public InArgument(Activity<T> expression)
-        {
-            this.Expression = expression;
-        }
-
         public Activity<T> Expression { get; set; }
 
         internal override Type ArgumentType
@@ -412,25 +393,11 @@ namespace System.Activities
         {
             get { return this.Expression; }
         }
-
-        public T Get(ActivityContext context)
-        {
-            return context.GetValue(this);
-        }
     }
 
     [ContentProperty("Expression")]
     public sealed class OutArgument<T> : OutArgument
     {
-        public OutArgument()
-        {
-        }
-
-        public OutArgument(Activity<Location<T>> expression)
-        {
-            this.Expression = expression;
-        }
-
         public Activity<Location<T>> Expression { get; set; }
 
         internal override Type ArgumentType
@@ -441,16 +408,6 @@ namespace System.Activities
         internal override ActivityWithResult ExpressionActivity
         {
             get { return this.Expression; }
-        }
-
-        public T Get(ActivityContext context)
-        {
-            return context.GetValue(this);
-        }
-
-        public void Set(ActivityContext context, T value)
-        {
-            context.SetValue(this, value);
         }
     }
 
@@ -508,15 +465,6 @@ namespace System.Activities
 
     public sealed class Variable<T> : Variable
     {
-        public Variable()
-        {
-        }
-
-        public Variable(string name)
-        {
-            this.Name = name;
-        }
-
         public Activity<T> Default { get; set; }
 
         protected override Type TypeCore
@@ -542,15 +490,6 @@ namespace System.Activities
 
     public sealed class DelegateInArgument<T> : DelegateArgument
     {
-        public DelegateInArgument()
-        {
-        }
-
-        public DelegateInArgument(string name)
-        {
-            this.Name = name;
-        }
-
         protected override Type TypeCore
         {
             get { return typeof(T); }

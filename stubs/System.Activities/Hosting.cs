@@ -24,14 +24,6 @@ namespace System.Activities
         Persist
     }
 
-    public enum ActivityInstanceState
-    {
-        Executing,
-        Closed,
-        Canceled,
-        Faulted
-    }
-
     public class WorkflowApplication
     {
         public WorkflowApplication(Activity workflowDefinition, IDictionary<string, object> inputs)
@@ -82,22 +74,14 @@ namespace System.Activities
                 instance.Track(new WorkflowInstanceRecord { State = "UnhandledException" });
             }
 
-            if (failure == null)
-            {
-                this.Completed?.Invoke(new WorkflowApplicationCompletedEventArgs(instance.Extensions, ActivityInstanceState.Closed, null));
-                return;
-            }
-
-            UnhandledExceptionAction action = this.OnUnhandledException == null
-                ? UnhandledExceptionAction.Terminate
-                : this.OnUnhandledException(new WorkflowApplicationUnhandledExceptionEventArgs(instance.Extensions, failure, instance.FaultSource ?? this.WorkflowDefinition));
-            if (action == UnhandledExceptionAction.Abort)
+            if (failure != null && this.OnUnhandledException != null
+                && this.OnUnhandledException(new WorkflowApplicationUnhandledExceptionEventArgs(instance.Extensions, failure, instance.FaultSource ?? this.WorkflowDefinition)) == UnhandledExceptionAction.Abort)
             {
                 this.Aborted?.Invoke(new WorkflowApplicationAbortedEventArgs(instance.Extensions, failure));
             }
             else
             {
-                this.Completed?.Invoke(new WorkflowApplicationCompletedEventArgs(instance.Extensions, ActivityInstanceState.Faulted, failure));
+                this.Completed?.Invoke(new WorkflowApplicationCompletedEventArgs(instance.Extensions));
             }
         }
     }
@@ -202,15 +186,9 @@ namespace System.Activities
 
     public class WorkflowApplicationCompletedEventArgs : WorkflowApplicationEventArgs
     {
-        internal WorkflowApplicationCompletedEventArgs(IEnumerable<object> extensions, ActivityInstanceState state, Exception terminationException) : base(extensions)
+        internal WorkflowApplicationCompletedEventArgs(IEnumerable<object> extensions) : base(extensions)
         {
-            this.CompletionState = state;
-            this.TerminationException = terminationException;
         }
-
-        public ActivityInstanceState CompletionState { get; private set; }
-
-        public Exception TerminationException { get; private set; }
     }
 
     public class WorkflowApplicationIdleEventArgs : WorkflowApplicationEventArgs
