@@ -6,11 +6,12 @@
 #                     WELRIRIX_SQLSERVER_PORT (the stand-in's port) and WELRIRIX_SQLSERVER (a connection string)
 #                     and runs the product's T-SQL scripts (app/database/*.sql, in name order, batches split at
 #                     lines "GO") through the stand-in with Mono's SQL# client
-#   sqlserver_stop    stops what sqlserver_start started
+#   sqlserver_stop    stops what sqlserver_start started (a cluster or stand-in already running is left running)
 PG_PORT=${PG_PORT:-54330}
 WELRIRIX_SQLSERVER_PORT=${WELRIRIX_SQLSERVER_PORT:-14330}
 SQLSERVER_STANDIN_PID=
 SQLSERVER_PG_DATA=
+SQLSERVER_PG_STARTED=
 
 _pg_run() {
     if [ "$(id -u)" = 0 ]; then runuser -u postgres -- "$@"; else "$@"; fi
@@ -38,10 +39,12 @@ sqlserver_start() {
         _pg_run "$bin/initdb" -D "$data" -U postgres -A trust -E UTF8 --locale=C.UTF-8 --no-sync >"$root/.build/pg-init.log" 2>&1 \
             || { echo "initdb failed (.build/pg-init.log)"; return 1; }
     fi
-    # a cluster left running by an interrupted run is taken as it is
-    _pg_run "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1 || _pg_run "$bin/pg_ctl" -D "$data" -w -l "$data/server.log" \
-        -o "-c listen_addresses=127.0.0.1 -p $PG_PORT -k $data" start >/dev/null \
-        || { echo "PostgreSQL did not start (.build/pg/server.log)"; return 1; }
+    # a cluster already running (another start's, or left by an interrupted run) is taken as it is and left running
+    if ! _pg_run "$bin/pg_ctl" -D "$data" status >/dev/null 2>&1; then
+        _pg_run "$bin/pg_ctl" -D "$data" -w -l "$data/server.log" -o "-c listen_addresses=127.0.0.1 -p $PG_PORT -k $data" start >/dev/null \
+            || { echo "PostgreSQL did not start (.build/pg/server.log)"; return 1; }
+        SQLSERVER_PG_STARTED=1
+    fi
 
     local psql=("$bin/psql" -h 127.0.0.1 -p "$PG_PORT" -U postgres -v ON_ERROR_STOP=1 -qAt)
     [ "$("${psql[@]}" -c "SELECT 1 FROM pg_database WHERE datname = 'welririx'")" = 1 ] || "${psql[@]}" -c "CREATE DATABASE welririx" || return 1
@@ -49,14 +52,17 @@ sqlserver_start() {
 
     dll=stubs/SqlServer/bin/Release/net10.0/SqlServerStandIn.dll
     [ -f "$dll" ] && [ -z "$(find stubs/SqlServer -maxdepth 1 -name '*.cs*' -newer "$dll" -print -quit)" ] || dotnet build stubs/SqlServer/SqlServerStandIn.csproj -c Release -nologo -v:q -clp:ErrorsOnly || return 1
-    dotnet "$dll" "$WELRIRIX_SQLSERVER_PORT" \
-        "Host=127.0.0.1;Port=$PG_PORT;Username=postgres;Database=welririx;Search Path=dbo,public" >"$root/.build/sqlserver.log" 2>&1 &
-    SQLSERVER_STANDIN_PID=$!
-    for _ in $(seq 100); do
-        (exec 3<>"/dev/tcp/127.0.0.1/$WELRIRIX_SQLSERVER_PORT") 2>/dev/null && break
-        kill -0 "$SQLSERVER_STANDIN_PID" 2>/dev/null || { echo "the stand-in did not start (.build/sqlserver.log)"; return 1; }
-        sleep 0.1
-    done
+    # a stand-in already listening on the port (another start's) serves this one too
+    if ! (exec 3<>"/dev/tcp/127.0.0.1/$WELRIRIX_SQLSERVER_PORT") 2>/dev/null; then
+        dotnet "$dll" "$WELRIRIX_SQLSERVER_PORT" \
+            "Host=127.0.0.1;Port=$PG_PORT;Username=postgres;Database=welririx;Search Path=dbo,public" >"$root/.build/sqlserver.log" 2>&1 &
+        SQLSERVER_STANDIN_PID=$!
+        for _ in $(seq 100); do
+            (exec 3<>"/dev/tcp/127.0.0.1/$WELRIRIX_SQLSERVER_PORT") 2>/dev/null && break
+            kill -0 "$SQLSERVER_STANDIN_PID" 2>/dev/null || { echo "the stand-in did not start (.build/sqlserver.log)"; return 1; }
+            sleep 0.1
+        done
+    fi
     export WELRIRIX_SQLSERVER_PORT
     export WELRIRIX_SQLSERVER="Data Source=127.0.0.1,$WELRIRIX_SQLSERVER_PORT;Initial Catalog=Welririx;User ID=sa;Password=standin"
     _sqlserver_run_scripts "$root"/app/database/*.sql
@@ -78,6 +84,6 @@ sqlserver_stop() {
     SQLSERVER_STANDIN_PID=
     local bin
     bin=$(ls -d /usr/lib/postgresql/*/bin 2>/dev/null | sort -V | tail -1)
-    [ -f "$SQLSERVER_PG_DATA/postmaster.pid" ] && _pg_run "$bin/pg_ctl" -D "$SQLSERVER_PG_DATA" -m fast -w stop >/dev/null
+    [ -n "$SQLSERVER_PG_STARTED" ] && [ -f "$SQLSERVER_PG_DATA/postmaster.pid" ] && _pg_run "$bin/pg_ctl" -D "$SQLSERVER_PG_DATA" -m fast -w stop >/dev/null
     return 0
 }
