@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # Starts the product: first the database side (the SQL Server stand-in over a private PostgreSQL cluster,
 # stubs/SqlServer/run.sh), then the Batch Manager console (part 003) under Mono with ARGS, from the
-# repository root (the console's App.config points welririx8path at ./app). Builds the console first when
-# the program is missing or a source file is newer. Stops what it started when it ends.
+# repository root (the console's App.config points welririx8path at ./app), with the licensing web service's stand-in.
+# Builds the console first when the program is missing or a source file is newer. Stops what it started when it ends.
 set -uo pipefail
 cd "$(dirname "$0")"
 
@@ -11,12 +11,21 @@ cd "$(dirname "$0")"
 
 exe=003_BatchProcessManager/bin/Release/net48/BatchProcessManager.exe
 
-if [ ! -f "$exe" ] || [ -n "$(find 003_* 014_* 015_* 017_* 001_* 012_* -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name 'App.config' \) -print -quit)" ]; then
-    out=$(dotnet build 003_BatchProcessManager/BatchProcessManager.csproj -c Release -nologo -v:q -clp:ErrorsOnly 2>&1) || { echo "$out" >&2; exit 1; }
+licensing=stubs/LicensingService/bin/Release/net48/Welririx.Stubs.LicensingService.exe
+
+if [ ! -f "$exe" ] || [ ! -f "$licensing" ] || [ -n "$(find 003_* 014_* 015_* 017_* 001_* 012_* 005_* 010_* 011_* stubs/System.Activities stubs/LicensingService -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name 'App.config' \) -print -quit)" ]; then
+    for project in 003_BatchProcessManager/BatchProcessManager.csproj stubs/LicensingService/LicensingService.csproj; do
+        out=$(dotnet build "$project" -c Release -nologo -v:q -clp:ErrorsOnly 2>&1) || { echo "$out" >&2; exit 1; }
+    done
 fi
 
-trap sqlserver_stop EXIT
+# the licensing web service's stand-in, on the port of the console's licensingWebServiceUrl (App.config)
+licensing_port=$(grep -o 'licensingWebServiceUrl" value="http://127.0.0.1:[0-9]*' 003_BatchProcessManager/App.config | grep -o '[0-9]*$')
+licensing_pid=
+trap 'sqlserver_stop; [ -z "$licensing_pid" ] || kill "$licensing_pid" 2>/dev/null' EXIT
 trap "exit 130" INT TERM
 sqlserver_start >&2 || exit 1
+mono "$licensing" "$licensing_port" >/dev/null 2>&1 &
+licensing_pid=$!
 
 mono "$exe" "$@"

@@ -22,12 +22,20 @@ namespace Welririx.Stubs
         private readonly HttpListener listener = new HttpListener();
         private readonly Thread worker;
 
-        public LicensingService()
+        public LicensingService() : this(0)
         {
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
+        }
+
+        /// <summary>Listens on the port given, or a free one for 0.</summary>
+        public LicensingService(int port)
+        {
+            if (port == 0)
+            {
+                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
 
             this.Url = "http://127.0.0.1:" + port + "/Licensing.asmx";
             this.listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
@@ -61,6 +69,18 @@ namespace Welririx.Stubs
                 context.Response.ContentLength64 = body.Length;
                 context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
+            }
+        }
+
+        /// <summary>
+        /// Runs the stand-in on the port given until the process is stopped (start.sh: the port of the console's
+        /// licensingWebServiceUrl setting).
+        /// </summary>
+        public static void Main(string[] args)
+        {
+            using (new LicensingService(int.Parse(args[0])))
+            {
+                Thread.Sleep(Timeout.Infinite);
             }
         }
 
