@@ -29,7 +29,9 @@ namespace Welririx.DataDistribution.BatchProcesses
             try
             {
                 bool bIsRunning;
-                new SynchronsizeMetadataToSchema(oDataProvider, sWorkingFolder).Deploy(out bIsRunning);
+                SynchronsizeMetadataToSchema oSynchronization = new SynchronsizeMetadataToSchema(oDataProvider, sWorkingFolder);
+                oSynchronization.RaiseUnhandledException = true;
+                oSynchronization.Deploy(out bIsRunning);
                 if (bIsRunning)
                 {
                     return new Result(this, 1, ResultSeverity.Error, "A synchronization of " + sWorkingFolder + " is already running");
