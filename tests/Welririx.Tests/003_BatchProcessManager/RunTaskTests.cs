@@ -58,19 +58,26 @@ namespace Welririx.Tests.BatchProcessManager
 			args = args.Replace("{task}", task.TaskKey.ToString()).Replace("{schedule}", schedule.ScheduleKey.ToString())
 				.Replace("{repo}", Path.Combine(_root, "repo")).Replace("{out}", Path.Combine(_root, "out"));
 
+			Assert.Equal(exitCode, Run(args));
+			Assert.Equal(exitCode == 0, File.Exists(Path.Combine(_root, "out", "MetaData.xml")));
+		}
+
+		/// <summary>Runs one task as the console does with these arguments (blank-separated) and gives its exit code.</summary>
+		internal static int Run(string args)
+		{
+			TestProviders.Initialize();
 			Program.GetField("_showHelp", Static).SetValue(null, false);
 			var set = (OptionSet)Program.GetMethod("CreateOptionSet", Static).Invoke(null, null);
 			Assert.True((bool)Program.GetMethod("ParseOptionSet", Static).Invoke(null, new object[] { set, args.Split(' ') }));
 			try
 			{
 				Program.GetMethod("RegisterAndStartTask", Static).Invoke(null, new[] { Program.GetField("_options", Static).GetValue(null) });
-				Assert.Equal(exitCode, Environment.ExitCode);
+				return Environment.ExitCode;
 			}
 			finally
 			{
 				Environment.ExitCode = 0;
 			}
-			Assert.Equal(exitCode == 0, File.Exists(Path.Combine(_root, "out", "MetaData.xml")));
 		}
 	}
 }
