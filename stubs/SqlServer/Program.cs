@@ -15,6 +15,7 @@ using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using Npgsql;
+using NpgsqlTypes;
 
 namespace Welririx.Stubs.SqlServer
 {
@@ -355,7 +356,9 @@ namespace Welririx.Stubs.SqlServer
 			foreach (string name in statement.Variables)
 			{
 				Variable v = Find(variables, name);
-				command.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = v.Type.PgType, Value = v.Value });
+				// an IF condition or EXEC text gives an untyped string nothing to take its type from
+				NpgsqlDbType type = v.Type.PgType == NpgsqlDbType.Unknown && (statement.Then != null || statement.Exec) ? NpgsqlDbType.Text : v.Type.PgType;
+				command.Parameters.Add(new NpgsqlParameter { NpgsqlDbType = type, Value = v.Value });
 			}
 			return command;
 		}
@@ -448,7 +451,8 @@ namespace Welririx.Stubs.SqlServer
 				int flags = (schema == null || schema[i].AllowDBNull != false ? 0x01 : 0) | (based && !identity ? 0x08 : 0) | (identity ? 0x10 : 0);
 				w.Int(0); w.UShort(flags);
 				types[i].WriteInfo(w);
-				w.BVarChar(reader.GetName(i));
+				// names fold to lower case on the way in (TSql.cs); the product names its objects in upper case
+				w.BVarChar(reader.GetName(i).ToUpperInvariant());
 			}
 
 			if (schema != null) { WriteKeyInfo(schema, w); }

@@ -3,9 +3,14 @@ using System.Data.SqlClient;
 using System.IO;
 using System.Linq;
 using System.Xml;
+using Welririx.DataDistribution;
 using Welririx.DataDistribution.Delta;
 using Welririx.DataDistribution.Export;
 using Welririx.DataDistribution.Import;
+using Welririx.DataDistribution.SQLExecution;
+using Welririx.DataDistribution.SQLGeneration;
+using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel;
+using Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLAlterTableComamnds;
 using Welririx.Deployment;
 using Welririx.Deployment.Database;
 using Welririx.Deployment.Logging;
@@ -19,10 +24,12 @@ namespace Welririx.Tests.DataDistribution
     /// </summary>
     public class DatabaseJobsTests : IDisposable
     {
+        private readonly string _log = Path.Combine(Folder(), "log.hlog");
+
         public DatabaseJobsTests()
         {
             // the host's duty: the jobs log their processes and errors
-            Logger.Initialize(Path.Combine(Folder(), "log.xml"));
+            Logger.Initialize(_log);
             Logger.BeginModule("DataDistribution");
             Logger.BeginProcess("Tests");
         }
@@ -70,7 +77,9 @@ namespace Welririx.Tests.DataDistribution
 IF OBJECT_ID('SHOP.CUSTOMER') IS NOT NULL DROP TABLE SHOP.CUSTOMER;
 IF NOT EXISTS (SELECT 1 FROM sysusers WHERE name = 'SHOP') CREATE SCHEMA SHOP;
 DELETE FROM METADATA.PRODUCTFAMILY WHERE NAME = 'SHOP';
-INSERT INTO METADATA.PRODUCTFAMILY (NAME, ENHTABLE, OWNER) VALUES ('SHOP', 'N', 'SHOP');
+SET IDENTITY_INSERT METADATA.PRODUCTFAMILY ON;
+INSERT INTO METADATA.PRODUCTFAMILY (PRODFAMILYKEY, NAME, ENHTABLE, OWNER) VALUES (950, 'SHOP', 'N', 'SHOP');
+SET IDENTITY_INSERT METADATA.PRODUCTFAMILY OFF;
 CREATE TABLE SHOP.CUSTOMER (CUSTOMERKEY int IDENTITY(5, 2) NOT NULL CONSTRAINT PK_CUSTOMER PRIMARY KEY,
     NAME nvarchar(50) NOT NULL DEFAULT 'none', AGE int NULL CONSTRAINT CK_CUSTOMER_AGE CHECK (AGE >= 0));
 CREATE TABLE SHOP.ORDERS (ORDERKEY int NOT NULL CONSTRAINT PK_ORDERS PRIMARY KEY, CODE nvarchar(10) NOT NULL CONSTRAINT UQ_ORDERS_CODE UNIQUE,
@@ -129,7 +138,6 @@ CREATE INDEX IX_ORDERS_CUSTOMER ON SHOP.ORDERS (CUSTOMERKEY, CODE DESC)");
             // as the deployment does: the database's metadata, the delta to the merged file, its import
             new WelririxMetaDataDistribution(original, Provider) { Destination = WelririxMetaDataDistribution.Destinations.Original }.Export();
             DeltaGenerator.DiffDocuments(merged, original, delta, DeltaGenerator.DeltaTypes.MetaData);
-            File.Copy(original, "/tmp/d12/original.xml", true); File.Copy(delta, "/tmp/d12/delta.xml", true);
             new WelririxMetadata(Provider, delta, original).Import();
             new WelririxMetaDataDistribution(exported, Provider) { Destination = WelririxMetaDataDistribution.Destinations.Original }.Export();
 
@@ -166,6 +174,125 @@ CREATE INDEX IX_ORDERS_CUSTOMER ON SHOP.ORDERS (CUSTOMERKEY, CODE DESC)");
             expected.Load(updated);
             actual.Load(exported);
             Assert.Equal(expected.SelectSingleNode("//accessGroup").OuterXml, actual.SelectSingleNode("//accessGroup").OuterXml);
+        }
+
+        [Fact]
+        public void DefaultDataIsImportedAndExportedBack()
+        {
+            // a product family's table and its default rows, as 015 merges them (no install method: applied on install and upgrade)
+            Execute(@"IF NOT EXISTS (SELECT 1 FROM sysusers WHERE name = 'Tour') CREATE SCHEMA Tour;
+IF OBJECT_ID('Tour.GUIDE') IS NOT NULL DROP TABLE Tour.GUIDE;
+CREATE TABLE Tour.GUIDE (GUIDEKEY int IDENTITY(1, 1) NOT NULL PRIMARY KEY, NAME nvarchar(30) NULL, ADDBY nvarchar(30) NULL, ADDDTTM datetime NULL, MODBY nvarchar(30) NULL, MODDTTM datetime NULL);
+SET IDENTITY_INSERT Tour.GUIDE ON;
+INSERT INTO Tour.GUIDE (GUIDEKEY, NAME) VALUES (1, NULL);
+INSERT INTO Tour.GUIDE (GUIDEKEY, NAME) VALUES (2, 'Anne');
+SET IDENTITY_INSERT Tour.GUIDE OFF");
+            string folder = Folder(), updated = Path.Combine(folder, "DefaultImportData.xml"), original = Path.Combine(folder, "original.xml");
+            string delta = Path.Combine(folder, "delta.xml"), exported = Path.Combine(folder, "exported.xml");
+            File.WriteAllText(updated, "<defaults><defaultData name='Tour.GUIDE' productFamily='Tour' table='GUIDE' criteria='' alternateColumnsUsed='false'>" +
+                "<schema><column name='GUIDEKEY' type='Integer' isPrimaryKeyColumn='true' isIdentity='true' /><column name='NAME' type='Varchar' isPrimaryKeyColumn='false' isIdentity='false' /></schema>" +
+                "<data><record name='2' GUIDEKEY='2' NAME='Ann' /><record name='7' GUIDEKEY='7' NAME='Bob' /></data></defaultData></defaults>");
+
+            new Welririx.DataDistribution.Export.DefaultData.DefaultDataProcessor(Provider, original).Export(updated);
+            DeltaGenerator.DiffDocuments(updated, original, delta, DeltaGenerator.DeltaTypes.DefaultImportData);
+            new Welririx.DataDistribution.Import.DefaultData.DefaultDataProcessor(Provider).Import(delta, updated);
+            new Welririx.DataDistribution.Export.DefaultData.DefaultDataProcessor(Provider, exported).Export(updated);
+
+            // row 2 changed, 7 added, the null record (1) left out
+            XmlDocument expected = new XmlDocument(), actual = new XmlDocument();
+            expected.Load(updated);
+            actual.Load(exported);
+            Assert.Equal(expected.SelectSingleNode("//data").OuterXml, actual.SelectSingleNode("//data").OuterXml);
+        }
+
+        private static int Count(string sql)
+        {
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            {
+                connection.Open();
+                return (int)new SqlCommand(sql, connection).ExecuteScalar();
+            }
+        }
+
+        [Fact]
+        public void CleanupRemovesWhatHasLostItsParentOrChildren()
+        {
+            // an agency family not marked as such, an enumeration without values and its check, a constraint
+            // without columns, and an access group under a missing parent with a child group
+            Execute(@"DELETE FROM METADATA.PRODUCTFAMILY WHERE PRODFAMILYKEY = 1000500;
+DELETE FROM METADATA.DBENUMCOLL WHERE ENUMCOLLKEY = 900;
+DELETE FROM METADATA.DBCHECKCONSTRAINT WHERE CHECKCONSTRAINTKEY = 900;
+DELETE FROM METADATA.DBCONSTRAINT WHERE CONSTRAINTKEY = 900;
+DELETE FROM CORE_ACCESSCONTROL.ACCESSGROUPS WHERE GROUPKEY IN (700, 701);
+SET IDENTITY_INSERT METADATA.PRODUCTFAMILY ON;
+INSERT INTO METADATA.PRODUCTFAMILY (PRODFAMILYKEY, NAME, ENHTABLE) VALUES (1000500, 'Agency', 'N');
+SET IDENTITY_INSERT METADATA.PRODUCTFAMILY OFF;
+SET IDENTITY_INSERT METADATA.DBENUMCOLL ON;
+INSERT INTO METADATA.DBENUMCOLL (ENUMCOLLKEY, COMMONID) VALUES (900, 'Empty');
+SET IDENTITY_INSERT METADATA.DBENUMCOLL OFF;
+SET IDENTITY_INSERT METADATA.DBCHECKCONSTRAINT ON;
+INSERT INTO METADATA.DBCHECKCONSTRAINT (CHECKCONSTRAINTKEY, ENUMCOLLKEY, NAME) VALUES (900, 900, 'CK_EMPTY');
+SET IDENTITY_INSERT METADATA.DBCHECKCONSTRAINT OFF;
+SET IDENTITY_INSERT METADATA.DBCONSTRAINT ON;
+INSERT INTO METADATA.DBCONSTRAINT (CONSTRAINTKEY, TYPE, NAME) VALUES (900, 'U', 'UQ_NONE');
+SET IDENTITY_INSERT METADATA.DBCONSTRAINT OFF;
+SET IDENTITY_INSERT CORE_ACCESSCONTROL.ACCESSGROUPS ON;
+INSERT INTO CORE_ACCESSCONTROL.ACCESSGROUPS (GROUPKEY, PARENTKEY, GROUPNAME) VALUES (700, 650, 'Lost');
+INSERT INTO CORE_ACCESSCONTROL.ACCESSGROUPS (GROUPKEY, PARENTKEY, GROUPNAME) VALUES (701, 700, 'Below');
+SET IDENTITY_INSERT CORE_ACCESSCONTROL.ACCESSGROUPS OFF");
+
+            new Welririx.DataDistribution.CleanUp.Database(Provider).Clean();
+
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM METADATA.PRODUCTFAMILY WHERE PRODFAMILYKEY = 1000500 AND ENHTABLE = 'Y'"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM METADATA.DBENUMCOLL WHERE ENUMCOLLKEY = 900") + Count("SELECT COUNT(*) FROM METADATA.DBCHECKCONSTRAINT WHERE CHECKCONSTRAINTKEY = 900"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM METADATA.DBCONSTRAINT WHERE CONSTRAINTKEY = 900"));
+            Assert.Equal(0, Count("SELECT COUNT(*) FROM CORE_ACCESSCONTROL.ACCESSGROUPS WHERE GROUPKEY IN (700, 701)"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM METADATA.DBENUMCOLL WHERE ENUMCOLLKEY = 1"));
+        }
+
+        [Fact]
+        public void ScriptStatementsRunByOrderAndAFailingOneIsLoggedAndPassed()
+        {
+            Execute("IF OBJECT_ID('Tour.STOP') IS NOT NULL DROP TABLE Tour.STOP");
+            Column key = new Column("STOPKEY", Column.Types.Integer) { IsNullable = false }, name = new Column("NAME", Column.Types.Varchar, 30, "", true);
+            Func<string, SQLInsert> insert = value =>
+            {
+                SQLInsert row = new SQLInsert("Tour", "STOP", new Column("STOPKEY", Column.Types.Integer));
+                row.LocalColumns.Add(new Column("NAME", Column.Types.Varchar) { Value = value });
+                return row;
+            };
+            SQLCreateTable table = new SQLCreateTable("STOP", "Tour", new SQLIdentity(1, 1, key));
+            table.LocalColumns.Add(key);
+            table.LocalColumns.Add(name);
+            table.LocalColumns.Add(new Column("ADDBY", Column.Types.Varchar, 30, "", true));
+            table.LocalColumns.Add(new Column("ADDDTTM", Column.Types.Timestamp, 0, "", true));
+            SQLCreateIndex index = new SQLCreateIndex("IX_STOP_NAME", "Tour", "STOP");
+            index.LocalColumns.Add(new Column("NAME"));
+            AddPrimaryKey primaryKey = new AddPrimaryKey { Name = "PK_STOP" };
+            primaryKey.LocalColumns.Add(new Column("STOPKEY"));
+            AlterColumn wider = new AlterColumn(new Column("NAME", Column.Types.Varchar, 60, "Quay", true), Welririx.DataDistribution.Database.AlterColumnChangeMethods.DataTypeOrSize);
+            // by order: the table, its keys and index, a row, a row the check refuses, the index renamed, the column widened
+            // with a default, a last row
+            ISQLObject[] statements = { table, new SQLAlterTable("Tour", "STOP", primaryKey), new SQLAlterTable("Tour", "STOP", new AddCheckConstraint("CK_STOP_NAME", "NAME <> 'Closed'")),
+                index, insert("Harbour"), insert("Closed"), new SQLRenameIndex("Tour", "STOP", "IX_STOP_NAME", "IX_STOP_TITLE"), new SQLAlterTable("Tour", "STOP", wider), insert("Pier") };
+            IScriptGenerator generator = new ScriptGenerator().Initialize(Platforms.SqlServer);
+            string script = Path.Combine(Folder(), "script.xml");
+            File.WriteAllText(script, "<scripts>" + string.Concat(Enumerable.Range(0, statements.Length).Reverse().Select(i =>
+                string.Format("<statement type='Add' source='test' target='test' order='{0}' description=''>{1}</statement>", (i + 1) * 5, System.Security.SecurityElement.Escape(generator.GetStatements(statements[i])[0])))) + "</scripts>");
+
+            new SqlScriptExectution(Provider).Execute(script);
+
+            using (SqlConnection connection = new SqlConnection(ConnectionString))
+            {
+                connection.Open();
+                SqlDataReader rows = new SqlCommand("SELECT NAME FROM Tour.STOP ORDER BY STOPKEY", connection).ExecuteReader();
+                Assert.Equal(new[] { "Harbour", "Pier" }, Enumerable.Range(0, 3).Where(_ => rows.Read()).Select(_ => rows.GetString(0)).ToArray());
+            }
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM sys.indexes i JOIN sys.tables t ON t.object_id = i.object_id WHERE t.name = 'STOP' AND i.name = 'IX_STOP_TITLE'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM sys.columns c JOIN sys.default_constraints d ON d.parent_object_id = c.object_id AND d.parent_column_id = c.column_id " +
+                "WHERE c.object_id = OBJECT_ID('Tour.STOP') AND c.name = 'NAME' AND c.max_length = 120 AND d.definition = '(''Quay'')'"));
+            Logger.Close();
+            Assert.Contains("CHECK CONSTRAINT \"CK_STOP_NAME\"", File.ReadAllText(_log).ToUpperInvariant());
         }
     }
 }
