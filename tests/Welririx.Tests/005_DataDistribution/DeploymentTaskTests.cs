@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Data.SqlClient;
 using System.Linq;
+using System.Xml;
 using Welririx.Deployment.Logging.UI.LoggingObjects;
 using Welririx.Tests.BatchProcessManager;
 using Xunit;
@@ -45,6 +47,69 @@ namespace Welririx.Tests.DataDistribution
 		{
 			string output = Run("-n " + task + " --nowait -p metadata={md} agency=Demo workingFolder={work}", 1);
 			Assert.Contains("Could not find critical metadata file. File: " + Path.Combine(_root, "md", "Licenses", "Demo.lic"), output);
+		}
+
+		private static object Scalar(string sql)
+		{
+			using (var connection = new SqlConnection(Environment.GetEnvironmentVariable("WELRIRIX_SQLSERVER")))
+			{
+				connection.Open();
+				return new SqlCommand(sql, connection).ExecuteScalar();
+			}
+		}
+
+		/// <summary>Removes the rows and the table the schema sync test makes (its enumeration rows are added by SYNCTEST).</summary>
+		private const string Cleanup = @"IF OBJECT_ID('DEMO.BASKET') IS NOT NULL DROP TABLE DEMO.BASKET;
+DELETE FROM METADATA.DBCOLUMN WHERE TABLEKEY = 1000000 OR (TABLEKEY = 1 AND COMMONID = 'DemoCode');
+DELETE FROM METADATA.DBTABLE WHERE TABLEKEY = 1000000;
+DELETE FROM METADATA.PRODUCTFAMILY WHERE PRODFAMILYKEY = 1000000;
+DELETE FROM METADATA.DBENUM WHERE ADDBY = 'SYNCTEST';
+DELETE FROM METADATA.DBENUMCOLL WHERE ADDBY = 'SYNCTEST'";
+
+		[Fact]
+		public void SchemaSyncCreatesATableDescribedInMetadataAndThenFindsNothingToDo()
+		{
+			// an agency's product family (keys from 1000000 on) with a table the database lacks (two columns and a domain column's), and
+			// the enumerations its rows name
+			Scalar(Cleanup + @";
+IF NOT EXISTS (SELECT 1 FROM METADATA.DBENUMCOLL WHERE COMMONID = 'TableType') INSERT INTO METADATA.DBENUMCOLL (COMMONID, NAME, ADDBY) VALUES ('TableType', 'Table type', 'SYNCTEST');
+IF NOT EXISTS (SELECT 1 FROM METADATA.DBENUMCOLL WHERE COMMONID = 'SqlDatabaseType') INSERT INTO METADATA.DBENUMCOLL (COMMONID, NAME, ADDBY) VALUES ('SqlDatabaseType', 'Type', 'SYNCTEST');
+IF NOT EXISTS (SELECT 1 FROM METADATA.DBENUMCOLL WHERE COMMONID = 'MetaDataTableStatus') INSERT INTO METADATA.DBENUMCOLL (COMMONID, NAME, ADDBY) VALUES ('MetaDataTableStatus', 'Status', 'SYNCTEST');
+INSERT INTO METADATA.DBENUM (ENUMCOLLKEY, COMMONID, ENUMVAL, ADDBY) SELECT c.ENUMCOLLKEY, v.COMMONID, v.ENUMVAL, 'SYNCTEST' FROM METADATA.DBENUMCOLL c
+    JOIN (SELECT 'TableType' AS COLL, 'Table' AS COMMONID, '''U''' AS ENUMVAL UNION ALL SELECT 'SqlDatabaseType', 'Integer', '''I'''
+        UNION ALL SELECT 'SqlDatabaseType', 'Varchar', '''V''' UNION ALL SELECT 'MetaDataTableStatus', 'Deploy', '1') v ON v.COLL = c.COMMONID
+    WHERE NOT EXISTS (SELECT 1 FROM METADATA.DBENUM e WHERE e.ENUMCOLLKEY = c.ENUMCOLLKEY AND e.COMMONID = v.COMMONID);
+SET IDENTITY_INSERT METADATA.PRODUCTFAMILY ON;
+INSERT INTO METADATA.PRODUCTFAMILY (PRODFAMILYKEY, NAME, ENHTABLE, OWNER) VALUES (1000000, 'DEMO', 'Y', 'Demo');
+SET IDENTITY_INSERT METADATA.PRODUCTFAMILY OFF;
+SET IDENTITY_INSERT METADATA.DBTABLE ON;
+INSERT INTO METADATA.DBTABLE (TABLEKEY, PRODFAMILYKEY, COMMONID, NAME, NULLRECFLAG, LICENSED, TABLETYPE, STATUS) VALUES (1000000, 1000000, 'Basket', 'BASKET', 'N', 'N', 'U', 1);
+SET IDENTITY_INSERT METADATA.DBTABLE OFF;
+INSERT INTO METADATA.DBCOLUMN (TABLEKEY, COMMONID, NAME, LENGTH, REQUIREDFLAG, NULLABLEFLAG, SQLTYPE) VALUES (1000000, 'Id', 'ID', 0, 'Y', 'N', 'I');
+INSERT INTO METADATA.DBCOLUMN (TABLEKEY, COMMONID, NAME, LENGTH, REQUIREDFLAG, NULLABLEFLAG, SQLTYPE) VALUES (1000000, 'Note', 'NOTE', 40, 'N', 'Y', 'V');
+INSERT INTO METADATA.DBCOLUMN (TABLEKEY, COMMONID, NAME, LENGTH, REQUIREDFLAG, NULLABLEFLAG, SQLTYPE) VALUES (1, 'DemoCode', 'DEMOCODE', 10, 'N', 'Y', 'V');
+INSERT INTO METADATA.DBCOLUMN (TABLEKEY, DOMAINKEY) SELECT 1000000, COLUMNKEY FROM METADATA.DBCOLUMN WHERE TABLEKEY = 1 AND COMMONID = 'DemoCode'");
+			Func<string[]> statements = () =>
+			{
+				var generated = new XmlDocument();
+				generated.Load(Path.Combine(_root, "work", "SyncData", "sql_Generated.xml"));
+				return generated.SelectNodes("//statement").Cast<XmlNode>().Select(n => n.InnerText).ToArray();
+			};
+
+			try
+			{
+				Assert.Equal(0, RunTaskTests.Run("-n SynchronizeSchema --nowait -p workingFolder=" + Path.Combine(_root, "work")));
+				Assert.Contains(statements(), s => s.Contains("CREATE TABLE") && s.Contains("BASKET"));
+				Assert.IsType<int>(Scalar("SELECT OBJECT_ID('DEMO.BASKET')"));
+
+				Assert.Equal(0, RunTaskTests.Run("-n SynchronizeSchema --nowait -p workingFolder=" + Path.Combine(_root, "work")));
+				Assert.Empty(statements());
+			}
+			finally
+			{
+				// the metadata tests compare the METADATA tables with their own documents
+				Scalar(Cleanup);
+			}
 		}
 	}
 }
