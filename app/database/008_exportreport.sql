@@ -1,0 +1,3 @@
+-- exports a report into the REPORTS export folder: -p report=PATH|config=NAME format=... NAME=VALUE ...
+-- (Welririx.Core.ReportManagement)
+IF NOT EXISTS (SELECT 1 FROM CORE_BATCHPROCESSING.TASK WHERE TASKNAME = 'ExportReport') INSERT INTO CORE_BATCHPROCESSING.TASK (TASKNAME, MONIKER) VALUES ('ExportReport', 'Welririx.Core.Report.Management.ExportReportProcess')
