@@ -7,7 +7,10 @@
 REPORTSERVER_PID=
 
 reportserver_start() {
-    local exe=stubs/ReportServer/bin/Release/net48/Welririx.Stubs.ReportServer.exe log=.build/reportserver.log
+    local exe=stubs/ReportServer/bin/Release/net48/Welririx.Stubs.ReportServer.exe log=.build/reportserver.log port
+    # a stand-in already serving the settings' URL (another start's) serves this one too, and is left running
+    port=$(grep -o '<ssrsReportWebServiceUrl>http://127.0.0.1:[0-9]*' app/Welririx.settings.xml | grep -o '[0-9]*$')
+    [ $# -eq 0 ] && (exec 3<>"/dev/tcp/127.0.0.1/$port") 2>/dev/null && return 0
     mkdir -p .build
     # emptied here: the background start below opens it later, and a URL left from the last run must not be read
     : >"$log"
