@@ -35,9 +35,11 @@ namespace Welririx.Tests.DataDistribution
 		/// <summary>Runs the task and reads back, through 016, the errors the deployment log (in the working folder) holds.</summary>
 		private string Run(string args, int exitCode)
 		{
-			Assert.Equal(exitCode, RunTaskTests.Run(args.Replace("{md}", Path.Combine(_root, "md")).Replace("{work}", Path.Combine(_root, "work"))));
+			int code = RunTaskTests.Run(args.Replace("{md}", Path.Combine(_root, "md")).Replace("{work}", Path.Combine(_root, "work")));
 			Log log = LogManager.GetLog(Path.Combine(_root, "work", "Deployment.hlog"));
-			return string.Join("\n", log.Modules.SelectMany(m => m.Processes.SelectMany(p => p.ErrorLogEntries).Concat(m.ErrorLogEntries)).Select(e => e.Exception.Message));
+			string errors = string.Join("\n", log.Modules.SelectMany(m => m.Processes.SelectMany(p => p.ErrorLogEntries).Concat(m.ErrorLogEntries)).Select(e => e.Exception.Message));
+			Assert.True(code == exitCode, "exit code " + code + ": " + errors);
+			return errors;
 		}
 
 		[Theory]
@@ -98,11 +100,11 @@ INSERT INTO METADATA.DBCOLUMN (TABLEKEY, DOMAINKEY) SELECT 1000000, COLUMNKEY FR
 
 			try
 			{
-				Assert.Equal(0, RunTaskTests.Run("-n SynchronizeSchema --nowait -p workingFolder=" + Path.Combine(_root, "work")));
+				Run("-n SynchronizeSchema --nowait -p workingFolder={work}", 0);
 				Assert.Contains(statements(), s => s.Contains("CREATE TABLE") && s.Contains("BASKET"));
 				Assert.IsType<int>(Scalar("SELECT OBJECT_ID('DEMO.BASKET')"));
 
-				Assert.Equal(0, RunTaskTests.Run("-n SynchronizeSchema --nowait -p workingFolder=" + Path.Combine(_root, "work")));
+				Run("-n SynchronizeSchema --nowait -p workingFolder={work}", 0);
 				Assert.Empty(statements());
 			}
 			finally
