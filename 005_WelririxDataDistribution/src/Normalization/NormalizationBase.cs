@@ -190,8 +190,12 @@ namespace Welririx.DataDistribution.Normalization
 
         public void Convert(string inputFile, FilterCollection filters)
         {
-            XmlTextReader reader = new XmlTextReader(inputFile);
-            Convert(reader, filters);
+            // The reader opened here is closed here: a file left open until the finalizer runs made a
+            // later file of the run fail with a sharing violation under Mono.
+            using (XmlTextReader reader = new XmlTextReader(inputFile))
+            {
+                Convert(reader, filters);
+            }
         }
 
 
