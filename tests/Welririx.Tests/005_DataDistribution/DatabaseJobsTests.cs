@@ -54,7 +54,7 @@ namespace Welririx.Tests.DataDistribution
             get { return new DataProvider(Platforms.SqlServer, "standin", ConnectionString); }
         }
 
-        private static void Execute(string sql)
+        internal static void Execute(string sql)
         {
             using (SqlConnection connection = new SqlConnection(ConnectionString))
             {
@@ -205,7 +205,7 @@ SET IDENTITY_INSERT Tour.GUIDE OFF");
             Assert.Equal(expected.SelectSingleNode("//data").OuterXml, actual.SelectSingleNode("//data").OuterXml);
         }
 
-        private static int Count(string sql)
+        internal static int Count(string sql)
         {
             using (SqlConnection connection = new SqlConnection(ConnectionString))
             {

@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Data.SqlClient;
 using System.Linq;
 using System.Xml;
 using Welririx.Deployment.Logging.UI.LoggingObjects;
@@ -51,15 +50,6 @@ namespace Welririx.Tests.DataDistribution
 			Assert.Contains("Could not find critical metadata file. File: " + Path.Combine(_root, "md", "Licenses", "Demo.lic"), output);
 		}
 
-		private static object Scalar(string sql)
-		{
-			using (var connection = new SqlConnection(Environment.GetEnvironmentVariable("WELRIRIX_SQLSERVER")))
-			{
-				connection.Open();
-				return new SqlCommand(sql, connection).ExecuteScalar();
-			}
-		}
-
 		/// <summary>Removes the rows and the table the schema sync test makes (its enumeration rows are added by SYNCTEST).</summary>
 		private const string Cleanup = @"IF OBJECT_ID('DEMO.BASKET') IS NOT NULL DROP TABLE DEMO.BASKET;
 DELETE FROM METADATA.DBCOLUMN WHERE TABLEKEY = 1000000 OR (TABLEKEY = 1 AND COMMONID = 'DemoCode');
@@ -73,7 +63,7 @@ DELETE FROM METADATA.DBENUMCOLL WHERE ADDBY = 'SYNCTEST'";
 		{
 			// an agency's product family (keys from 1000000 on) with a table the database lacks (two columns and a domain column's), and
 			// the enumerations its rows name
-			Scalar(Cleanup + @";
+			DatabaseJobsTests.Execute(Cleanup + @";
 IF NOT EXISTS (SELECT 1 FROM METADATA.DBENUMCOLL WHERE COMMONID = 'TableType') INSERT INTO METADATA.DBENUMCOLL (COMMONID, NAME, ADDBY) VALUES ('TableType', 'Table type', 'SYNCTEST');
 IF NOT EXISTS (SELECT 1 FROM METADATA.DBENUMCOLL WHERE COMMONID = 'SqlDatabaseType') INSERT INTO METADATA.DBENUMCOLL (COMMONID, NAME, ADDBY) VALUES ('SqlDatabaseType', 'Type', 'SYNCTEST');
 IF NOT EXISTS (SELECT 1 FROM METADATA.DBENUMCOLL WHERE COMMONID = 'MetaDataTableStatus') INSERT INTO METADATA.DBENUMCOLL (COMMONID, NAME, ADDBY) VALUES ('MetaDataTableStatus', 'Status', 'SYNCTEST');
@@ -102,7 +92,7 @@ INSERT INTO METADATA.DBCOLUMN (TABLEKEY, DOMAINKEY) SELECT 1000000, COLUMNKEY FR
 			{
 				Run("-n SynchronizeSchema --nowait -p workingFolder={work}", 0);
 				Assert.Contains(statements(), s => s.Contains("CREATE TABLE") && s.Contains("BASKET"));
-				Assert.IsType<int>(Scalar("SELECT OBJECT_ID('DEMO.BASKET')"));
+				Assert.Equal(1, DatabaseJobsTests.Count("SELECT COUNT(*) FROM sys.tables t JOIN sys.schemas s ON s.schema_id = t.schema_id WHERE s.name = 'DEMO' AND t.name = 'BASKET'"));
 
 				Run("-n SynchronizeSchema --nowait -p workingFolder={work}", 0);
 				Assert.Empty(statements());
@@ -110,7 +100,7 @@ INSERT INTO METADATA.DBCOLUMN (TABLEKEY, DOMAINKEY) SELECT 1000000, COLUMNKEY FR
 			finally
 			{
 				// the metadata tests compare the METADATA tables with their own documents
-				Scalar(Cleanup);
+				DatabaseJobsTests.Execute(Cleanup);
 			}
 		}
 	}
