@@ -99,6 +99,10 @@ namespace Welririx.Core.Business
 	{
 		public const string StringDefault = "";
 		public const int IntDefault = int.MinValue;
+		public const long LongDefault = long.MinValue;
+		public const double DoubleDefault = double.MinValue;
+		public const decimal DecimalDefault = decimal.MinValue;
+		public const short ShortDefault = short.MinValue;
 		public static readonly DateTime DateTimeDefault = DateTime.MinValue;
 	}
 

@@ -114,6 +114,19 @@ namespace Welririx.Tests.CodeGeneration
         }
 
         [Fact]
+        public void EveryNullDefaultTheGeneratedCodeNamesIsAFieldOfItsType()
+        {
+            foreach (ColumnTypes columnType in Enum.GetValues(typeof(ColumnTypes)))
+            {
+                var typeInformation = new TypeInformation(columnType, "");
+                if (typeInformation.NullDefault == "") continue;
+                var field = typeof(Welririx.Core.Business.NullDefault).GetField(typeInformation.NullDefault);
+                Assert.True(field != null, columnType + ": NullDefault." + typeInformation.NullDefault + " is missing");
+                Assert.Equal(typeInformation.CLRType, field.FieldType.FullName);
+            }
+        }
+
+        [Fact]
         public void NestedFamiliesAreFlattenedParentFirst()
         {
             var connector = new FileSystemConnector(Path.Combine(_root, "repo"));
