@@ -16,31 +16,31 @@ namespace Welririx.MetaData.CodeGeneration
     /// </summary>
     public class GenerateCodeProcess : IBatchProcess
     {
-        public Result Run(IWelririxBatchTask oTask)
+        public Result Run(IWelririxBatchTask task)
         {
-            IDictionary<string, string> oParameters = oTask.Task.Parameters;
-            string sOwner, sFamily, sOutput, sRepository;
-            oParameters.TryGetValue("family", out sFamily);
-            if (string.IsNullOrWhiteSpace(sFamily))
+            IDictionary<string, string> parameters = task.Task.Parameters;
+            string owner, family, output, repository;
+            parameters.TryGetValue("family", out family);
+            if (string.IsNullOrWhiteSpace(family))
             {
                 return new Result(this, 1, ResultSeverity.Error, ServerApplication.Strings.LoadLocalString("ProductFamilyCannotBeNullOrEmpty", this));
             }
-            if (!oParameters.TryGetValue("owner", out sOwner) || !oParameters.TryGetValue("output", out sOutput))
+            if (!parameters.TryGetValue("owner", out owner) || !parameters.TryGetValue("output", out output))
             {
-                return new Result(this, 1, ResultSeverity.Error, "The task " + oTask.TaskName + " needs the parameters owner=NAME family=NAME output=DIR (and repository=DIR for a repository folder)");
+                return new Result(this, 1, ResultSeverity.Error, "The task " + task.TaskName + " needs the parameters owner=NAME family=NAME output=DIR (and repository=DIR for a repository folder)");
             }
 
-            IConnector oMetadata = oParameters.TryGetValue("repository", out sRepository) ? new FileSystemConnector(sRepository) : null;
-            new ProductFamilyCodeGenerator(new ProductFamilyCodeInstructions(sOwner, sFamily, sOutput, oMetadata)).Generate();
-            return new Result(this, 0, ResultSeverity.Success, "Generated the code of " + sOwner + "." + sFamily + " into " + sOutput);
+            IConnector metadata = parameters.TryGetValue("repository", out repository) ? new FileSystemConnector(repository) : null;
+            new ProductFamilyCodeGenerator(new ProductFamilyCodeInstructions(owner, family, output, metadata)).Generate();
+            return new Result(this, 0, ResultSeverity.Success, "Generated the code of " + owner + "." + family + " into " + output);
         }
 
         /// <summary>The generation runs to its end; there is nothing to stop.</summary>
-        public void TimeExpired(IWelririxBatchTask oTask)
+        public void TimeExpired(IWelririxBatchTask task)
         {
         }
 
-        public void Halt(IWelririxBatchTask oTask)
+        public void Halt(IWelririxBatchTask task)
         {
         }
     }

@@ -11,25 +11,25 @@ namespace Welririx.MetaData.Repository
     /// </summary>
     public class MergeMetaDataProcess : IBatchProcess
     {
-        public Result Run(IWelririxBatchTask oTask)
+        public Result Run(IWelririxBatchTask task)
         {
-            IDictionary<string, string> oParameters = oTask.Task.Parameters;
-            string sSource, sTarget;
-            if (!oParameters.TryGetValue("source", out sSource) || !oParameters.TryGetValue("target", out sTarget))
+            IDictionary<string, string> parameters = task.Task.Parameters;
+            string source, target;
+            if (!parameters.TryGetValue("source", out source) || !parameters.TryGetValue("target", out target))
             {
-                return new Result(this, 1, ResultSeverity.Error, "The task " + oTask.TaskName + " needs the parameters source=DIR and target=DIR");
+                return new Result(this, 1, ResultSeverity.Error, "The task " + task.TaskName + " needs the parameters source=DIR and target=DIR");
             }
 
-            MetaDataRepository.Merge(sSource, sTarget);
-            return new Result(this, 0, ResultSeverity.Success, "Merged the metadata repository " + sSource + " into " + sTarget);
+            MetaDataRepository.Merge(source, target);
+            return new Result(this, 0, ResultSeverity.Success, "Merged the metadata repository " + source + " into " + target);
         }
 
         /// <summary>The merge runs to its end; there is nothing to stop.</summary>
-        public void TimeExpired(IWelririxBatchTask oTask)
+        public void TimeExpired(IWelririxBatchTask task)
         {
         }
 
-        public void Halt(IWelririxBatchTask oTask)
+        public void Halt(IWelririxBatchTask task)
         {
         }
     }

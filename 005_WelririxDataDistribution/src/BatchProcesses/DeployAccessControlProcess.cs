@@ -6,10 +6,10 @@ namespace Welririx.DataDistribution.BatchProcesses
     /// </summary>
     public class DeployAccessControlProcess : DeployDatabaseProcess
     {
-        protected override void Deploy(DeploymentManager oManager, string sMetaData, string sAgency)
+        protected override void Deploy(DeploymentManager manager, string metaData, string agency)
         {
-            oManager.InitializeDeployAccessControlProcesses();
-            oManager.DeployAccessControl(sMetaData, sAgency);
+            manager.InitializeDeployAccessControlProcesses();
+            manager.DeployAccessControl(metaData, agency);
         }
     }
 }

@@ -17,24 +17,24 @@ namespace Welririx.DataDistribution.BatchProcesses
             get { return "IPS Temp"; }
         }
 
-        protected override Result Run(IWelririxBatchTask oTask, DataProvider oDataProvider, string sWorkingFolder, IDictionary<string, string> oParameters)
+        protected override Result Run(IWelririxBatchTask task, DataProvider dataProvider, string workingFolder, IDictionary<string, string> parameters)
         {
-            string sMetaData, sAgency, sProductKey;
-            if (!oParameters.TryGetValue("metadata", out sMetaData) || !oParameters.TryGetValue("agency", out sAgency))
+            string metaData, agency, productKey;
+            if (!parameters.TryGetValue("metadata", out metaData) || !parameters.TryGetValue("agency", out agency))
             {
-                return new Result(this, 1, ResultSeverity.Error, "The task " + oTask.TaskName + " needs the parameters metadata=DIR and agency=NAME");
+                return new Result(this, 1, ResultSeverity.Error, "The task " + task.TaskName + " needs the parameters metadata=DIR and agency=NAME");
             }
-            oParameters.TryGetValue("productKey", out sProductKey);
+            parameters.TryGetValue("productKey", out productKey);
 
-            DeploymentManager oManager = new DeploymentManager(oDataProvider, sWorkingFolder, sProductKey);
-            oManager.RaiseUnhandledException = true;
-            Deploy(oManager, sMetaData, sAgency);
-            return new Result(this, 0, ResultSeverity.Success, "Deployed " + sMetaData + " for " + sAgency);
+            DeploymentManager manager = new DeploymentManager(dataProvider, workingFolder, productKey);
+            manager.RaiseUnhandledException = true;
+            Deploy(manager, metaData, agency);
+            return new Result(this, 0, ResultSeverity.Success, "Deployed " + metaData + " for " + agency);
         }
 
-        protected virtual void Deploy(DeploymentManager oManager, string sMetaData, string sAgency)
+        protected virtual void Deploy(DeploymentManager manager, string metaData, string agency)
         {
-            oManager.Deploy(sMetaData, sAgency);
+            manager.Deploy(metaData, agency);
         }
     }
 }

@@ -23,33 +23,33 @@ namespace Welririx.DataDistribution.BatchProcesses
         /// <summary>The root working folder when the task names none (the deployment's own default).</summary>
         protected abstract string DefaultWorkingFolderName { get; }
 
-        protected abstract Result Run(IWelririxBatchTask oTask, DataProvider oDataProvider, string sWorkingFolder, IDictionary<string, string> oParameters);
+        protected abstract Result Run(IWelririxBatchTask task, DataProvider dataProvider, string workingFolder, IDictionary<string, string> parameters);
 
-        public Result Run(IWelririxBatchTask oTask)
+        public Result Run(IWelririxBatchTask task)
         {
-            IDictionary<string, string> oParameters = oTask.Task.Parameters;
-            CDBProvider oProvider = oTask.Task.UserInfo.UsersDefaultProvider;
-            DataProvider oDataProvider = new DataProvider(oProvider.DBProviderType == ProviderType.SQLServer7DataProvider ? Welririx.Deployment.Database.Platforms.SqlServer : Welririx.Deployment.Database.Platforms.Oracle, oProvider.Name, oProvider.ConnectionString);
+            IDictionary<string, string> parameters = task.Task.Parameters;
+            CDBProvider provider = task.Task.UserInfo.UsersDefaultProvider;
+            DataProvider dataProvider = new DataProvider(provider.DBProviderType == ProviderType.SQLServer7DataProvider ? Welririx.Deployment.Database.Platforms.SqlServer : Welririx.Deployment.Database.Platforms.Oracle, provider.Name, provider.ConnectionString);
 
-            string sWorkingFolder;
-            if (!oParameters.TryGetValue("workingFolder", out sWorkingFolder))
+            string workingFolder;
+            if (!parameters.TryGetValue("workingFolder", out workingFolder))
             {
-                sWorkingFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), DefaultWorkingFolderName);
+                workingFolder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), DefaultWorkingFolderName);
             }
-            Directory.CreateDirectory(sWorkingFolder);
-            Logger.Initialize(System.IO.Path.Combine(sWorkingFolder, "Deployment.hlog"), true);
-            Logger.BeginModule(oTask.TaskName);
+            Directory.CreateDirectory(workingFolder);
+            Logger.Initialize(System.IO.Path.Combine(workingFolder, "Deployment.hlog"), true);
+            Logger.BeginModule(task.TaskName);
 
             try
             {
-                return Run(oTask, oDataProvider, sWorkingFolder, oParameters);
+                return Run(task, dataProvider, workingFolder, parameters);
             }
             catch (Exception e)
             {
-                Logger.LogError(e, "The task " + oTask.TaskName + " failed");
-                DeploymentException oDeploymentException = e as DeploymentException;
-                string sText = oDeploymentException == null ? e.Message : string.Join(Environment.NewLine, oDeploymentException.Exceptions.Select(x => x.Message));
-                return new Result(this, 1, ResultSeverity.Error, sText);
+                Logger.LogError(e, "The task " + task.TaskName + " failed");
+                DeploymentException deploymentException = e as DeploymentException;
+                string text = deploymentException == null ? e.Message : string.Join(Environment.NewLine, deploymentException.Exceptions.Select(x => x.Message));
+                return new Result(this, 1, ResultSeverity.Error, text);
             }
             finally
             {
@@ -59,11 +59,11 @@ namespace Welririx.DataDistribution.BatchProcesses
         }
 
         /// <summary>A deployment runs to its end; there is nothing to stop.</summary>
-        public void TimeExpired(IWelririxBatchTask oTask)
+        public void TimeExpired(IWelririxBatchTask task)
         {
         }
 
-        public void Halt(IWelririxBatchTask oTask)
+        public void Halt(IWelririxBatchTask task)
         {
         }
     }

@@ -19,28 +19,28 @@ namespace Welririx.DataDistribution.BatchProcesses
             get { return "DatabaseSynchronization"; }
         }
 
-        protected override Result Run(IWelririxBatchTask oTask, DataProvider oDataProvider, string sWorkingFolder, IDictionary<string, string> oParameters)
+        protected override Result Run(IWelririxBatchTask task, DataProvider dataProvider, string workingFolder, IDictionary<string, string> parameters)
         {
-            CultureInfo oCulture = Thread.CurrentThread.CurrentCulture;
-            if (string.IsNullOrEmpty(oCulture.Name))
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            if (string.IsNullOrEmpty(culture.Name))
             {
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             }
             try
             {
-                bool bIsRunning;
-                SynchronsizeMetadataToSchema oSynchronization = new SynchronsizeMetadataToSchema(oDataProvider, sWorkingFolder);
-                oSynchronization.RaiseUnhandledException = true;
-                oSynchronization.Deploy(out bIsRunning);
-                if (bIsRunning)
+                bool isRunning;
+                SynchronsizeMetadataToSchema synchronization = new SynchronsizeMetadataToSchema(dataProvider, workingFolder);
+                synchronization.RaiseUnhandledException = true;
+                synchronization.Deploy(out isRunning);
+                if (isRunning)
                 {
-                    return new Result(this, 1, ResultSeverity.Error, "A synchronization of " + sWorkingFolder + " is already running");
+                    return new Result(this, 1, ResultSeverity.Error, "A synchronization of " + workingFolder + " is already running");
                 }
                 return new Result(this, 0, ResultSeverity.Success, "Synchronized the schema with the metadata");
             }
             finally
             {
-                Thread.CurrentThread.CurrentCulture = oCulture;
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }
