@@ -70,7 +70,7 @@ namespace Welririx.DataDistribution
         /// <param name="rootWorkingFolder">The root working folder for the process.</param>
         protected override void AfterInitialize(DataProvider dataProvider, string rootWorkingFolder)
         {
-            // Session install databases are rejected.
+            // A database that would be a new install (InstallMethod.Install: no METADATA.DBTABLE) is rejected.
             if(this.InstallMethod == InstallMethod.Install) throw new Exception("Unable to continue, this database is not a Welririx8 database.");
         }
 
