@@ -316,9 +316,9 @@ namespace Welririx.Core.Data.Provider.SqlServer7
             {
                 case TypeCode.Empty:
                 case TypeCode.DBNull:
-                    // Null and DBNull turn into an empty string, so the placeholder is replaced by
-                    // nothing at all.
-                    return string.Empty;
+                    // Null and DBNull turn into the SQL NULL keyword, so the placeholder is
+                    // replaced by NULL.
+                    return "NULL";
                 case TypeCode.Byte:
                 case TypeCode.SByte:
                 case TypeCode.Int16:
