@@ -511,10 +511,10 @@ namespace Welririx.Core.Data.Provider.SqlServer7
 									string.IsNullOrEmpty(whereValueClause)&&string.IsNullOrEmpty(excludeNullRecClause)?string.Empty:"WHERE",
 									whereValueClause ?? string.Empty,
 									excludeNullRecClause ?? string.Empty,
-									includeOrderBy ? orderByClause : string.Empty,
 									groupByClause ?? string.Empty,
 									string.IsNullOrEmpty(havingClause)?string.Empty:"HAVING",
-									havingClause ?? string.Empty
+									havingClause ?? string.Empty,
+									includeOrderBy ? orderByClause : string.Empty
 								};
 
 			return string.Join(" ", parts);

@@ -364,10 +364,10 @@ namespace Welririx.Core.Data.Provider.ORACLECLIENT
                 (includeWhere) ? string.Empty : "WHERE",
                 whereValueClause,
                 excludeNullRecClause,
-                (includeOrderBy) ? orderByClause : "",
                 groupByClause ?? string.Empty,
                 string.IsNullOrEmpty(havingClause) ? string.Empty : "HAVING",
-                havingClause ?? string.Empty
+                havingClause ?? string.Empty,
+                (includeOrderBy) ? orderByClause : ""
             });
         }
 
