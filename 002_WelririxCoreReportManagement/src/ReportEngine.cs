@@ -234,7 +234,7 @@ namespace Welririx.Core.Report.Management
     {
       // Takes the last path segment, e.g. "/Sales/Monthly Report" gives "Monthly Report"; a path
       // without a slash is returned whole.
-      return ReportPath.Substring(ReportPath.LastIndexOf('/')).Trim('/');
+      return ReportPath.Substring(ReportPath.LastIndexOf('/') + 1).Trim('/');
     }
 
     public void Dispose()
