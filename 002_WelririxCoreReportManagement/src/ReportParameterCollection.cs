@@ -39,8 +39,10 @@ namespace Welririx.Core.Report.Management
 
     public bool Remove(string paramterName)
     {
-      // Returns false when no parameter matches; passing null into the overload below then throws.
-      return Remove(this.Where(item => item.ParameterName.ToLower() == paramterName.ToLower()).FirstOrDefault());
+      // Returns false when no parameter matches.
+      var foundItem = this.Where(item => item.ParameterName.ToLower() == paramterName.ToLower()).FirstOrDefault();
+
+      return foundItem != null && base.Remove(foundItem);
     }
 
     public new bool Remove(ReportParameter item)
