@@ -416,12 +416,12 @@ namespace Welririx.DataDistribution.CleanUp
 
         private void DeleteRoleRightsWithMissingAccessIdLink()
         {
-            // Deletes role rights whose access item matches access id 1. Access id 1 itself is
+            // Deletes role rights whose access id has no access item. Access id 1 itself is
             // always kept.
             string sql = "Delete From CORE_ACCESSCONTROL.ROLERIGHTS Where ACCESSID In (\r\n" +
                 "Select Distinct RR.ACCESSID From CORE_ACCESSCONTROL.ROLERIGHTS RR\r\n" +
                 "Left Join CORE_ACCESSCONTROL.ACCESSITEMS AI On AI.ACCESSID = RR.ACCESSID\r\n" +
-                "Where ai.ACCESSID = 1) AND ACCESSID > 1";
+                "Where AI.ACCESSID Is Null) AND ACCESSID > 1";
 
             Execution.Execute(
                 new string[]
@@ -439,7 +439,7 @@ namespace Welririx.DataDistribution.CleanUp
             string sql = "Delete From metadata.dbcheckconstraint where tablekey In (\r\n" +
                 "Select tbl.tablekey from metadata.dbtable tbl\r\n" +
                 "left join metadata.dbcolumn col on col.tablekey = tbl.tablekey\r\n" +
-                "where col.tablekey = 1) AND tablekey > 1";
+                "where col.tablekey Is Null) AND tablekey > 1";
 
             Execution.Execute(
                 new string[]
@@ -451,7 +451,7 @@ namespace Welririx.DataDistribution.CleanUp
             sql = "Delete From metadata.dbconstraint where tablekey In (\r\n" +
                 "Select tbl.tablekey from metadata.dbtable tbl\r\n" +
                 "left join metadata.dbcolumn col on col.tablekey = tbl.tablekey\r\n" +
-                "where col.tablekey = 1) AND tablekey > 1";
+                "where col.tablekey Is Null) AND tablekey > 1";
 
             Execution.Execute(
                 new string[]
@@ -463,7 +463,7 @@ namespace Welririx.DataDistribution.CleanUp
             sql = "Delete From metadata.dbindex where tablekey In (\r\n" +
                 "Select tbl.tablekey from metadata.dbtable tbl\r\n" +
                 "left join metadata.dbcolumn col on col.tablekey = tbl.tablekey\r\n" +
-                "where col.tablekey = 1) AND tablekey > 1";
+                "where col.tablekey Is Null) AND tablekey > 1";
 
             Execution.Execute(
                 new string[]
@@ -475,7 +475,7 @@ namespace Welririx.DataDistribution.CleanUp
             sql = "Delete From metadata.dbtable where tablekey In (\r\n" +
                 "Select tbl.tablekey from metadata.dbtable tbl\r\n" +
                 "left join metadata.dbcolumn col on col.tablekey = tbl.tablekey\r\n" +
-                "where col.tablekey = 1) AND tablekey > 1";
+                "where col.tablekey Is Null) AND tablekey > 1";
 
             Execution.Execute(
                 new string[]
