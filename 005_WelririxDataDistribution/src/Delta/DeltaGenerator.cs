@@ -718,7 +718,7 @@ namespace Welririx.DataDistribution.Delta
 			RecordAncestry(DeltaConstants.ChangeAttributesDeltaValue);
 			// Example: changes to "a" and "b" give the attribute value "a, b".
 			string attributeNames = String.Join(", ", changedList.ToArray());
-			if (_IncludeChangedAttributeNames)
+			if (_IncludeChangedAttributeNames && _Delta != null)
 				_Delta.WriteAttributeString(DeltaConstants.ChangedAttributesAttributeName, attributeNames);
 
 			OnAttributesChanged(changedList);
