@@ -97,7 +97,7 @@ namespace Welririx.DataDistribution.Delta
 
                     // Insert CDataPlaceHolder before childNode.
                     parentElement.InsertBefore(cDataPlaceholder, childNode);
-                    childNode.RemoveAll();
+                    parentElement.RemoveChild(childNode);
                 }
             }
 
