@@ -89,7 +89,7 @@ namespace Welririx.DataDistribution.Deployment.Tasks
         {
             // The leading eh. prefixes avoid ambiguous column errors, because HANSENEVENT is
             // joined in and shares those column names.
-            string query = "Select eh.EVENTKEY, HANDLERKEY, PRODFAMILYNAME, BUSOBJNAME, DLLNAME, METHODNAME, SOURCECODE, HTMLCOMMENTS, EXECORDER, eh.DLLVERSION, eh.NAMESPACE, CLASSNAME, ACTIVE, EXTDLLS, eh.ADDDTTM, eh.MODDTTM, eh.ADDBY, eh.MODBY, HTMLCOMMENTS_SEARCH from core.EVENTHANDLER eh ";
+            string query = "Select eh.EVENTKEY, HANDLERKEY, eh.PRODFAMILYNAME, eh.BUSOBJNAME, DLLNAME, METHODNAME, SOURCECODE, HTMLCOMMENTS, EXECORDER, eh.DLLVERSION, eh.NAMESPACE, CLASSNAME, ACTIVE, EXTDLLS, eh.ADDDTTM, eh.MODDTTM, eh.ADDBY, eh.MODBY, HTMLCOMMENTS_SEARCH from core.EVENTHANDLER eh ";
 
             string columns = "EVENTKEY, HANDLERKEY, PRODFAMILYNAME, BUSOBJNAME, DLLNAME, METHODNAME, SOURCECODE, HTMLCOMMENTS, EXECORDER, DLLVERSION, NAMESPACE, CLASSNAME, ACTIVE, EXTDLLS, ADDDTTM, MODDTTM, ADDBY, MODBY, HTMLCOMMENTS_SEARCH ";
             // The select list must stay in the same order as the column list, 19 columns each, for
@@ -116,7 +116,7 @@ namespace Welririx.DataDistribution.Deployment.Tasks
 
             // The NOT IN on EVENTHANDLERINVALID skips handlers already archived, so running this
             // again does not insert them twice.
-            string initialQuery = GetInvalidFormulasQuery("Select PRODFAMILYNAME, BUSOBJNAME, SOURCECODE, HANDLERDISPNAME, HANDLERKEY from core.EVENTHANDLER eh ");
+            string initialQuery = GetInvalidFormulasQuery("Select eh.PRODFAMILYNAME, eh.BUSOBJNAME, SOURCECODE, HANDLERDISPNAME, HANDLERKEY from core.EVENTHANDLER eh ");
 
             try
             {
