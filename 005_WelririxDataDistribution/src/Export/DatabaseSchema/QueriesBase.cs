@@ -103,7 +103,7 @@ namespace Welririx.DataDistribution.Export.DatabaseSchema
 			// Any encapsulation characters are trimmed off the column name, which is then wrapped
 			// in the platform's upper-case function. The filter values are upper-cased too, so
 			// matching ignores case.
-			groupingColumnName =
+			groupingColumnName = groupingColumnName == "" ? "" :
 				UpperMethod
 					+ "("
 					+ groupingColumnName
@@ -113,7 +113,7 @@ namespace Welririx.DataDistribution.Export.DatabaseSchema
 							ObjectRightEncapsulationCharacter.ToCharArray()
 						)
 					+ ")";
-			tableColumnName =
+			tableColumnName = tableColumnName == "" ? "" :
 				UpperMethod
 					+ "("
 					+ tableColumnName
