@@ -120,12 +120,11 @@ namespace Welririx.DataDistribution.Export.ExportProcesses
 			ProcessBase prosess = null;
 			if (process.SqlServerVersion != SqlServerVersions.NotApplicatable)
 			{
-				SqlServerVersions version = GetSqlServerVersion (dataProvider);
 				if (process.SqlServerVersion == SqlServerVersions.All)
 				{
 					prosess = process;
 				}
-				else if (process.SqlServerVersion == version)
+				else if (process.SqlServerVersion == GetSqlServerVersion (dataProvider))
 				{
 					prosess = process;
 				}
@@ -138,12 +137,11 @@ namespace Welririx.DataDistribution.Export.ExportProcesses
 			ProcessBase prosess = null;
 			if (process.OracleVersion != OracleVersions.NotApplicatable)
 			{
-				OracleVersions version = GetOracleVersion (dataProvider);
 				if (process.OracleVersion == OracleVersions.All)
 				{
 					prosess = process;
 				}
-				else if (process.OracleVersion == version)
+				else if (process.OracleVersion == GetOracleVersion (dataProvider))
 				{
 					prosess = process;
 				}
