@@ -79,6 +79,8 @@ namespace Welririx.DataDistribution.Import
                 List<string> statements = new List<string>();
                 // Only items marked with the delete delta attribute are processed.
                 XPathNodeIterator deletedItems = _deltaNavigator.Select(this.ItemsXQuery + "[@Δ='delete']");
+                if (this.IsDeletable == false)
+                    return;
                 if (deletedItems.Count > 0)
                 {
                     MapGenerater generater = new MapGenerater(this.Execution);
