@@ -73,13 +73,16 @@ namespace Welririx.DataDistribution.Localization
         private void ProcessReader(XmlReader reader)
         {
             XmlDocument doc = new XmlDocument();
-            while (reader.Read())
+            bool positioned = false;
+            while (positioned || reader.Read())
             {
+                positioned = false;
                 if (reader.Name == "table")
                 {
                     // ReadOuterXml moves the reader past the element, so its end tag is never seen
                     // by the loop and no extra WriteEndElement is issued.
                     doc.LoadXml(reader.ReadOuterXml());
+                    positioned = true;
 
                     XmlElement table = (XmlElement)doc.SelectSingleNode("//table");
 
@@ -90,6 +93,7 @@ namespace Welririx.DataDistribution.Localization
                 else if (reader.Name == "domainColumn")
                 {
                     doc.LoadXml(reader.ReadOuterXml());
+                    positioned = true;
                     XmlElement domainColumn = (XmlElement)doc.SelectSingleNode("//domainColumn");
 
                     LocalizeDomainColumnText(domainColumn);
