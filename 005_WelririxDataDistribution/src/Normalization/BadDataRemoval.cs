@@ -98,9 +98,9 @@ namespace Welririx.DataDistribution.Normalization
             bool result = true;
             if (table.Name == "table")
             {
-                // A table is dropped unless it has at least one column and at least one domain
+                // A table is dropped unless it has at least one column or at least one domain
                 // column reference.
-                if (table.Select("column").Count == 0 || table.Select("domainColumnReference").Count == 0)
+                if (table.Select("column").Count == 0 && table.Select("domainColumnReference").Count == 0)
                 {
                     result = false;
                 }
