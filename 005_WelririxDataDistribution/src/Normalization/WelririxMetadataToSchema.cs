@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.XPath;
 using Welririx.Deployment;
@@ -454,7 +455,7 @@ namespace Welririx.DataDistribution.Normalization
         private void ProcessCheckConstraintsForSqlServer(XPathNavigator current)
         {
             string statement = current.GetAttribute("statement", "").ToUpper();
-            foreach (string column in GetAllColumns(current))
+            foreach (string column in GetAllColumns(current).OrderByDescending(c => c.Length))
             {
                 statement = statement.Replace(column + " ", "[" + column + "]");
             }
@@ -466,8 +467,8 @@ namespace Welririx.DataDistribution.Normalization
                 statement = "(" + statement + ")";
             }
 
-            statement = statement.Replace(" 0", "(0)");
-            statement = statement.Replace(" 1", "(1)");
+            statement = Regex.Replace(statement, @" (0\d*)", "($1)");
+            statement = Regex.Replace(statement, @" (1\d*)", "($1)");
             statement = statement.Replace(" 'Y'", "'Y'");
             statement = statement.Replace(" 'N'", "'N'");
 
