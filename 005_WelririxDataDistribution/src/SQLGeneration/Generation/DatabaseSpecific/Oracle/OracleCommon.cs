@@ -130,9 +130,9 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
                     case Column.Types.Timestamp:
                         if (!column.IsNullable)
                         {
-                            // Inside this branch defaultValue is always empty, so the comparison
-                            // with "null" never matches and the else path is taken.
-                            if (defaultValue.ToLower() == "null")
+                            // Inside this branch defaultValue is always empty, so the current
+                            // time is used.
+                            if (defaultValue == "" || defaultValue.ToLower() == "null")
                             {
                                 defaultValue = "TO_DATE('" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "', 'YYYY-MM-DD HH24:MI:SS')";
                             }
