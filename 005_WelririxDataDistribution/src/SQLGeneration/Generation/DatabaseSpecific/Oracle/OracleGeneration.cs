@@ -130,7 +130,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
 						 EXECUTE IMMEDIATE 'GRANT CREATE TABLE, CREATE SEQUENCE, CREATE VIEW TO HANSENTABLEOWNER';
 				  END IF;
 				  
-				  SELECT COUNT(*) INTO userExist FROM DBA_USERS DU WHERE DU.USERNAME = passedUserName;
+				  SELECT COUNT(*) INTO userExist FROM DBA_USERS DU WHERE DU.USERNAME = UPPER(passedUserName);
 				  IF (userExist = 0) THEN
 					 EXECUTE IMMEDIATE 'CREATE USER ' || passedUserName || ' IDENTIFIED BY " + textWelririxTableOwner + @" DEFAULT TABLESPACE USERS';
 					 EXECUTE IMMEDIATE 'GRANT HANSENTABLEOWNER TO ' || passedUserName;
@@ -494,9 +494,10 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Or
 		{
             Statements.Clear();
 
-            // {0} is a double quote, so the owner and sequence name are quoted in CREATE SEQUENCE
-            // and keep their case. The DBA_SEQUENCES lookup compares the same exact-case names, so
-            // the sequence is only created when it is missing.
+            // {0} is a double quote, so the owner is quoted in CREATE SEQUENCE and keeps its case.
+            // The sequence name is not quoted, so Oracle stores it upper-cased; it is upper-cased
+            // here too, so the DBA_SEQUENCES lookup finds it and the sequence is only created when
+            // it is missing.
             string seqQuery = string.Format(@"DECLARE 
     seqExist NUMBER;
     passedOwner VARCHAR(50);              
@@ -516,7 +517,7 @@ BEGIN
         statement := 'CREATE SEQUENCE {0}' || passedOwner || '{0}.' || passedSequence || ' INCREMENT BY ' || incrementBy || ' START WITH ' || startWith;
         EXECUTE IMMEDIATE statement;
     END IF;
-END;", "\"", addIdentity.Owner, "ZEQ_" + TrimLength(addIdentity.Table, 26), addIdentity.Increment, addIdentity.Seed);
+END;", "\"", addIdentity.Owner, ("ZEQ_" + TrimLength(addIdentity.Table, 26)).ToUpper(), addIdentity.Increment, addIdentity.Seed);
 
             Statements.Add(seqQuery);
             return Statements.ToArray();
