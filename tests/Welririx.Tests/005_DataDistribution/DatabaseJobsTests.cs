@@ -266,15 +266,18 @@ SET IDENTITY_INSERT CORE_ACCESSCONTROL.ACCESSGROUPS OFF");
             table.LocalColumns.Add(name);
             table.LocalColumns.Add(new Column("ADDBY", Column.Types.Varchar, 30, "", true));
             table.LocalColumns.Add(new Column("ADDDTTM", Column.Types.Timestamp, 0, "", true));
+            table.LocalColumns.Add(new Column("PIER NO", Column.Types.Varchar, 10, "", true));
             SQLCreateIndex index = new SQLCreateIndex("IX_STOP_NAME", "Tour", "STOP");
             index.LocalColumns.Add(new Column("NAME"));
             AddPrimaryKey primaryKey = new AddPrimaryKey { Name = "PK_STOP" };
             primaryKey.LocalColumns.Add(new Column("STOPKEY"));
             AlterColumn wider = new AlterColumn(new Column("NAME", Column.Types.Varchar, 60, "Quay", true), Welririx.DataDistribution.Database.AlterColumnChangeMethods.DataTypeOrSize);
+            AlterColumn widerPier = new AlterColumn(new Column("PIER NO", Column.Types.Varchar, 20, "", true), Welririx.DataDistribution.Database.AlterColumnChangeMethods.DataTypeOrSize);
             // by order: the owner (schema) when missing, the table, its keys and index, a row, a row the check refuses, the
-            // index renamed, the column widened with a default, a last row
+            // index renamed, the column widened with a default, a last row, a column with a blank in its name widened
             ISQLObject[] statements = { new SQLCreateOwner("Tour"), table, new SQLAlterTable("Tour", "STOP", primaryKey), new SQLAlterTable("Tour", "STOP", new AddCheckConstraint("CK_STOP_NAME", "NAME <> 'Closed'")),
-                index, insert("Harbour"), insert("Closed"), new SQLRenameIndex("Tour", "STOP", "IX_STOP_NAME", "IX_STOP_TITLE"), new SQLAlterTable("Tour", "STOP", wider), insert("Pier") };
+                index, insert("Harbour"), insert("Closed"), new SQLRenameIndex("Tour", "STOP", "IX_STOP_NAME", "IX_STOP_TITLE"), new SQLAlterTable("Tour", "STOP", wider), insert("Pier"),
+                new SQLAlterTable("Tour", "STOP", widerPier) };
             IScriptGenerator generator = new ScriptGenerator().Initialize(Platforms.SqlServer);
             string script = Path.Combine(Folder(), "script.xml");
             File.WriteAllText(script, "<scripts>" + string.Concat(Enumerable.Range(0, statements.Length).Reverse().Select(i =>
@@ -291,6 +294,7 @@ SET IDENTITY_INSERT CORE_ACCESSCONTROL.ACCESSGROUPS OFF");
             Assert.Equal(1, Count("SELECT COUNT(*) FROM sys.indexes i JOIN sys.tables t ON t.object_id = i.object_id WHERE t.name = 'STOP' AND i.name = 'IX_STOP_TITLE'"));
             Assert.Equal(1, Count("SELECT COUNT(*) FROM sys.columns c JOIN sys.default_constraints d ON d.parent_object_id = c.object_id AND d.parent_column_id = c.column_id " +
                 "WHERE c.object_id = OBJECT_ID('Tour.STOP') AND c.name = 'NAME' AND c.max_length = 120 AND d.definition = '(''Quay'')'"));
+            Assert.Equal(1, Count("SELECT COUNT(*) FROM sys.columns WHERE object_id = OBJECT_ID('Tour.STOP') AND name = 'PIER NO' AND max_length = 40"));
             Logger.Close();
             Assert.Contains("CHECK CONSTRAINT \"CK_STOP_NAME\"", File.ReadAllText(_log).ToUpperInvariant());
         }

@@ -197,8 +197,8 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Sq
                     case AlterColumnChangeMethods.DataTypeOrSize:
                         Text.AppendLine(dropDefault);
                         Text.Append("ALTER TABLE " + Escape(alterColumn.Parent.Owner) + "." + Escape(alterColumn.Parent.Table) + " ");
-                        // The column name is not escaped here, unlike the table.
-                        Text.Append("ALTER COLUMN " + alterColumn.Column.Name + " ");
+                        // The column name is escaped here, like the table.
+                        Text.Append("ALTER COLUMN " + Escape(alterColumn.Column.Name) + " ");
                         Text.Append(GetColumnDefinition(alterColumn.Column) + " " + (alterColumn.Column.IsNullable ? "NULL" : "NOT NULL"));
                         Text.Append(";\r\n");
                         Text.AppendLine(addDefault);
