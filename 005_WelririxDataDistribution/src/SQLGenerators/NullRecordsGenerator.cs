@@ -149,13 +149,12 @@ namespace Welririx.DataDistribution.SQLGenerators
                     case Column.Types.LongVarCharSrch:
                         defaultValue = "' '";
                         break;
-                    // The inner test for "null" always passes here because defaultValue is still
-                    // empty, so the else branch never runs. A non-null Timestamp gets the current
+                    // defaultValue is still empty here, so a non-null Timestamp gets the current
                     // time in style 120, for example '2024-01-31 13:05:00'.
                     case Column.Types.Timestamp:
                         if (!column.IsNullable)
                         {
-                            if (defaultValue == "null")
+                            if (defaultValue == "" || defaultValue == "null")
                             {
                                 defaultValue = "CONVERT(datetime, '" + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") + "', 120)";
                             }

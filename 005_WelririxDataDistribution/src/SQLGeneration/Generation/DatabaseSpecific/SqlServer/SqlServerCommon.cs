@@ -116,9 +116,9 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.DatabaseSpecific.Sq
                     case Column.Types.Timestamp:
                         if (column.IsNullable == false)
                         {
-                            // This branch runs only when defaultVal is "", so it never equals
-                            // "null" here and always takes the else path.
-                            if (defaultVal.ToLower() == "null")
+                            // This branch runs only when defaultVal is "", so the current time
+                            // is used as the default.
+                            if (defaultVal == "" || defaultVal.ToLower() == "null")
                             {
                                 defaultVal = "CONVERT(datetime, '" + System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") +
                                              "', 120)";
