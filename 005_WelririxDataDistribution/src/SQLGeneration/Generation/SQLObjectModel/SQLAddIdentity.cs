@@ -17,7 +17,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel
 
         public SQLAddIdentity(string owner, string table, Column column, long seed, int increment)
         {
-            _owner = owner;
+            Owner = owner;
             _table = table;
             _column = column;
             _seed = seed;
@@ -29,20 +29,20 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel
         /// </summary>
         public SQLAddIdentity(string owner, string table, long seed, int increment)
         {
-            _owner = owner;
+            Owner = owner;
             _table = table;
             _seed = seed;
             _increment = increment;
         }
 
         /// <summary>
-        /// This Owner hides SQLRootBase.Owner with its own field, so code that accesses the object
-        /// through the base type sees a different value.
+        /// This Owner hides SQLRootBase.Owner with its own field and keeps SQLRootBase.Owner in step,
+        /// so code that accesses the object through the base type sees the same value.
         /// </summary>
         public string Owner
         {
             get { return _owner; }
-            set { _owner = value; }
+            set { _owner = value; base.Owner = value; }
         }
 
         public string Table
