@@ -130,10 +130,12 @@ namespace Welririx.DataDistribution.SQLGeneration.Overrides
             // The result always starts with a space so it can be appended straight after SQL. An
             // unconfigured type gives just " ".
             Initialize();
-            // The first platform to ask fills the entry for the type, and later calls for another
-            // platform get that same text.
-            CacheForRuntime(type, platform);
-            return " " + RuntimeGlobalAppenders[type];
+            // Each type and platform pair gets its own cached text.
+            lock (_syncLock)
+            {
+                CacheForRuntime(type, platform);
+                return " " + _runtimeAppendersByPlatform[Tuple.Create(type, platform)];
+            }
         }
 
         /// <summary>
@@ -179,18 +181,20 @@ namespace Welririx.DataDistribution.SQLGeneration.Overrides
         /// <param name="platform">The target platform.</param>
         private static void CacheForRuntime(OverrideTypes type, Platforms platform)
         {
-            // Not locked, so two threads calling at once can both reach the Add and the second
-            // throws.
-            if (!RuntimeGlobalAppenders.ContainsKey(type))
+            // Callers hold _syncLock, so only one thread fills an entry.
+            var key = Tuple.Create(type, platform);
+            if (!_runtimeAppendersByPlatform.ContainsKey(key))
             {
-                RuntimeGlobalAppenders.Add(type, "");
+                _runtimeAppendersByPlatform.Add(key, "");
 
                 if (GlobalAppenders.ContainsKey(type))
                 {
                     List<Statement> statements = GlobalAppenders[type];
                     var result = string.Join(" ", statements.Convert(platform).ToArray());
-                    RuntimeGlobalAppenders[type] = result ?? "";
+                    _runtimeAppendersByPlatform[key] = result ?? "";
                 }
+                if (!RuntimeGlobalAppenders.ContainsKey(type))
+                    RuntimeGlobalAppenders.Add(type, _runtimeAppendersByPlatform[key]);
             }
         }
         #endregion
@@ -286,6 +290,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Overrides
         #region Fields
         private static bool _isInitialized = false;
         private static readonly object _syncLock = new object();
+        private static readonly Dictionary<Tuple<OverrideTypes, Platforms>, string> _runtimeAppendersByPlatform = new Dictionary<Tuple<OverrideTypes, Platforms>, string>();
         private const string OverridesAppSettingsKey = "sqlGenerationOverridesPath";
         #endregion
     }
