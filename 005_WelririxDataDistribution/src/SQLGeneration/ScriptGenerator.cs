@@ -83,7 +83,7 @@ namespace Welririx.DataDistribution.SQLGeneration
         /// <param name="statement">The statement.</param>
         public void AddSingleBatch(Database.ModificationTypes modificationType, string description, ISQLObject statement)
         {
-            AddStatement(statement);
+            this.Add(modificationType, "", "", statement);
         }
 
         /// <summary>
@@ -94,7 +94,7 @@ namespace Welririx.DataDistribution.SQLGeneration
         /// <param name="script">The script.</param>
         public void AddSingleBatch(Database.ModificationTypes modificationType, string description, string script)
         {
-            AddStatement(script);
+            this.Add(modificationType, "", "", description, script);
         }
 
         /// <summary>
