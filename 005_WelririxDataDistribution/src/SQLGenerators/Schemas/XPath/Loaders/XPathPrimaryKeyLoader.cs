@@ -35,9 +35,12 @@ namespace Welririx.DataDistribution.SQLGenerators.Schemas.XPath.Loaders
                         }
                         else
                         {                            
-                            // Both branches assign the key, so the last key loaded becomes
-                            // Primarykey, while PrimaryKeys keeps all of them.
-                            source.Parent.Primarykey = pk;
+                            // Other keys are only assigned while no key is set yet, so an added
+                            // key stays Primarykey, while PrimaryKeys keeps all of them.
+                            if (source.Parent.Primarykey == null)
+                            {
+                                source.Parent.Primarykey = pk;
+                            }
                         }
 
                         source.Parent.PrimaryKeys.Add(pk);
