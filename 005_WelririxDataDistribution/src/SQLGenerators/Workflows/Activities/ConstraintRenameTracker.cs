@@ -43,9 +43,8 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows.Activities
 
                 if (userContext.Schema.Entities.ContainsKey(targetConstraintId))
                 {
-                    // The cast is to ForeignKey, so a non-foreign-key delta entry yields null here
-                    // and the key build below throws.
-                    targetConstraint = userContext.Schema.Entities[targetConstraintId] as ForeignKey;
+                    // The delta entry is taken as a constraint of any kind.
+                    targetConstraint = userContext.Schema.Entities[targetConstraintId] as IConstraint;
                 }
             }
 
