@@ -51,6 +51,7 @@ namespace Welririx.DataDistribution.SQLGenerators.Workflows
             application.Extensions.Add<WorkflowExceptionResult>(() => exceptionData);
 
             // Invoke the application.
+            this.WorkflowBusy.Reset();
             application.Run();
 
             // Wait for the invocation to finish.
