@@ -243,7 +243,7 @@ namespace Welririx.DataDistribution
         private void UpdateAgencyTableStatus()
         {
             // Touches only table keys from 1000000 up.
-            Common.Data.ExecuteNonQuery(DataProvider, "Update metadata.dbtable Set status = 1 Where tablekey >= 1000000 And (status <> 1 Or status <> 3)");
+            Common.Data.ExecuteNonQuery(DataProvider, "Update metadata.dbtable Set status = 1 Where tablekey >= 1000000 And (status <> 1 And status <> 3)");
         }
 
         private void ExportMetaData(string state)

@@ -50,10 +50,11 @@ namespace Welririx.Tests.DataDistribution
 			Assert.Contains("Could not find critical metadata file. File: " + Path.Combine(_root, "md", "Licenses", "Demo.lic"), output);
 		}
 
-		/// <summary>Removes the rows and the table the schema sync test makes (its enumeration rows are added by SYNCTEST).</summary>
+		/// <summary>Removes the rows and the tables the schema sync test makes (its enumeration rows are added by SYNCTEST).</summary>
 		private const string Cleanup = @"IF OBJECT_ID('DEMO.BASKET') IS NOT NULL DROP TABLE DEMO.BASKET;
-DELETE FROM METADATA.DBCOLUMN WHERE TABLEKEY = 1000000 OR (TABLEKEY = 1 AND COMMONID = 'DemoCode');
-DELETE FROM METADATA.DBTABLE WHERE TABLEKEY = 1000000;
+IF OBJECT_ID('DEMO.SHELF') IS NOT NULL DROP TABLE DEMO.SHELF;
+DELETE FROM METADATA.DBCOLUMN WHERE TABLEKEY IN (1000000, 1000001) OR (TABLEKEY = 1 AND COMMONID = 'DemoCode');
+DELETE FROM METADATA.DBTABLE WHERE TABLEKEY IN (1000000, 1000001);
 DELETE FROM METADATA.PRODUCTFAMILY WHERE PRODFAMILYKEY = 1000000;
 DELETE FROM METADATA.DBENUM WHERE ADDBY = 'SYNCTEST';
 DELETE FROM METADATA.DBENUMCOLL WHERE ADDBY = 'SYNCTEST'";
@@ -61,8 +62,8 @@ DELETE FROM METADATA.DBENUMCOLL WHERE ADDBY = 'SYNCTEST'";
 		[Fact]
 		public void SchemaSyncCreatesATableDescribedInMetadataAndThenFindsNothingToDo()
 		{
-			// an agency's product family (keys from 1000000 on) with a table the database lacks (two columns and a domain column's), and
-			// the enumerations its rows name
+			// an agency's product family (keys from 1000000 on) with tables the database lacks (two columns and a domain column's; one
+			// column alone, in status 3), and the enumerations their rows name
 			DatabaseJobsTests.Execute(Cleanup + @";
 IF NOT EXISTS (SELECT 1 FROM METADATA.DBENUMCOLL WHERE COMMONID = 'TableType') INSERT INTO METADATA.DBENUMCOLL (COMMONID, NAME, ADDBY) VALUES ('TableType', 'Table type', 'SYNCTEST');
 IF NOT EXISTS (SELECT 1 FROM METADATA.DBENUMCOLL WHERE COMMONID = 'SqlDatabaseType') INSERT INTO METADATA.DBENUMCOLL (COMMONID, NAME, ADDBY) VALUES ('SqlDatabaseType', 'Type', 'SYNCTEST');
@@ -76,9 +77,11 @@ INSERT INTO METADATA.PRODUCTFAMILY (PRODFAMILYKEY, NAME, ENHTABLE, OWNER) VALUES
 SET IDENTITY_INSERT METADATA.PRODUCTFAMILY OFF;
 SET IDENTITY_INSERT METADATA.DBTABLE ON;
 INSERT INTO METADATA.DBTABLE (TABLEKEY, PRODFAMILYKEY, COMMONID, NAME, NULLRECFLAG, LICENSED, TABLETYPE, STATUS) VALUES (1000000, 1000000, 'Basket', 'BASKET', 'N', 'N', 'U', 1);
+INSERT INTO METADATA.DBTABLE (TABLEKEY, PRODFAMILYKEY, COMMONID, NAME, NULLRECFLAG, LICENSED, TABLETYPE, STATUS) VALUES (1000001, 1000000, 'Shelf', 'SHELF', 'N', 'N', 'U', 3);
 SET IDENTITY_INSERT METADATA.DBTABLE OFF;
 INSERT INTO METADATA.DBCOLUMN (TABLEKEY, COMMONID, NAME, LENGTH, REQUIREDFLAG, NULLABLEFLAG, SQLTYPE) VALUES (1000000, 'Id', 'ID', 0, 'Y', 'N', 'I');
 INSERT INTO METADATA.DBCOLUMN (TABLEKEY, COMMONID, NAME, LENGTH, REQUIREDFLAG, NULLABLEFLAG, SQLTYPE) VALUES (1000000, 'Note', 'NOTE', 40, 'N', 'Y', 'V');
+INSERT INTO METADATA.DBCOLUMN (TABLEKEY, COMMONID, NAME, LENGTH, REQUIREDFLAG, NULLABLEFLAG, SQLTYPE) VALUES (1000001, 'Id', 'ID', 0, 'Y', 'N', 'I');
 INSERT INTO METADATA.DBCOLUMN (TABLEKEY, COMMONID, NAME, LENGTH, REQUIREDFLAG, NULLABLEFLAG, SQLTYPE) VALUES (1, 'DemoCode', 'DEMOCODE', 10, 'N', 'Y', 'V');
 INSERT INTO METADATA.DBCOLUMN (TABLEKEY, DOMAINKEY) SELECT 1000000, COLUMNKEY FROM METADATA.DBCOLUMN WHERE TABLEKEY = 1 AND COMMONID = 'DemoCode'");
 			Func<string[]> statements = () =>
@@ -92,6 +95,9 @@ INSERT INTO METADATA.DBCOLUMN (TABLEKEY, DOMAINKEY) SELECT 1000000, COLUMNKEY FR
 			{
 				Run("-n SynchronizeSchema --nowait -p workingFolder={work}", 0);
 				Assert.Contains(statements(), s => s.Contains("CREATE TABLE") && s.Contains("BASKET"));
+				// a table without domain columns is kept, and the status 3 of an agency's table stays
+				Assert.Contains(statements(), s => s.Contains("CREATE TABLE") && s.Contains("SHELF"));
+				Assert.Equal(3, DatabaseJobsTests.Count("SELECT STATUS FROM METADATA.DBTABLE WHERE TABLEKEY = 1000001"));
 				Assert.Equal(1, DatabaseJobsTests.Count("SELECT COUNT(*) FROM sys.tables t JOIN sys.schemas s ON s.schema_id = t.schema_id WHERE s.name = 'DEMO' AND t.name = 'BASKET'"));
 
 				Run("-n SynchronizeSchema --nowait -p workingFolder={work}", 0);
