@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Welririx.Core;
 using Welririx.MetaData.ViewBridge;
 
@@ -120,18 +121,18 @@ namespace Welririx.MetaData.CodeGeneration.Utilities
 						break;
 					case ColumnTypes.Float8:
 						double rdouble;
-						if (double.TryParse(trimmedDefaultValue, out rdouble))
+						if (double.TryParse(trimmedDefaultValue, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out rdouble))
 						{
-							result = rdouble.ToString() + "D";
+							result = rdouble.ToString("R", CultureInfo.InvariantCulture) + "D";
 						}
 						else ThrowFormatException(defaultValue, typeof(double));
 						break;
 					case ColumnTypes.Decimal:
 					case ColumnTypes.Currency:
 						decimal rdecimal;
-						if (decimal.TryParse(trimmedDefaultValue, out rdecimal))
+						if (decimal.TryParse(trimmedDefaultValue, NumberStyles.Number, CultureInfo.InvariantCulture, out rdecimal))
 						{
-							result = rdecimal.ToString() + "M";
+							result = rdecimal.ToString(CultureInfo.InvariantCulture) + "M";
 						}
 						else ThrowFormatException(defaultValue, typeof(decimal));
 						break;
