@@ -21,6 +21,7 @@ namespace Welririx.MetaData.CodeGeneration.ViewModels.Business
 
         public EnumerationPropertyViewModel(PrimativePropertyViewModel primative)
         {
+            Parent = primative.Parent;
             Name = primative.Name;
             ColumnName = primative.ColumnName;
             CLRPropertyType = primative.CLRPropertyType;
