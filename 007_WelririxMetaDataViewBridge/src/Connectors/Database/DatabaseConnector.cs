@@ -43,8 +43,8 @@ namespace Welririx.MetaData.ViewBridge.Connectors.Database {
         public string ExecuteScalarAsString(string query)
         {
             object result;
-            // The result of this call is not checked, unlike WelririxLocale below.
-            CurerentUser.GetProvider().ExecuteAScalarCall(query, out result);
+            // The result of this call is checked, as in WelririxLocale below.
+            CheckResult(CurerentUser.GetProvider().ExecuteAScalarCall(query, out result));
             return result.CastToString();
         }
 
