@@ -244,7 +244,7 @@ namespace Welririx.Core.WebServiceUtilities
 					{
 						// The values will be comma separated.
 						string[] vals = this._value.Split(',');
-						Type to = vt.GetType();
+						Type to = vt == null ? typeof(string) : vt.GetType();
 						if (to.IsEnum) 
 						{
 							object[] vo = new object[vals.Length]; 
@@ -267,7 +267,7 @@ namespace Welririx.Core.WebServiceUtilities
 						&& _operation != ComparisonOperator.Between) 
 					{
 						// The object being compared to.
-						Type vt2 = vt.GetType();
+						Type vt2 = vt == null ? typeof(string) : vt.GetType();
 						if (vt2.IsEnum) 
 							v = GetEnumerationValue(vt2,_value);
 						else if (vt2 == typeof(System.Boolean))
