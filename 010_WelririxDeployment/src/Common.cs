@@ -143,15 +143,25 @@ namespace Welririx.Deployment
 				p.StartInfo = si;
 				p.Start();
 
+				System.Threading.Thread outReader = null;
+				System.Threading.Thread errReader = null;
+
 				if (exe)
-					stdOut = p.StandardOutput.ReadToEnd();
+				{
+					outReader = new System.Threading.Thread(delegate() { stdOut = p.StandardOutput.ReadToEnd(); });
+					errReader = new System.Threading.Thread(delegate() { err = p.StandardError.ReadToEnd(); });
+					outReader.IsBackground = true;
+					errReader.IsBackground = true;
+					outReader.Start();
+					errReader.Start();
+				}
 
 				bool processExited = p.WaitForExit(180000); // Time process out with 3 miniute limit
 
-				if (exe)
+				if (exe && processExited)
 				{ 
-					err = p.StandardError.ReadToEnd();
-					stdOut += p.StandardOutput.ReadToEnd();
+					outReader.Join();
+					errReader.Join();
 				}
 
 				if (err != string.Empty)
