@@ -149,9 +149,9 @@ namespace Welririx.Deployment
             }
             else   //No entry assembly, use the location of the executing assembly
             {
-                // CodeBase is a URI, so it is converted to a path; AbsolutePath keeps escaped
+                // CodeBase is a URI, so it is converted to a path; LocalPath unescapes
                 // characters such as %20.
-                appLocation = new System.Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath;
+                appLocation = new System.Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath;
             }
             
             FileVersionInfo fileInfo = FileVersionInfo.GetVersionInfo(appLocation);
