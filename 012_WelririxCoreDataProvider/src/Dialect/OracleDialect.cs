@@ -140,8 +140,8 @@ namespace Welririx.Core.Data.Provider.Dialect
             var valueValue = value.ToString();
             string valueString;
             // Literals and parameter placeholders are wrapped in upper(), because their values are
-            // only known when the statement runs. Anything else is upper-cased here in the
-            // rendered text.
+            // only known when the statement runs. A column name is wrapped as well, so its
+            // values are upper-cased when the statement runs.
             if (isLiteral || ContainsParameter(valueValue))
             {
                 valueString = RenderUpperFunction(valueValue);
@@ -149,8 +149,8 @@ namespace Welririx.Core.Data.Provider.Dialect
             else
             {
                 // Both sides must be in the same case, since the column side is always wrapped in
-                // upper(). For example, abc is rendered as ABC.
-                valueString = valueValue.ToUpper();
+                // upper(). For example, the column abc is wrapped in upper() too.
+                valueString = RenderUpperFunction(valueValue);
             }
             return JoinStrings(new[]
             {

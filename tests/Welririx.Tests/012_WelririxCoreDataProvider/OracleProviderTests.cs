@@ -63,7 +63,7 @@ namespace Welririx.Tests.DataProviders
 			Assert.Equal("sysdate", dialect.Functions["currentdate"].Render(dialect, new string[0]));
 			Assert.Equal("nvl(A, 0)", dialect.RenderNullExpression("A", 0));
 			Assert.Equal("upper(NAME) = upper(:n)", dialect.RenderUpperExpression("NAME", ComparisonOperator.Equal, ":n", false));
-			Assert.Equal("upper(NAME) = ABC", dialect.RenderUpperExpression("NAME", ComparisonOperator.Equal, "abc", false));
+			Assert.Equal("upper(NAME) = upper(abc)", dialect.RenderUpperExpression("NAME", ComparisonOperator.Equal, "abc", false));
 			Assert.Equal("upper(NAME) NOT IN (A,upper(@b))", dialect.RenderUpperExpression("NAME", ArrayComparisonOperator.NotIn, new object[] { " a", "@b" }));
 			Assert.Equal("SELECT COUNT(*) FROM all_views WHERE upper(owner) = upper('HR') AND upper(view_name) = upper('V''1')", dialect.GetViewExistsSql("HR", "V'1"));
 		}
