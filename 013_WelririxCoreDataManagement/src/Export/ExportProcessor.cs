@@ -40,6 +40,7 @@ namespace Welririx.Core.DataManagement.Export
             catch (Exception ex)
             {
                 Result result = new Result("DataManagement.Export", -1, ResultSeverity.Error, ex);
+                throw;
             }
         }
 
