@@ -34,6 +34,7 @@ namespace Welririx.Core.BatchManager
         private TimeSpan? _pollingDelay;
         private bool? _invokeMissedSchedules;
         private TimeSpan? _missedSchedulesBuffer;
+        private bool _missedSchedulesBufferLoaded;
         private bool _initialized;
 
         private ServerSettingsConfigElement _serverSettings;
@@ -293,14 +294,14 @@ namespace Welririx.Core.BatchManager
         {
             get
             {
-                // When the configured buffer is null, the lookup repeats on every read and Value
-                // throws, even though the property type is nullable.
-                if (!_missedSchedulesBuffer.HasValue)
+                // The configured buffer is read once; a null configured value is returned as null.
+                if (!_missedSchedulesBuffer.HasValue && !_missedSchedulesBufferLoaded)
                 {
                     _missedSchedulesBuffer = ServerConfiguration.MissedSchedulesBufferTimespan;
+                    _missedSchedulesBufferLoaded = true;
                 }
 
-                return _missedSchedulesBuffer.Value;
+                return _missedSchedulesBuffer;
             }
             set { _missedSchedulesBuffer = value; }
         }
