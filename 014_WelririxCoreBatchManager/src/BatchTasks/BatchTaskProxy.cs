@@ -105,7 +105,7 @@ namespace Welririx.Core.BatchManager.BatchTasks
             // id, a Guid or any other text leaves TaskID at 0, so 0 does not prove that a task has
             // id 0.
             int taskId;
-            int.TryParse(batchTask.TaskId.ToString(), out taskId);
+            int.TryParse(batchTask.TaskId == null ? null : batchTask.TaskId.ToString(), out taskId);
             taskProxy.TaskID = taskId;
             return taskProxy;
         }
