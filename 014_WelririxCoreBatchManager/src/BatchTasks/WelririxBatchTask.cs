@@ -204,7 +204,7 @@ namespace Welririx.Core.BatchManager.BatchTasks
                 {
                     // Loads by key when one is set, otherwise by the task name in _options. With
                     // neither, this returns null.
-                    if (_taskKey.HasValue || !string.IsNullOrWhiteSpace(_options.TaskName))
+                    if (_taskKey.HasValue || (_options != null && !string.IsNullOrWhiteSpace(_options.TaskName)))
                     {
                         ITask task = ServerApplication.NewComponent<ITask>(User);
                         Result result = task.Load(_taskKey, _options);
@@ -524,16 +524,18 @@ namespace Welririx.Core.BatchManager.BatchTasks
             }
             else
             {
-                // Success or warning results only ever set NotInvoked or Warning. Error results
-                // that have not failed keep the current status.
+                // Success or warning results only ever set NotInvoked, Warning or Succeeded. Error
+                // results that have not failed keep the current status.
                 if (res.Severity == ResultSeverity.Success
                     || res.Severity == ResultSeverity.Warning)
                 {
                     //don't send mail if no jobs were processed
                     if (res.Code == 9765100)
                         LastInvocationStatus = BatchTaskLastInvocationStatus.NotInvoked;
-                    else
+                    else if (res.Severity == ResultSeverity.Warning)
                         LastInvocationStatus = BatchTaskLastInvocationStatus.Warning;
+                    else
+                        LastInvocationStatus = BatchTaskLastInvocationStatus.Succeeded;
                 }
             }
         }

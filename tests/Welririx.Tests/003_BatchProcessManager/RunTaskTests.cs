@@ -60,6 +60,12 @@ namespace Welririx.Tests.BatchProcessManager
 
 			Assert.Equal(exitCode, Run(args));
 			Assert.Equal(exitCode == 0, File.Exists(Path.Combine(_root, "out", "MetaData.xml")));
+			if (args.StartsWith("-s"))
+			{
+				// the schedule keeps the run's outcome: a plain success is no warning
+				Assert.True(schedule.LoadByKey().IsSuccess);
+				Assert.Equal(BatchTaskLastInvocationStatus.Succeeded, schedule.LastInvocationStatus);
+			}
 		}
 
 		/// <summary>Runs one task as the console does with these arguments (blank-separated) and gives its exit code.</summary>
