@@ -131,7 +131,7 @@ namespace Welririx.Core.BatchManager
 
 				if (!String.IsNullOrEmpty(password))
 				{
-					String clearTextPassword = Encryption.Decrypt(password, true);
+					password = Encryption.Decrypt(password, true);
 				}
 
 				bool isPasswordValid = false;
