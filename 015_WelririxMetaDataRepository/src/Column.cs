@@ -153,9 +153,8 @@ namespace Welririx.MetaData.Repository
           XmlDocument doc = new XmlDocument();
           doc.Load(ParentTable.PhysicalPath);
 
-          // The lookup uses the upper-cased old value, so a stored locale in another case gives
-          // null, and the next line throws.
-          XmlElement element = doc.SelectSingleNode("//" + ElementName + "[@name='" + Name + "'][@locale='" + oldValue + "']") as XmlElement;
+          // The lookup uses the old value as stored, so it matches the element in the file.
+          XmlElement element = doc.SelectSingleNode("//" + ElementName + "[@name='" + Name + "'][@locale='" + Locale + "']") as XmlElement;
           element.SetAttribute("locale", newValue);
 
           doc.Save(ParentTable.PhysicalPath);
