@@ -69,9 +69,9 @@ namespace Welririx.MetaData.Repository
                         // A foreign name is "family[.subfamily...].table.column": everything
                         // before the last two tokens is the family path, resolved from the
                         // repository root down.
-                        string pfPath = Common.ParsePath(this.Name, Common.PathLevels.ProductFamily);
-                        string tableName = Common.ParsePath(this.Name, Common.PathLevels.Table);
-                        string columnName = Common.ParsePath(this.Name, Common.PathLevels.Column);
+                        string pfPath = Common.ParsePath(base.Name, Common.PathLevels.ProductFamily);
+                        string tableName = Common.ParsePath(base.Name, Common.PathLevels.Table);
+                        string columnName = Common.ParsePath(base.Name, Common.PathLevels.Column);
 
                         ProductFamily family = GetProductFamily(pfPath);
 

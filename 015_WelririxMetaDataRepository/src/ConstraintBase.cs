@@ -138,7 +138,7 @@ namespace Welririx.MetaData.Repository
           // Each step goes to a column child and back to the constraint, so the path keeps
           // constraints that hold every listed column; spaces in the stored locale are ignored
           // when comparing.
-          xpath.Append("/" + columnRef.ElementName + "[@name='" + columnRef.Name + "'][translate(@locale, ' ', '')='" + columnRef.Locale.Trim() + "']/..");
+          xpath.Append("/" + columnRef.ElementName + "[@name='" + columnRef.Column.FullPath + "'][translate(@locale, ' ', '')='" + columnRef.Locale.Trim() + "']/..");
         }
         result = xpath.ToString();
       }

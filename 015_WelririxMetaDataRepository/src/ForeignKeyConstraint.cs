@@ -126,7 +126,7 @@ namespace Welririx.MetaData.Repository
             xPath.Append(base.GetConstraintXPath());
             foreach (ForeignColumnReference reference in ForeignColumnReferences)
             {
-                xPath.Append("/" + reference.ElementName + "[@name='" + reference.Name + "'][translate(@locale, ' ', '')='" + reference.Locale.Trim() + "']/..");
+                xPath.Append("/" + reference.ElementName + "[@name='" + reference.Column.FullPath + "'][translate(@locale, ' ', '')='" + reference.Locale.Trim() + "']/..");
             }
             return xPath.ToString();
         }

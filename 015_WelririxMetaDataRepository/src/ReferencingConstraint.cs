@@ -80,7 +80,7 @@ namespace Welririx.MetaData.Repository
                 // the outer spaces of the value in memory. A locale of " EN " therefore matches a
                 // stored "EN".
                 sb.Append("/" + reference.ElementName + "[@name='"
-                          + reference.Name + "'][translate(@locale, ' ', '')='" + reference.Locale.Trim()
+                          + reference.Column.FullPath + "'][translate(@locale, ' ', '')='" + reference.Locale.Trim()
                           + "']/..");
             }
 
