@@ -157,9 +157,9 @@ namespace Welririx.MetaData.Repository
       }
 
       // This removes the final "_X_"; for columns "A" and "B" the text "A_X_B_X_" becomes "A_X_B".
-      // The length given is 4 while the separator is 3 characters long. With no columns the length
+      // The length given is 3, the length of the separator. With no columns the length
       // would be negative and this throws.
-      result.Length = result.Length - 4;
+      result.Length = result.Length - 3;
 
       return result.ToString();
     }
