@@ -189,7 +189,7 @@ namespace Welririx.MetaData.Repository.DefaultData
                         dataType = typeof(decimal);
                         break;
                     case ColumnTypes.Float8:
-                        dataType = typeof(float);
+                        dataType = typeof(double);
                         break;
                     case ColumnTypes.Integer:
                         dataType = typeof(int);
@@ -224,7 +224,7 @@ namespace Welririx.MetaData.Repository.DefaultData
         {
             object obj = null;
             decimal decValue;
-            float floatValue;
+            double floatValue;
             int intValue;
             short shortValue;
             DateTime dateValue;
@@ -245,7 +245,7 @@ namespace Welririx.MetaData.Repository.DefaultData
                     break;
                 case ColumnTypes.Float8:
                     floatValue = 0;
-                    float.TryParse(value, out floatValue);
+                    double.TryParse(value, out floatValue);
                     obj = floatValue;
                     break;
                 case ColumnTypes.Integer:
