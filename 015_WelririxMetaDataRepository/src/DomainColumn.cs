@@ -254,7 +254,7 @@ namespace Welririx.MetaData.Repository
                     // element is found by name and the old locale.
                     doc.Load(PhysicalPath);
 
-                    XmlElement element = doc.SelectSingleNode("//" + ElementName + "[@name='" + Name + "'][@locale='" + oldLocale + "']") as XmlElement;
+                    XmlElement element = doc.SelectSingleNode("//" + ElementName + "[@name='" + Name + "'][@locale='" + Locale.Trim() + "']") as XmlElement;
 
                     element.SetAttribute("locale", newLocale);
 
@@ -300,8 +300,8 @@ namespace Welririx.MetaData.Repository
             current.SetAttribute("isNullable", IsNullable.ToString().ToLower());
             // The locale is saved trimmed, which matches the trimmed comparisons used in lookups.
             current.SetAttribute("locale", Locale.Trim());
-            // This is always written as "true", whatever IsReleased holds in memory.
-            current.SetAttribute("isReleased", "true");
+            // This is written from the value IsReleased holds in memory.
+            current.SetAttribute("isReleased", IsReleased.ToString().ToLower());
 
             // The localized text is saved into the same element, after the column attributes.
             LocalizedText.Save(current);
