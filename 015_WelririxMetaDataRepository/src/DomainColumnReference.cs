@@ -63,7 +63,7 @@ namespace Welririx.MetaData.Repository
                     document.Load(ParentTable.PhysicalPath);
 
                     // Throws a null reference error if no element matches the old name and locale.
-                    XmlElement column = document.SelectSingleNode("//" + ElementName + "[@name='" + Name + "'][@locale='" + oldLocale + "']") as XmlElement;
+                    XmlElement column = document.SelectSingleNode("//" + ElementName + "[@name='" + Name + "'][@locale='" + Locale + "']") as XmlElement;
 
                     column.SetAttribute("locale", newLocale);
                     document.Save(ParentTable.PhysicalPath);
