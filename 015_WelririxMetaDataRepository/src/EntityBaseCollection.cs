@@ -85,10 +85,11 @@ namespace Welririx.MetaData.Repository
 		private List<string> _dirtyItemNames = new List<string>();
 		internal void SetDirty(Entity item)
 		{
-			// Names are recorded lower-cased and once; Save later uses them to look up the items
-			// to write.
-			if (!_dirtyItemNames.Contains(item.Name.ToLower()))
-				_dirtyItemNames.Add(item.Name.ToLower());
+			// Items are recorded by their key, lower-cased and once; Save later uses them to look
+			// up the items to write.
+			string key = GetItemKey(item);
+			if (!_dirtyItemNames.Contains(key))
+				_dirtyItemNames.Add(key);
 
 			_isDirty = true;
 			// Dirtiness spreads upward so the owning entity is saved as well.
@@ -187,6 +188,17 @@ namespace Welririx.MetaData.Repository
 			SetDirty(item);
 		}
 
+		private string GetItemKey(Entity item)
+		{
+			string name = item.Name.ToLower();
+			foreach (KeyValuePair<string, Entity> pair in _innerCollection)
+			{
+				if (ReferenceEquals(pair.Value, item) && (pair.Key == name || pair.Key.StartsWith(name + " ")))
+					return pair.Key;
+			}
+			return name;
+		}
+
 		protected void InternalAdd(Entity item)
 		{
 			InternalLoad();
@@ -225,7 +237,8 @@ namespace Welririx.MetaData.Repository
 				OnCollectionModified(this, new EntityCollectionModifiedEventArgs(item, CollectionModifiedAction.Removed));
 			}
 
-			// Dirty names are left in place; Save skips them because their keys are gone.
+			// Dirty names go with the items they referred to.
+			_dirtyItemNames.Clear();
 			_innerCollection.Clear();
 		}
 
@@ -265,12 +278,13 @@ namespace Welririx.MetaData.Repository
 			InternalLoad();
 			if (this.Contains(item))
 			{
-				if (_dirtyItemNames.Contains(item.Name.ToLower()))
-					_dirtyItemNames.Remove(item.Name.ToLower());
+				string key = GetItemKey(item);
+				if (_dirtyItemNames.Contains(key))
+					_dirtyItemNames.Remove(key);
 
 				// Removes by the item's current name, so an item renamed without UpdateObjectId is
 				// not found.
-				bool result = _innerCollection.Remove(item.Name.ToLower());
+				bool result = _innerCollection.Remove(key);
 				if (result)
                     OnCollectionModified(this, new EntityCollectionModifiedEventArgs(item, CollectionModifiedAction.Removed));
 				return result;
