@@ -142,9 +142,9 @@ namespace Welririx.MetaData.Repository
                 {
                     name.Append(localRef.Name + "_X_");
                 }
-                // Drops the trailing "_X_" and one character before it; with columns A and B,
-                // "Base_X_A_X_B_X_" becomes "Base_X_A_X".
-                name.Length -= 4;
+                // Drops the trailing "_X_"; with columns A and B,
+                // "Base_X_A_X_B_X_" becomes "Base_X_A_X_B".
+                name.Length -= 3;
             }
             return name.ToString();
         }
@@ -189,8 +189,8 @@ namespace Welririx.MetaData.Repository
             ForeignColumnReferences.IsDirty = true;
             foreach (ForeignColumnReference foreignColumnReference in ForeignColumnReferences)
             {
-                // Every foreign column is paired with the first local column only.
-                var localColumnReference = LocalColumnReferences.First;
+                // Each foreign column is paired with the local column of the same order.
+                var localColumnReference = LocalColumnReferences.Cast<LocalColumnReference>().FirstOrDefault(l => l.Order == foreignColumnReference.Order) ?? LocalColumnReferences.First;
                 var foreignTable = foreignColumnReference.Column.ParentTable;
                 // Only creates the reverse entry when the referenced table has none yet, so
                 // repeated saves add no duplicates.
