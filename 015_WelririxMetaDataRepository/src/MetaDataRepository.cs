@@ -157,9 +157,10 @@ namespace Welririx.MetaData.Repository
         {
             get
             {
-                // The repository counts as present when its top folder holds any .slmd file;
-                // GetFiles throws if the folder is missing.
-                return Directory.GetFiles(this.PhysicalPath, "*.slmd", SearchOption.TopDirectoryOnly).Length > 0;
+                // The repository counts as present when its top folder exists and holds any .slmd
+                // file.
+                return Directory.Exists(this.PhysicalPath)
+                    && Directory.GetFiles(this.PhysicalPath, "*.slmd", SearchOption.TopDirectoryOnly).Length > 0;
             }
         }
         #endregion Properties 

@@ -161,7 +161,7 @@ namespace Welririx.Tests.MetaDataRepository
             File.Move(Path.Combine(_source, "SystemLicenses.slmd"), Path.Combine(_source, "Enumerations", "SystemLicenses.slmd"));
 
             Assert.False(new MetaDataRepository(_source).Exists);
-            Assert.Throws<DirectoryNotFoundException>(() => new MetaDataRepository(Path.Combine(_root, "missing")).Exists);
+            Assert.False(new MetaDataRepository(Path.Combine(_root, "missing")).Exists);
         }
 
         [Fact]
