@@ -198,8 +198,8 @@ namespace Welririx.MetaData.Repository
                     path = Path.Combine(MetaData.PhysicalPath, "ProductFamilies");
                 }
 
-                // The parent gives a file path, which exists on disk, so this test fails and the
-                // family's folder and file are added to it.
+                // The parent collection gives a folder, never a file, so the family's folder and
+                // file are added to it.
                 if (!File.Exists(path))
                 {
                     // Gives Name\Name.pfmd under the base path, e.g. Billing\Billing.pfmd.
@@ -340,7 +340,7 @@ namespace Welririx.MetaData.Repository
                 // "Billing" under Core becomes "Core.Billing".
                 if (!Contains(name) && _parent != null)
                 {
-                    name = _parent.Name + "." + name;
+                    name = _parent.FullName + "." + name;
                 }
 
                 return base[name];
