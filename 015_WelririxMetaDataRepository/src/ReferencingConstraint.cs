@@ -108,7 +108,7 @@ namespace Welririx.MetaData.Repository
                     sb.Append(reference.Name + "_X_");
                 }
 
-                sb.Length -= 4;
+                sb.Length -= 3;
             }
 
             return sb.ToString();
