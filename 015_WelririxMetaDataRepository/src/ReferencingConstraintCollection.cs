@@ -54,6 +54,7 @@ namespace Welririx.MetaData.Repository
             if (refCon != null)
             {
                 refCon.Delete();
+                return true;
             }
 
             return false;
