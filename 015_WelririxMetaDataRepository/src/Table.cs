@@ -435,6 +435,7 @@ namespace Welririx.MetaData.Repository
             UniqueConstraints.Save(current);
             EnumerationCheckConstraints.Save(current);
             ColumnCheckConstraints.Save(current);
+            TableCheckConstraints.Save(current);
             Indicies.Save(current);
             RequiredSystemLicenses.Save(current);
         }

@@ -86,14 +86,18 @@ namespace Welririx.Tests.MetaDataRepository
             Assert.Equal(3, orders.Columns.Count);
             Assert.Same(orders.Columns["Id"], orders.PrimaryKeyConstraint[0].LocalColumnReferences.First.Column);
 
-            // Edit: rename the table's database name and release the draft column, then save.
+            // Edit: rename the table's database name, release the draft column, add a table check constraint
+            // and rename the unreleased domain column, then save.
             orders.DatabaseName = "order_line";
             ((Column)orders.Columns["Draft"]).IsReleased = true;
+            orders.TableCheckConstraints.Create("CK_Orders").Statement = "ID > 0";
+            repository.DomainColumns["Retired"].DatabaseName = "RETIRED_ON";
             repository.Save();
 
             Table reloaded = new MetaDataRepository(_source).ProductFamilies["Sales"].Tables["Orders"];
             Assert.Equal("order_line", reloaded.DatabaseName);
             Assert.True(((Column)reloaded.Columns["Draft"]).IsReleased);
+            Assert.Equal("ID > 0", ((TableCheckConstraint)Assert.Single(reloaded.TableCheckConstraints)).Statement);
 
             MetaDataRepository.Merge(_source, _output);
 
