@@ -123,8 +123,10 @@ namespace Welririx.Deployment.Logging.UI.LoggingObjects
             LoggingObjectBase outerLoggingObject = null;
             LoggingObjectBase innerLoggingObject = null;
 
-            while (logReader.Read())
+            bool alreadyAdvanced = false;
+            while (alreadyAdvanced ? !logReader.EOF : logReader.Read())
             {
+                alreadyAdvanced = false;
                 // End tags are skipped; everything is keyed on start-element names alone.
                 if (logReader.NodeType != XmlNodeType.EndElement)
                 {
@@ -165,6 +167,7 @@ namespace Welririx.Deployment.Logging.UI.LoggingObjects
                             // ReadOuterXml moves the reader past the entry, so its child elements
                             // are never seen by this switch.
                             LogEntry logEntry = AddLogEntry(logReader.ReadOuterXml());
+                            alreadyAdvanced = true;
 
                             // Need to figure out which type of log entry to add it to (error, warning, info or debug)
                             switch (logEntry.Level)
