@@ -216,10 +216,10 @@ namespace Welririx.Core.WebServiceUtilities
 		public IDOperative GetOperative(IComponent component)
 		{
 			SchemaTable t = component.GetTheSchemaTable();
-			IDOperative dweb = null;
+			IDOperative operative = null;
 
 			if (this._isFreeForm || !string.IsNullOrEmpty(this._sql)) 
-				dweb = new IDOpFreeForm(this._sql);
+				operative = new IDOpFreeForm(this._sql);
 			else 
 				// Find the value, expect strings, and try to parse the 
 				// thing in context of the built in value.
@@ -289,10 +289,10 @@ namespace Welririx.Core.WebServiceUtilities
 				}
 				
 				// Create the operative;
-				dweb = new IDOperativeByCommonID(t.ProductFamily,string.Format("{0}.{1}",t.CommonID,_fieldName), _operation, v );
-				dweb.OrderBy=Direction;
+				operative = new IDOperativeByCommonID(t.ProductFamily,string.Format("{0}.{1}",t.CommonID,_fieldName), _operation, v );
+				operative.OrderBy=Direction;
 			}
-			return dweb;
+			return operative;
 		}
 
 		/// <summary>

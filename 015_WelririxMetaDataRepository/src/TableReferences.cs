@@ -26,8 +26,8 @@ namespace Welririx.MetaData.Repository
             // Cleared first so that a reload never keeps duplicate or stale links.
             _references.Clear();
 
-            var fLiles = Directory.EnumerateFiles(Path.Combine(_path, "ProductFamilies"), "*.tblmd", SearchOption.AllDirectories);
-            foreach (string file in fLiles)
+            var files = Directory.EnumerateFiles(Path.Combine(_path, "ProductFamilies"), "*.tblmd", SearchOption.AllDirectories);
+            foreach (string file in files)
             {
                 XmlReader reader = null;
                 string local = "";

@@ -380,7 +380,7 @@ namespace Welririx.DataDistribution.SQLGenerators
             }
 
             var workflowApplication = new System.Activities.WorkflowApplication(workflow, arguments);
-            // Add the Script Generatores as an extension, for use inside the workblow
+            // Add the Script Generatores as an extension, for use inside the workflow
             workflowApplication.Extensions.Add<IScriptGenerator>(() => ScriptGenerator);
             workflowApplication.Extensions.Add<SqlGenerationContext>(() => context);
 

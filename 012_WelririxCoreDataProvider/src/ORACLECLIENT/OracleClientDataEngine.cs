@@ -41,7 +41,7 @@ namespace Welririx.Core.Data.Provider.ORACLECLIENT
         #region GetSequenceVal
 
         [Obsolete("This method will be removed in subsequent versions.  Please use InsertAndReturnKey.")]
-        public override Result GetSequenceVal(string sZequence, out string sKeyVal)
+        public override Result GetSequenceVal(string sSequence, out string sKeyVal)
         {
             sKeyVal = null;
             Result Return;
@@ -50,7 +50,7 @@ namespace Welririx.Core.Data.Provider.ORACLECLIENT
             {
                 // The sequence name is put into the SQL text as given, so it must be a valid
                 // Oracle identifier and must not come from user input.
-                DBStmtAndAll oDBStmt = new DBStmtAndAll(string.Format("SELECT {0}.NEXTVAL FROM DUAL", sZequence));
+                DBStmtAndAll oDBStmt = new DBStmtAndAll(string.Format("SELECT {0}.NEXTVAL FROM DUAL", sSequence));
                 object oKeyVal;
 
                 Return = ExecuteScalar(oDBStmt, out oKeyVal);

@@ -6,7 +6,7 @@ using Welririx.DataDistribution.SQLExecution;
 namespace Welririx.DataDistribution.Import.Mapping
 {
      /// <summary>
-     /// One to one mapping between the path ajf the id of the parent
+     /// One to one mapping between the path and the id of the parent
      /// </summary>
     public class ParentMapping
     {

@@ -91,7 +91,7 @@ namespace Welririx.MetaData.ViewBridge.Connectors.FileSystem
             {
                 if (!IsChildLoaded<IList<ISystemLicense>>())
                 {
-                    // Load all child sildtemlicenses
+                    // Load all child system licenses
                     SystemLicenseCollection platypusLicenses = _repository.SystemLicenses;
                     FSSystemLicense[] systemLicenses = platypusLicenses.Select(license => new FSSystemLicense(this, null, license as SystemLicense)).ToArray();
 

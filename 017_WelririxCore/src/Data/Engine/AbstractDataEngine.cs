@@ -82,7 +82,7 @@ namespace Welririx.Core.Data.Engine
 		}
 
 		[Obsolete("This method will be removed in subsequent versions.  Please use InsertAndReturnKey.")]
-		public virtual Result GetSequenceVal(string sZequence, out string sKeyVal)
+		public virtual Result GetSequenceVal(string sSequence, out string sKeyVal)
 		{
 			sKeyVal = null;
 			return new Result(this, 6009, ResultSeverity.Error, "The database of " + GetType().Name + " has no sequences");

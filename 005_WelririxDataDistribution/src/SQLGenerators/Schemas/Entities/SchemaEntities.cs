@@ -337,9 +337,9 @@ namespace Welririx.DataDistribution.SQLGenerators.Schemas.Entities
             Id = id;
             Name = name;
 
-            bool ihan;
-            bool.TryParse(isWelririx, out ihan);
-            IsWelririx = ihan;
+            bool parsedIsWelririx;
+            bool.TryParse(isWelririx, out parsedIsWelririx);
+            IsWelririx = parsedIsWelririx;
         }
 
         public override string ToString()
