@@ -49,15 +49,15 @@ namespace Welririx.DataDistribution
             TablespaceMapping item = this.FindTablespaceMapping(productFamily, type);
             // When no mapping exists, a new unstored mapping to "USERS" is returned, so the
             // indexer never yields null and never adds to the list.
-            if (item == (TablespaceMapping)null)
+            if (item == null)
                 item = new TablespaceMapping(productFamily, type, "USERS");
             return item;
         }
 
         private TablespaceMapping FindTablespaceMapping(String productFamily, TablespaceMappingTypes type)
         {
-            TablespaceMapping item = (TablespaceMapping)null;
-            foreach (TablespaceMapping tablespaceMapping in (List<TablespaceMapping>)this)
+            TablespaceMapping item = null;
+            foreach (TablespaceMapping tablespaceMapping in this)
             {
                 // Names match case-insensitively, with underscores treated as dots, so "Foo_Bar"
                 // matches "foo.bar"; both the type and the name must match, and the first hit

@@ -172,8 +172,7 @@ namespace Welririx.DataDistribution.SQLExecution
             // A NULL result falls back to false; Convert.ToBoolean must accept whatever the query
             // returns.
             object result = ExecuteSingleStatement(statements[0], false);
-            var result2 = Convert.ToBoolean(result);
-            return result2;
+            return Convert.ToBoolean(result);
         }
 
         public IDataReader BeginReaderExecution(string statement)

@@ -11,7 +11,7 @@ namespace Welririx.DataDistribution.Validation
         public List<XmlValidationException> Validate(string file, EmbeddedSchema schema)
         {
             List<XmlValidationException> validationExceptionList = new List<XmlValidationException>();
-            XmlTextReader reader = (XmlTextReader)null;
+            XmlTextReader reader = null;
             try
             {
                 // A missing resource yields a null stream, which makes the reader constructor
@@ -34,7 +34,7 @@ namespace Welririx.DataDistribution.Validation
         public List<XmlValidationException> Validate(string file, string schema)
         {
             List<XmlValidationException> validationExceptionList = new List<XmlValidationException>();
-            XmlTextReader reader = (XmlTextReader)null;
+            XmlTextReader reader = null;
             
             try
             {
@@ -69,7 +69,7 @@ namespace Welririx.DataDistribution.Validation
                 xmlDocument.Schemas.Add((string)null, (XmlReader)schema);
                 xmlDocument.Load(file);
                 // Warnings and errors are both collected; an empty list means the file passed.
-                xmlDocument.Validate((ValidationEventHandler)((sender, e) => exceptions.Add(new XmlValidationException(e.Severity, e.Message))));
+                xmlDocument.Validate((sender, e) => exceptions.Add(new XmlValidationException(e.Severity, e.Message)));
             }
             catch (Exception ex)
             {

@@ -55,8 +55,7 @@ namespace Welririx.DataDistribution.Delta.Customizations
 				default:
 					// An element without a name gets the key "", so all such elements share a
 					// single identity.
-					string identityKey2 = element.GetAttribute("name") ?? "";
-					return identityKey2;
+					return element.GetAttribute("name") ?? "";
 			}
 
 		}

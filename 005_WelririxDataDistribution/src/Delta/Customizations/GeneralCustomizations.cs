@@ -45,8 +45,7 @@ namespace Welririx.DataDistribution.Delta.Customizations
 			{
                 default:
 					// Elements without an id share the empty key.
-					string identityKey2 = element.GetAttribute("id") ?? "";
-                    return identityKey2;
+					return element.GetAttribute("id") ?? "";
 			}
 
 		}

@@ -47,8 +47,7 @@ namespace Welririx.DataDistribution.Delta.Customizations
                 default:
                     // Lowercasing makes ids that differ only in letter case match. GetAttribute
                     // never returns null, so the ?? never applies.
-                    string identityKey2 = element.GetAttribute("id").ToLower() ?? "";
-                    return identityKey2;
+                    return element.GetAttribute("id").ToLower() ?? "";
             }
 
         }

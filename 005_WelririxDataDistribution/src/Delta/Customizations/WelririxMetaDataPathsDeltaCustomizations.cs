@@ -45,8 +45,7 @@ namespace Welririx.DataDistribution.Delta.Customizations
 			{
                 default:
 					// Elements without a name share the empty key.
-					string identityKey2 = element.GetAttribute("name") ?? "";
-                    return identityKey2;
+					return element.GetAttribute("name") ?? "";
 			}
 
 		}

@@ -20,8 +20,7 @@ namespace Welririx.DataDistribution.SQLGeneration.Generation.SQLObjectModel.SQLA
 
         public override string ToString()
         {
-            string ret = string.Format("Drop Column {0}", Column.Name);
-            return ret;
+            return string.Format("Drop Column {0}", Column.Name);
         }
     }
 }
