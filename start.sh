@@ -10,18 +10,18 @@ cd "$(dirname "$0")"
 . stubs/SqlServer/run.sh
 . stubs/ReportServer/run.sh
 
-exe=003_BatchProcessManager/bin/Release/net48/BatchProcessManager.exe
+exe=BatchProcessManager/bin/Release/net48/BatchProcessManager.exe
 
 licensing=stubs/LicensingService/bin/Release/net48/Welririx.Stubs.LicensingService.exe
 
-if [ ! -f "$exe" ] || [ ! -f "$licensing" ] || [ -n "$(find [0-9][0-9][0-9]_* stubs -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name 'App.config' \) -print -quit)" ]; then
-    for project in 003_BatchProcessManager/BatchProcessManager.csproj stubs/LicensingService/LicensingService.csproj; do
+if [ ! -f "$exe" ] || [ ! -f "$licensing" ] || [ -n "$(find BatchProcessManager Welririx.* stubs -newer "$exe" \( -name '*.cs' -o -name '*.csproj' -o -name 'App.config' \) -print -quit)" ]; then
+    for project in BatchProcessManager/BatchProcessManager.csproj stubs/LicensingService/LicensingService.csproj; do
         out=$(dotnet build "$project" -c Release -nologo -v:q -clp:ErrorsOnly 2>&1) || { echo "$out" >&2; exit 1; }
     done
 fi
 
 # the licensing web service's stand-in, on the port of the console's licensingWebServiceUrl (App.config)
-licensing_port=$(grep -o 'licensingWebServiceUrl" value="http://127.0.0.1:[0-9]*' 003_BatchProcessManager/App.config | grep -o '[0-9]*$')
+licensing_port=$(grep -o 'licensingWebServiceUrl" value="http://127.0.0.1:[0-9]*' BatchProcessManager/App.config | grep -o '[0-9]*$')
 licensing_pid=
 trap 'sqlserver_stop; reportserver_stop; [ -z "$licensing_pid" ] || kill "$licensing_pid" 2>/dev/null' EXIT
 trap "exit 130" INT TERM
