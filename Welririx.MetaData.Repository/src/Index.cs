@@ -79,7 +79,8 @@ namespace Welririx.MetaData.Repository
         #region IsUnique
 
         /// <summary>
-        /// Read and written under "IsUnique", while the loading constructor stores "isUnique".
+        /// Read and written under "IsUnique", while the loading constructor stores "isUnique"; property
+        /// keys are lower-cased, so both name the same value.
         /// </summary>
         public bool IsUnique
         {
