@@ -102,8 +102,8 @@ namespace Welririx.MetaData.Repository
         protected override void OnSave(XmlElement current)
         {
             current.SetAttribute("name", Name);
-            // commonId is written from Name, so saving replaces the loaded value.
-            current.SetAttribute("commonId", Name);
+            // A loaded commonId is kept; a new index takes its Name.
+            current.SetAttribute("commonId", GetProperty<string>("commonId", Name));
             current.SetAttribute("databaseName", DatabaseName);
             current.SetAttribute("description", Description);
             current.SetAttribute("isUnique", IsUnique.ToString().ToLower());

@@ -261,9 +261,8 @@ namespace Welririx.MetaData.Repository
                         elementReader.Name == "table"
                         )
                     {
-                        // These three elements must carry isReleased; GetAttribute returns null
-                        // when it is missing, so ToLower then throws.
-                        isValid = (elementReader.GetAttribute("isReleased").ToLower() == "true");
+                        // An element without isReleased counts as released, as in a first release.
+                        isValid = ((elementReader.GetAttribute("isReleased") ?? "true").ToLower() == "true");
                     }
 
                     return isValid;

@@ -38,7 +38,9 @@ namespace Welririx.Tests.MetaDataRepository
                 "<column name='Draft' databaseName='draft' type='Varchar' isNullable='true' isReleased='false' " + ColumnAttributes + " />\r\n" +
                 "<domainColumnReference name='Amount' isNullable='true' locale='' isReleased='true' isRequired='false' useSearchOrder='0' showSearchOrder='0' />\r\n" +
                 "<primaryKeyConstraint commonId='PK_Orders' databaseName='PK_ORDERS' description='' identitySeed='1000' identityStep='1'>\r\n" +
-                "<localColumnReference name='Sales.Orders.Id' order='1' locale='' />\r\n</primaryKeyConstraint>\r\n</table>");
+                "<localColumnReference name='Sales.Orders.Id' order='1' locale='' />\r\n</primaryKeyConstraint>\r\n" +
+                "<index name='IX_Orders_Id' commonId='IX_ID' databaseName='IX_ORDERS_ID' description='' isUnique='false'>\r\n" +
+                "<localColumnReference name='Sales.Orders.Id' order='1' locale='' />\r\n</index>\r\n</table>");
             Write("ProductFamilies/Sales/Quotes.tblmd", "<table name='Quotes' databaseName='quote' hasNullRecord='true' type='Table' isReleased='false'>\r\n" +
                 "<column name='Id' databaseName='id' type='Integer' isNullable='false' isReleased='true' " + ColumnAttributes + " />\r\n</table>");
             Write("ProductFamilies/Sales/Orders.tddmd", "<defaultData name='Sales.Orders' productFamily='Sales' table='Orders'><schema>" +
@@ -91,14 +93,21 @@ namespace Welririx.Tests.MetaDataRepository
             orders.DatabaseName = "order_line";
             ((Column)orders.Columns["Draft"]).IsReleased = true;
             orders.TableCheckConstraints.Create("CK_Orders").Statement = "ID > 0";
+            orders.Indicies["IX_Orders_Id"].Description = "By id";
             repository.DomainColumns["Retired"].DatabaseName = "RETIRED_ON";
             repository.Save();
+            string ordersFile = Path.Combine(_source, "ProductFamilies", "Sales", "Orders.tblmd");
+            Assert.Equal("IX_ID", (string)XDocument.Load(ordersFile).Root.Element("index").Attribute("commonId"));
 
             Table reloaded = new MetaDataRepository(_source).ProductFamilies["Sales"].Tables["Orders"];
             Assert.Equal("order_line", reloaded.DatabaseName);
             Assert.True(((Column)reloaded.Columns["Draft"]).IsReleased);
             Assert.Equal("ID > 0", ((TableCheckConstraint)Assert.Single(reloaded.TableCheckConstraints)).Statement);
 
+            // A column written without isReleased, as in a first release, counts as released.
+            XDocument ordersXml = XDocument.Load(ordersFile);
+            ordersXml.Root.Elements("column").First().Attribute("isReleased").Remove();
+            ordersXml.Save(ordersFile);
             MetaDataRepository.Merge(_source, _output);
 
             XElement metadata = XDocument.Load(Path.Combine(_output, "MetaData.xml")).Root.Element("welririxMetadata");
