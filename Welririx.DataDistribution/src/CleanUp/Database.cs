@@ -247,19 +247,11 @@ namespace Welririx.DataDistribution.CleanUp
 						COLORDER
 					FROM 
 						{0}
-					WHERE 
-						{1} IN 
-						(
-							SELECT 
-								{1}
-							FROM 
-								{0}
-							GROUP BY 
-								{1}, 
-								COLORDER 
-							HAVING 
-								COUNT(*) > 1
-						)
+					GROUP BY 
+						{1}, 
+						COLORDER 
+					HAVING 
+						COUNT(*) > 1
 				";
             sql = string.Format(sql, table, column);
 
@@ -277,8 +269,6 @@ namespace Welririx.DataDistribution.CleanUp
                     string constraintKey = reader[column].ToString();
                     string colorder = reader["COLORDER"].ToString();
 
-                    // A pair that appears more than once is read back on each occurrence, so the
-                    // same delete can run again and affect no rows.
                     sql = "DELETE FROM " + table + " WHERE " + column + " = " + constraintKey + " AND COLORDER = " + colorder;
 
                     Execution.Execute(
