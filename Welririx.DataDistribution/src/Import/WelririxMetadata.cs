@@ -14,6 +14,7 @@ namespace Welririx.DataDistribution.Import
     public class WelririxMetadata : ImportBase
     {
         private XPathNavigator _deltaNavigator;
+        private XPathNavigator _originalNavigator;
         private string _deltaFile = "";
 
 
@@ -21,10 +22,9 @@ namespace Welririx.DataDistribution.Import
         public WelririxMetadata(DataProvider dataProvider, string deltaFile, string originalFile)
             : base(dataProvider)
         {
-            // The delta file name is kept, but Import never reads it; the original file is never
-            // loaded and no original navigator is stored.
+            // The delta file name is kept, but Import never reads it.
             _deltaFile = deltaFile;
-            Initialize(LoadNavigator(deltaFile), null);
+            Initialize(LoadNavigator(deltaFile), LoadNavigator(originalFile));
         }
 
 
@@ -58,6 +58,7 @@ namespace Welririx.DataDistribution.Import
         private void Initialize(XPathNavigator deltaNavigator, XPathNavigator originalNavigator)
         {
             _deltaNavigator = deltaNavigator;
+            _originalNavigator = originalNavigator;
         }
 
 
@@ -85,7 +86,7 @@ namespace Welririx.DataDistribution.Import
             PrimaryConstraints       primaryConstraints = new PrimaryConstraints(DataProvider, _deltaNavigator);
             PrimaryConstraintLocalColumns primaryConstraintLocalColumns = new PrimaryConstraintLocalColumns(DataProvider, _deltaNavigator);
             ForeignConstraints       foreignConstraints = new ForeignConstraints(DataProvider, _deltaNavigator);
-            ForeignConstraintLocalColumns foreignConstraintLocalColumns = new ForeignConstraintLocalColumns(DataProvider, _deltaNavigator);
+            ForeignConstraintLocalColumns foreignConstraintLocalColumns = new ForeignConstraintLocalColumns(DataProvider, _deltaNavigator) { OriginalNavigator = _originalNavigator };
             Indexes                  indexes = new Indexes(DataProvider, _deltaNavigator);
             IndexLocalColumns        indexLocalColumns = new IndexLocalColumns(DataProvider, _deltaNavigator);
             EnumerationCheckConstraints enumerationCheckConstraints = new EnumerationCheckConstraints(DataProvider, _deltaNavigator);

@@ -39,6 +39,14 @@ namespace Welririx.DataDistribution.Import
         protected abstract bool HasIdentity { get; }
         protected abstract string GetPath(XPathNavigator item);
 
+        /// <summary>
+        /// The original document that GetOriginalLocalColumnReference searches.
+        /// </summary>
+        internal XPathNavigator OriginalNavigator
+        {
+            set { _originalNavigator = value; }
+        }
+
         private void Initialize(XPathNavigator navigator)
         {
             try
