@@ -260,6 +260,8 @@ namespace Welririx.Core.BatchManager
                                 }
                             }
 
+                            // A pool stopped before can be stopped again once restarted.
+                            _stopping = false;
                             Started = true;
                         }
                     }
@@ -570,10 +572,11 @@ namespace Welririx.Core.BatchManager
                             {
                                 var status = task.Status;
 
-                                // Only tasks still in Queued status are run. A task whose status
-                                // changed while it waited in the queue is logged and skipped, but
-                                // it still sits in the running list.
-                                if (BatchTaskStatus.Queued == status)
+                                // Only tasks still in Queued status are run. A task halted while
+                                // it waited in the queue goes to InvokeTask too, which marks it
+                                // Halted and takes it out of the running list. Any other status is
+                                // logged and skipped.
+                                if (BatchTaskStatus.Queued == status || BatchTaskStatus.Halting == status)
                                 {
                                     InvokeTask(task);
                                 }
@@ -607,10 +610,10 @@ namespace Welririx.Core.BatchManager
                     {
                         objTask.LastInvocationStatus = BatchTaskLastInvocationStatus.Halted;
                     }
-                    //These tasks never get loaded as being currently running..thus never leave their current state. 
-                    //Only way we get to this point is if user clicks cancel button right when the item is picked up to run..thus status has
-                    //not been updated yet to Running.
+                    //These tasks are never invoked. The user halted them while queued or right when the item was picked up to run..thus
+                    //status has not been updated yet to Running. The after-invoke handling still takes them out of the running list.
                     BatchManagerLog.LogInfo("Did not invoke task because the task is halting");
+                    _pool.InternalOnAfterTaskInvoked(this, new WorkerEventArgs(this, task));
                 }
                 else
                 {

@@ -63,22 +63,40 @@ namespace Welririx.Tests.BatchManager
 		}
 
 		[Fact]
-		public void TaskHaltedWhileRunningEndsHalted()
+		public void TaskHaltedWhileRunningOrQueuedEndsHalted()
 		{
-			var running = new ManualResetEventSlim();
+			// both workers busy, so the third task waits in the queue
+			var running = new CountdownEvent(2);
 			var release = new ManualResetEventSlim();
-			var task = new WelririxDelegateContextTask(c => { running.Set(); release.Wait(5000); return Result.Success; }, 3);
-			var pool = new Pool();
-			var runner = new Thread(() => pool.Run(task));
-			runner.Start();
+			Func<WelririxDelegateContextTask> blocking = () => new WelririxDelegateContextTask(c => { running.Signal(); release.Wait(5000); return Result.Success; }, 3);
+			WelririxDelegateContextTask task = blocking(), other = blocking(), queued = new WelririxDelegateContextTask(c => Result.Success, 4);
+			BatchTaskStatus halting = BatchTaskStatus.NotStarted;
+			var halter = new Thread(() =>
+			{
+				running.Wait(5000);
+				task.HaltTask();
+				queued.HaltTask();
+				halting = task.Status;
+				release.Set();
+			});
+			halter.Start();
 
-			Assert.True(running.Wait(5000));
-			task.HaltTask();
-			Assert.Equal(BatchTaskStatus.Halting, task.Status);
-			release.Set();
-			runner.Join();
+			new Pool().Run(task, other, queued);
+			halter.Join();
 
+			Assert.Equal(BatchTaskStatus.Halting, halting);
 			Assert.Equal(BatchTaskLastInvocationStatus.Halted, task.LastInvocationStatus);
+			Assert.Equal(BatchTaskLastInvocationStatus.Halted, queued.LastInvocationStatus);
+		}
+
+		[Fact]
+		public void PoolStartedAgainAfterAStopStopsAgain()
+		{
+			var pool = new Pool();
+			pool.Run(new WelririxDelegateContextTask(c => Result.Success, 5));
+			pool.Run(new WelririxDelegateContextTask(c => Result.Success, 6));
+
+			Assert.False(pool.Started);
 		}
 	}
 }
