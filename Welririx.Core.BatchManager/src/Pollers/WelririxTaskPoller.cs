@@ -186,13 +186,13 @@ namespace Welririx.Core.BatchManager.Pollers
                 }
                 else
                 {
-                    // The window only moves forward after a successful load, so no range is
-                    // skipped.
-                    LastPollTime = maxDate;
                     if (ScheduleCollection.Count > 0)
                     {
                         tasks = CreateTaskListFromRetrievedTasks(ScheduleCollection);
                     }
+                    // The window only moves forward after a successful load and once its tasks
+                    // are built, so no range is skipped.
+                    LastPollTime = maxDate;
                 }
             }
             finally
