@@ -30,6 +30,11 @@ namespace Welririx.Tests.DataProviders
 			// A start of 0 is the first row.
 			Assert.Equal(11, parameters["@p__Total"].Value);
 			Assert.Equal(1, parameters["@p__Start"].Value);
+
+			// without an ordering the rows are paged in the order the query gives
+			sql = Provider().GenerateStatement(null, "SELECT T.ID", "FROM T", null, null, null, null, null, null, false, 0, 10, true, ref parameters);
+			Assert.Equal("SELECT * FROM ( SELECT c__PagingQuery .*, ROWNUM c__RowNumber FROM ( SELECT T.ID FROM T ) c__PagingQuery WHERE ROWNUM < @p__Total ) WHERE c__RowNumber >= @p__Start",
+				TestProviders.Normalize(sql));
 		}
 
 		[Fact]
