@@ -107,7 +107,7 @@ namespace Welririx.Core.WebServiceUtilities
 				SchemaTable table = comp2.GetTheSchemaTable();
 				// Only a single-column key can be flattened to one value, so more than one column
 				// throws.
-				if(table.ForeignKeyColl.Count > 1)
+				if(table.PrimaryKeyColl.Count > 1)
 					throw new NotImplementedException("Components with composite keys are not yet implemented");
 				// get the primary key from the object and save it
 				Add(commonId, comp2.PrimaryKey);
