@@ -97,7 +97,8 @@ namespace Welririx.Tests.MetaDataRepository
             repository.DomainColumns["Retired"].DatabaseName = "RETIRED_ON";
             repository.Save();
             string ordersFile = Path.Combine(_source, "ProductFamilies", "Sales", "Orders.tblmd");
-            Assert.Equal("IX_ID", (string)XDocument.Load(ordersFile).Root.Element("index").Attribute("commonId"));
+            XDocument ordersXml = XDocument.Load(ordersFile);
+            Assert.Equal("IX_ID", (string)ordersXml.Root.Element("index").Attribute("commonId"));
 
             Table reloaded = new MetaDataRepository(_source).ProductFamilies["Sales"].Tables["Orders"];
             Assert.Equal("order_line", reloaded.DatabaseName);
@@ -105,7 +106,6 @@ namespace Welririx.Tests.MetaDataRepository
             Assert.Equal("ID > 0", ((TableCheckConstraint)Assert.Single(reloaded.TableCheckConstraints)).Statement);
 
             // A column written without isReleased, as in a first release, counts as released.
-            XDocument ordersXml = XDocument.Load(ordersFile);
             ordersXml.Root.Elements("column").First().Attribute("isReleased").Remove();
             ordersXml.Save(ordersFile);
             MetaDataRepository.Merge(_source, _output);
